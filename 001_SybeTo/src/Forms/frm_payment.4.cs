@@ -1,0 +1,378 @@
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors;
+using SybeTo.Models;
+using SybeTo.Models.Promo;
+using SybeTo.Models.Retail;
+using SybeTo.Models.VCR;
+using SybeTo.Models.Shiptec;
+using SybeTo.Persistents;
+using SybeTo.Persistents.VCR;
+using SybeTo.Models.Erp;
+using static SybeTo.QRCodeRun_PaymentCards;
+using SybeTo.WSPersistents.Payment_Cards;
+using SybeTo.Persistents.SKLADOVA_RADA;
+using SybeTo.Models.SKLADOVA_RADA;
+using SybeTo.Models.Fiscal_MinistryOfFinance_Data;
+using SybeTo.Models.Fiscal;
+using Newtonsoft.Json;
+using SybeTo.Models.WelvobexHubClient;
+using SybeTo.Models.PaymentSystems;
+using fqVnes4bWhf6EqyfgwJ;
+using SybeTo.Models.Errors;
+#region Полифинс using
+using SybeTo.Models.POLIFINS;
+using SybeTo.Persistents.POLIFINS;
+using gpLUd6AvSs3hbXbT5Vj;
+
+#endregion
+
+
+
+
+
+namespace SybeTo.Forms
+{
+    public partial class frm_payment : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Returns 1 only when the accrual is created and confirmed on the server and both steps
+        /// are written locally; 0 when there is nothing to accrue or the server step fails and the
+        /// local record is kept or rolled back; -1 when a local database step fails.
+        /// </summary>
+        private async Task<sbyte> promo_net_bonus_enrollment()
+        {
+            kgbFf9AHesZ09C1Hghe promoBonusPersistens = new kgbFf9AHesZ09C1Hghe(ref pwIBumAUGJ, ref TLyBB7ZIyd);
+
+            decimal paymentAmount = NZ5CwebYUA();
+
+            // A zero or negative amount accrues nothing; the error object is created but the
+            // method returns 0 without showing a message.
+            if (paymentAmount <= 0)
+            {
+                _ = new Error(3027);
+                return 0;
+            }
+
+            PromoBonusCreateEnrollment modelBonus = new PromoBonusCreateEnrollment
+            {
+                document_uuid = eKWBGCM0Hk().uuid,
+                card_id = eKWBGCM0Hk().retail_card_id,
+                promo_id = eKWBGCM0Hk().retail_card_promo_program.id,
+                amount = paymentAmount,
+                is_return = eKWBGCM0Hk().is_return
+            };
+
+            // This local copy is written on every path that reaches the server call, so the
+            // accrual is recorded even when the server rejects it.
+            PromoBonusCreateEnrollment_Local modelBonusLocal = new PromoBonusCreateEnrollment_Local
+            {
+                document_uuid = modelBonus.document_uuid,
+                card_id = modelBonus.card_id,
+                promo_id = modelBonus.promo_id,
+                amount = modelBonus.amount,
+                is_return = eKWBGCM0Hk().is_return
+            };
+
+
+            Insert_uuid insert_uuid = await promoBonusPersistens.MrcAniY8e2(modelBonus);
+
+            // A non-empty error from the create call means no server operation exists, so the
+            // local row is stored without a server uuid and the method returns 0.
+            if (!string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
+            {
+                bool status0 = pwIBumAUGJ.CreateEnrollment_PromoBonus(modelBonusLocal);
+
+                if (pwIBumAUGJ.ErrorNo > 0)
+                {
+                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    return -1;
+                }
+
+                if (!status0)
+                {
+                    new frm_message("Помилка запису даних в базу.", this);
+                    return -1;
+                }
+
+                return 0;
+            }
+
+            // The call succeeded but gave no uuid, so this is handled the same as a server error:
+            // the row is stored locally only.
+            if (string.IsNullOrWhiteSpace(insert_uuid.new_uuid))
+            {
+                bool status0 = pwIBumAUGJ.CreateEnrollment_PromoBonus(modelBonusLocal);
+
+                if (pwIBumAUGJ.ErrorNo > 0)
+                {
+                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    return -1;
+                }
+
+                if (!status0)
+                {
+                    new frm_message("Помилка запису даних в базу.", this);
+                    return -1;
+                }
+
+                return 0;
+            }
+
+            // The local row is written with the server uuid before the confirm call, so that a
+            // later rollback or confirmation can find it by that uuid.
+            modelBonusLocal._api_bonus_opr_uuid = insert_uuid.new_uuid;
+            bool status = pwIBumAUGJ.CreateEnrollment_PromoBonus(modelBonusLocal);
+
+            // ErrorNo is checked before the returned flag, so a database error shows its own
+            // message rather than the generic one.
+            if (pwIBumAUGJ.ErrorNo > 0)
+            {
+                new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                return -1;
+            }
+
+            if (!status)
+            {
+                new frm_message("Помилка запису даних в базу.", this);
+                return -1;
+            }
+
+            PromoBonusPerformEnrollment confirm = new PromoBonusPerformEnrollment
+            {
+                uuid = insert_uuid.new_uuid
+            };
+
+            // Second server step: the accrual created above only takes effect once this call
+            // confirms it.
+            Update update = await promoBonusPersistens.kIwAzWb2j7(confirm);
+
+            // A failed confirm marks the local row as not performed, and the method returns 0
+            // rather than -1, because the local data stays consistent with the server.
+            if (!string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
+            {
+                var result = pwIBumAUGJ.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
+
+                if (pwIBumAUGJ.ErrorNo > 0)
+                {
+                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    return -1;
+                }
+
+                if (!result)
+                {
+                    new frm_message("Помилка відкату даних у базі.", this);
+                    return -1;
+                }
+
+                return 0;
+            }
+
+            // A null result is treated as a failed confirm.
+            if (update == null)
+            {
+                bool result = pwIBumAUGJ.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
+
+                if (pwIBumAUGJ.ErrorNo > 0)
+                {
+                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    return -1;
+                }
+
+                if (!result)
+                {
+                    new frm_message("Помилка відкату даних у базі.", this);
+                    return -1;
+                }
+
+                return 0;
+            }
+
+            // The confirm counts only when it changed at least one row on the server; otherwise
+            // the local row is rolled back as above.
+            if (update.row_affected <= 0)
+            {
+                bool result = pwIBumAUGJ.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
+
+                if (pwIBumAUGJ.ErrorNo > 0)
+                {
+                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    return -1;
+                }
+
+                if (!result)
+                {
+                    new frm_message("Помилка відкату даних у базі.", this);
+                    return -1;
+                }
+
+                return 0;
+            }
+
+            // Marks the local row as performed only after the server confirmed it, so the two
+            // stores agree.
+            bool is_ok = pwIBumAUGJ.PerformEnrollment_PromoBonus(insert_uuid.new_uuid);
+
+            if (pwIBumAUGJ.ErrorNo > 0)
+            {
+                new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                return -1;
+            }
+
+            if (!is_ok)
+            {
+                new frm_message("Помилка запису даних в базу.", this);
+                return -1;
+            }
+
+            //поновлення залишку балів бонусної програми
+
+            PromoBonusesRemainder bonuses_remainder = await promoBonusPersistens.xRCArSGSRi(eKWBGCM0Hk().retail_card_id, eKWBGCM0Hk().retail_card_promo_program.id);
+
+            // The cached balance is refreshed only when the lookup had no error and returned data;
+            // otherwise the old balance stays, and the method still returns 1.
+            if (string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
+            {
+                if (bonuses_remainder != null)
+                {
+                    eKWBGCM0Hk().promo_new_balance = bonuses_remainder.value;
+                }
+            }
+
+            return 1;
+        }
+
+        private void ShowPayments(DocPaymentTMP[] cloneOfPayments, string focusedCode)
+        {
+            IEqubAYeTG.BeginUpdate();
+            try
+            {
+                IEqubAYeTG.DataSource = cloneOfPayments;
+            }
+            finally
+            {
+                IEqubAYeTG.EndUpdate();
+            }
+
+            // The buttons that act on a payment row are enabled only while the grid has at least
+            // one row.
+            CRhuveGE5L.Enabled = TVhuux06g5.Enabled = deEuHxrhe8.Enabled = dVuuMxmaYC.RowCount > 0;
+
+            if (!string.IsNullOrWhiteSpace(focusedCode))
+            {
+                // The search value is upper-cased, so the codes stored in that column are expected
+                // to be upper case.
+                dVuuMxmaYC.FocusedRowHandle = dVuuMxmaYC.LocateByValue(qpiuTcZEIQ.FieldName, focusedCode.ToUpper());
+                dVuuMxmaYC.ClearSelection();
+                dVuuMxmaYC.SelectRow(dVuuMxmaYC.FocusedRowHandle);
+            }
+
+            decimal paymentsSum = 0.00m;
+
+            if (cloneOfPayments.NotNullAndHasLength())
+            {
+                oYdB269jwE(cloneOfPayments);
+                Array.ForEach(cloneOfPayments, d => paymentsSum += d.value);
+            }
+
+            qQMBqDhum4(paymentsSum);
+
+            N70unIIx3S.Value = v3vBlkA50H();
+            dtKHWoCt6b.Text = v3vBlkA50H().ToString("C");
+
+            // The first button stays enabled while the paid total differs from PaymentAmount,
+            // whether it is under or over; the second needs the total to reach at least
+            // PaymentAmount.
+            kn9uPy0VRw.Enabled = v3vBlkA50H() != PaymentAmount;
+            yHXuFm3Tvu.Enabled = v3vBlkA50H() >= PaymentAmount;
+
+            if (kn9uPy0VRw.Enabled)
+            {
+                VLvuwDO6I8.Focus();
+                this.ActiveControl = VLvuwDO6I8;
+            }
+
+            VLvuwDO6I8.Text = "";
+
+            string docTypeName = dVuuMxmaYC.GetFocusedRowCellDisplayText(vRDuiaZtdy);
+            // With no focused row the cell value is null, so it falls back to zero before the
+            // cast.
+            decimal paymentAmountCash = (decimal)(dVuuMxmaYC.GetFocusedRowCellValue(nMou5NDEEs) ?? 0.00m);
+
+            if (!string.IsNullOrWhiteSpace(focusedCode))
+            {
+                Qx5CDlirLy(docTypeName, paymentAmountCash);
+            }
+            else
+            {
+                Qx5CDlirLy("", 0.00m);
+            }
+        }
+
+        private async Task<bool> payment_system_cancel(string _pay_response_uuid)
+        {
+            this.ClearErrorInfo();
+
+            PaymentSystem_Cancel model = new PaymentSystem_Cancel
+            {
+                id = _pay_response_uuid,
+                operating_cash_id = FrfCt54kUTIChD24eVg.Dvj4EWxqMw()
+            };
+
+            TcpApiRequest model_ = new TcpApiRequest
+            {
+                controller = ApiController.PaymentSystems,
+                method = string.Format("{0}", PaymentSystems_Method.Cancel),
+                model = model
+            };
+
+            TCPResult resp = await TLyBB7ZIyd.ApiRequest(model_);
+
+            if (!resp.ok)
+            {
+                // 5001 marks a transport failure, and the hub's reply text is kept as the
+                // description.
+                this.ErrorNo = 5001;
+                this.ErrorDescription = resp.result.ToString();
+                return false;
+            }
+
+            PaymentSystem_Response payment_system = null;
+            try
+            {
+                payment_system = JsonConvert.DeserializeObject<PaymentSystem_Response>(resp.result.ToString());
+            }
+            catch (Exception)
+            {
+                // A reply that is not valid JSON fails the cancel without setting ErrorNo.
+                return false;
+            }
+
+            if (payment_system == null)
+            {
+                // Такого быть не должно. В случае ошибки падает exception и мы покидаем метод.
+                return false;
+            }
+
+            // Any status other than Canceled means the hub did not cancel the payment; 3042 is set
+            // for the caller to report.
+            if (payment_system.status != PaymentSystem_Status.Canceled)
+            {
+                this.tN4Bs8JwSD(true);
+
+                this.ErrorNo = 3042;
+                return false;
+            }
+
+            if (payment_system.status == PaymentSystem_Status.Canceled)
+            {
+                this.tN4Bs8JwSD(false);
+            }
+
+            return true;
+        }
+    }
+}

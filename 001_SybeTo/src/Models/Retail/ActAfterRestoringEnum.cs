@@ -1,0 +1,8 @@
+namespace SybeTo.Models.Retail
+{
+    public enum ActAfterRestoringEnum
+    {
+        Delay = 0
+        , Cancel = 1
+    }
+}

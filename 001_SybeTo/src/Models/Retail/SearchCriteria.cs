@@ -1,0 +1,13 @@
+namespace SybeTo.Models.Retail
+{
+    public enum SearchCriteria
+    {
+        All = 0
+        , ByCode = 1
+        , ByArticul = 2
+        , ByName = 3
+        , ByBarcode = 4
+        , Custom = 5
+        , ByLabel = 6
+    }
+}

@@ -1,0 +1,13 @@
+namespace GarviDex.Models.Sync
+{
+    /// <summary>
+    /// Brand record. Removal is sent through the deleted flag.
+    /// </summary>
+    public class BrandSync
+    {
+        public long id { get; set; }
+        public string name { get; set; }
+        public bool deleted { get; set; }
+        public long last_update { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace GarviDex.Models.Sync
+{
+    public class BrandSyncGet
+    {
+        /// <summary>
+        /// Filters are an id list and the last_update change timestamp.
+        /// </summary>
+        public long[] ids { get; set; }
+        public long last_update { get; set; }
+    }
+}

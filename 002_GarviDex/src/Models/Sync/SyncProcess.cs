@@ -1,0 +1,22 @@
+using System;
+
+namespace GarviDex.Models.Sync
+{
+    /// <summary>
+    /// One sync run of a table.
+    /// </summary>
+    public class SyncProcess
+    {
+        long __id;
+        SyncTableModel __table;
+        DateTime __date;
+        /// <summary>
+        /// Status is a plain int, so its values are not checked against any enum.
+        /// </summary>
+        int __status;
+        public long id { get { return __id; } set { __id = value; } }
+        public SyncTableModel table { get { return __table; } set { __table = value; } }
+        public DateTime date { get { return __date; } set { __date = value; } }
+        public int status { get { return __status; } set { __status = value; } }
+    }
+}

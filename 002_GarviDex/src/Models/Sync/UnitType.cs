@@ -1,0 +1,11 @@
+using System;
+
+namespace GarviDex.Models.Sync
+{
+    [Serializable]
+    public enum UnitType
+    {
+        non_pcs = 1,
+        pcs
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace GarviDex.Models.WelvobexHub
+{
+    [Serializable]
+    public enum App
+    {
+        POS,
+        SelfPOS
+    }
+}
