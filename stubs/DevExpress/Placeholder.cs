@@ -1,0 +1,2 @@
+// Stand-in for DevExpress: placeholder until the controls are written.
+namespace DevExpress.Utils { }
