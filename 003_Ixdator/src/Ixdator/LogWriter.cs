@@ -24,7 +24,7 @@ namespace Ixdator
                 }
             }
 
-            string path = Environment.CurrentDirectory + @"\log\update_log.txt";
+            string path = Environment.CurrentDirectory + @"\LOG\update_log.txt";
             UTF8Encoding utf8 = new UTF8Encoding(false);
 
             string value = $"{msg}\r\n date: {DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss")}\r\n\r\n";

@@ -111,9 +111,12 @@ namespace Ixdator
             foreach (string f in files)
             {
                 result = this.DownloadUpdater(f);
+                if (!result)
+                    break;
             }
 
-            BatFileActForSelfUpdate();
+            if (result)
+                BatFileActForSelfUpdate();
 
             return result;
         }
@@ -122,7 +125,7 @@ namespace Ixdator
         {
             using (WebClient wc = new WebClient())
             {
-                string updater_url = $"https://upd1.updater-host.example/updater/{file_name}.upd";
+                string updater_url = PersistentAction.ServerUrl($"https://upd1.updater-host.example/updater/{file_name}.upd");
                 string fileToSave = Environment.CurrentDirectory + @"\" + file_name + ".upd";
 
                 try
@@ -298,6 +301,8 @@ namespace Ixdator
         {
             int result = (int)e.Result;
 
+            if (result < 0)
+                return;
             if (result > 0)
             {
                 ShowDowloadersInfo(result);

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Ixdator.Models;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -38,6 +39,17 @@ namespace Ixdator
         public string ProjectName { get; set; } = "";
         public string ProjectId { get; set; }
         public List<MergeFile> mergeFiles;
+        /// <summary>
+        /// The config's update_server setting replaces the scheme and host of an update address;
+        /// blank keeps the address as written.
+        /// </summary>
+        internal static string ServerUrl(string url)
+        {
+            var server = ConfigurationManager.AppSettings["update_server"];
+            if (string.IsNullOrWhiteSpace(server))
+                return url;
+            return server.TrimEnd('/') + new Uri(url).PathAndQuery;
+        }
         public PersistentAction(string[] args)
         {
             // The running module's name is listed in every project's restricted objects, so the
@@ -160,7 +172,7 @@ namespace Ixdator
             {
                 var webClient = new WebClient();
 
-                string url = "https://updates.example/updater/ver.json";
+                string url = ServerUrl("https://updates.example/updater/ver.json");
                 string result = webClient.DownloadString(url);
                 return true;
             }
@@ -183,7 +195,7 @@ namespace Ixdator
             {
                 var webClient = new WebClient();
 
-                string url = "https://updates.example/updater/ver.json";
+                string url = ServerUrl("https://updates.example/updater/ver.json");
                 string result = webClient.DownloadString(url);
                 if (string.IsNullOrWhiteSpace(result))
                 {
@@ -210,7 +222,7 @@ namespace Ixdator
         /// <summary>
         /// Each map line is "name;hash;size". Lines whose size is not a whole number are skipped. A
         /// line with fewer than three fields or a repeated name throws, and the catch leaves
-        /// map_dict only partly filled.
+        /// map_dict only partly filled with HasError set.
         /// </summary>
         void GetMapFromFtp()
         {
@@ -219,7 +231,7 @@ namespace Ixdator
             try
             {
                 var webClient = new WebClient();
-                var map_str = webClient.DownloadString(selected_project.web_ftp.map_url);
+                var map_str = webClient.DownloadString(ServerUrl(selected_project.web_ftp.map_url));
                 // Splitting on both CR and LF and dropping empty entries accepts CRLF and LF-only
                 // files alike.
                 var map_list = map_str.Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
@@ -243,8 +255,6 @@ namespace Ixdator
         /// </summary>
         void GetLocalFiles(string path)
         {
-            HasError = false;
-            ErrorDesc = "";
             try
             {
                 local_files.AddRange(Directory.EnumerateFiles(path));
@@ -260,14 +270,17 @@ namespace Ixdator
             }
         }
         /// <summary>
-        /// Fills map_dict and local_files; it must run before Merging. A missing install folder is
-        /// logged and shown but returns false without setting HasError.
+        /// Fills map_dict and local_files; it must run before Merging. A failed map download or file
+        /// listing returns false with HasError set. A missing install folder is logged and shown but
+        /// returns false without setting HasError.
         /// </summary>
         public bool GettingFiles()
         {
             HasError = false;
             ErrorDesc = "";
             GetMapFromFtp();
+            if (HasError)
+                return false;
 
             local_files = new List<string>();
             if (!Directory.Exists(local_path))
@@ -278,7 +291,7 @@ namespace Ixdator
                 return false;
             }
             GetLocalFiles(local_path);
-            return true;
+            return !HasError;
         }
         /// <summary>
         /// BitConverter gives upper-case hex pairs joined by dashes (20 SHA-1 bytes become 59
@@ -314,7 +327,7 @@ namespace Ixdator
         {
             try
             {
-                var base_full = Path.GetFullPath(local_path).TrimEnd('\\') + "\\";
+                var base_full = Path.GetFullPath(local_path.TrimEnd('\\') + "\\");
                 return Path.GetFullPath(full_path).StartsWith(base_full, StringComparison.OrdinalIgnoreCase);
             }
             catch (Exception)
@@ -346,7 +359,7 @@ namespace Ixdator
                         {
                             mergeFiles.Add(new MergeFile
                             {
-                                web_ftp_full_url = selected_project.web_ftp.url + rel_path.Remove(0, 1),
+                                web_ftp_full_url = ServerUrl(selected_project.web_ftp.url) + rel_path.Remove(0, 1),
                                 web_ftp_file_size = map_dict[rel_path].size,
                                 local_full_path = lf,
                                 action = LocalFileAct.Replacing,
@@ -372,7 +385,7 @@ namespace Ixdator
                             }
                             else if (obj.object_type == ProjectObjectType.Folder)
                             {
-                                if (Path.GetDirectoryName(rel_path).ToLower() == obj.object_path.ToLower())
+                                if (rel_path.RelativeFolder().ToLower() == obj.object_path.ToLower())
                                 {
                                     _contains = true;
                                     break;
@@ -387,7 +400,7 @@ namespace Ixdator
                         var extension = System.IO.Path.GetExtension(rel_path).ToLower();
                         if (!allowed_extensions.Contains(extension) &&
                             !(rel_path == "\\" + _nom + ".exe") &&
-                            !(Path.GetDirectoryName(rel_path) == "\\LOG") &&
+                            !(rel_path.RelativeFolder() == "\\LOG") &&
                             !_contains)
                         {
                             mergeFiles.Add(new MergeFile
@@ -416,7 +429,7 @@ namespace Ixdator
                             continue;
                         mergeFiles.Add(new MergeFile
                         {
-                            web_ftp_full_url = selected_project.web_ftp.url + map.Key.Remove(0, 1),
+                            web_ftp_full_url = ServerUrl(selected_project.web_ftp.url) + map.Key.Remove(0, 1),
                             web_ftp_file_size = map.Value.size,
                             local_full_path =  local_full,
                             action = LocalFileAct.Downloading,

@@ -49,8 +49,8 @@ namespace Ixdator
             }
             try
             {
-                // Any update.bat left in the install root is removed on each start.
-                var bat_path = Environment.CurrentDirectory + "\\update.bat";
+                // Any updater.bat left in the install root by a self-update is removed on each start.
+                var bat_path = Environment.CurrentDirectory + "\\updater.bat";
                 if (File.Exists(bat_path))
                     File.Delete(bat_path);
             }
