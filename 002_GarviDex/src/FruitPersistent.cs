@@ -84,9 +84,9 @@ namespace GarviDex
             var result = "";
             // This searcher takes two decoded arguments, so the second one takes the place a query
             // usually has. Any error in this combination ends in the shared fallback.
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(Base64Self.base64Decode("U2VsZWN0ICogRnJvbSBXaW4zMl9CYXNlQm9hcmQ="), Base64Self.base64Decode("U0VMRUNUICogRlJPTSBXaW4zMl9TeXN0ZW1FbmNsb3N1cmU="));
             try
             {
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher(Base64Self.base64Decode("U2VsZWN0ICogRnJvbSBXaW4zMl9CYXNlQm9hcmQ="), Base64Self.base64Decode("U0VMRUNUICogRlJPTSBXaW4zMl9TeXN0ZW1FbmNsb3N1cmU="));
                 ManagementObjectCollection moc = searcher.Get();
                 if (moc != null && moc.Count > 0)
                 {

@@ -4,7 +4,6 @@ using GarviDex.Forms;
 using GarviDex.Global;
 using GarviDex.Global.Settings;
 using GarviDex.Models.SYS;
-using GarviDex.Models.Tables;
 using GarviDex.Persistents.DB;
 using System;
 using System.Collections.Concurrent;
@@ -17,6 +16,7 @@ namespace GarviDex
 {
     static class Program
     {
+        internal static readonly string name = Assembly.GetExecutingAssembly().GetName().Name;
         /// <summary>
         /// The name is shared by every process, so any other copy of the program sees the same
         /// mutex.

@@ -18,6 +18,7 @@ using GarviDex.Persistents.Updates;
 using GarviDex.Persistents.Promo;
 using Microsoft.AspNet.SignalR;
 using Newtonsoft.Json;
+using Settings = GarviDex.Global.Settings;
 
 namespace GarviDex
 {
@@ -37,7 +38,7 @@ namespace GarviDex
 
                 // ConnectedCashes is removed from while being enumerated. This relies on its
                 // TryRemove and enumeration tolerating that, as a concurrent dictionary does.
-                foreach (KeyValuePair<Int64, TCPOperatingCashConnected> item in Settings.Server.ConnectedCashes.Where(kvp => kvp.Value.lasttime.AddSeconds(GarviDex.Properties.Settings.Default.TCPConnExpirTimer.TotalSeconds) < DateTime.Now))
+                foreach (KeyValuePair<Int64, TCPOperatingCashConnected> item in Settings.Server.ConnectedCashes.Where(kvp => kvp.Value.last_update.AddSeconds(GarviDex.Properties.Settings.Default.TCPConnExpirTimer.TotalSeconds) < DateTime.Now))
                 {
                     TCPOperatingCashConnected b;
                     Settings.Server.ConnectedCashes.TryRemove(item.Key, out b);
@@ -58,7 +59,13 @@ namespace GarviDex
         {
             Action action = () =>
             {
-                
+                // An error during a run is kept in sync_info, so the finish reports HasError.
+                sync_info = new TcpSyncResult()
+                {
+                    state = TcpSyncState.HasError,
+                    last_sync_timestamp_str = DateTime.Now.ToString(),
+                };
+                AddErrorMessage(_error_no, _error_description);
             };
 
             if (InvokeRequired)
@@ -83,7 +90,7 @@ namespace GarviDex
 
             Action action = () =>
             {
-                
+                AddMessage(msg);
             };
 
             if (InvokeRequired)
@@ -99,7 +106,10 @@ namespace GarviDex
         {
             Action action = () =>
             {
-                
+                // The log keeps the last LogCount messages, oldest first.
+                CheckLogCount();
+                MemoMessages.Enqueue(string.Format("{0}: {1}", DateTime.Now, _message));
+                edit_memo_msg.Text = string.Join(Environment.NewLine, MemoMessages);
             };
 
             if (InvokeRequired)
@@ -297,7 +307,7 @@ namespace GarviDex
         {
             Action action = () =>
             {
-
+                SyncIncome();
             };
 
             if (InvokeRequired)
@@ -310,6 +320,7 @@ namespace GarviDex
             }
         }
 
+#if REPEAT_NOT_BUILT // SyncIncome_AfterSyncing stands whole in frm_main.3.cs; that copy is built
         private void SyncIncome_AfterSyncing()
         {
             Action action = () =>
@@ -326,6 +337,7 @@ namespace GarviDex
                 action();
             }
         }
+#endif
 
         private void btn_sync_Click(object sender, EventArgs e)
         {
@@ -419,7 +431,19 @@ namespace GarviDex
         {
             Action action = () =>
             {
-                
+                // Undoes what StartUpdateCheckingThread set while the check ran and shows the list.
+                UpdateListMain = eUpdateList_ ?? new List<UpdateGrid>();
+                gridView2.HideLoadingPanel();
+                gridControl2.DataSource = UpdateListMain;
+                gridControl2.RefreshDataSource();
+                btn_update_all.Visible = UpdateListMain.Exists(u => u.status != Models.SYS.UpdateStatus.Ok);
+                btn_check_updates.Enabled = true;
+                isCheckingUpdates = false;
+                if (tabControl.SelectedTabPage != tab_updating)
+                {
+                    timer_check_updates.Enabled = true;
+                    timer_check_updates.Start();
+                }
             };
 
             if (InvokeRequired)
@@ -518,6 +542,9 @@ namespace GarviDex
 
             Action action = () => 
             {
+                gridControl2.RefreshDataSource();
+                isUpdating = false;
+                SettingsInitialization();
             };
             if (InvokeRequired)
             {
@@ -627,7 +654,9 @@ namespace GarviDex
             {
                 Action action = () =>
                 {
-                    
+                    // The marker file written by StopSyncProcess: auto sync was on before the update.
+                    File.Delete(sync_state_path);
+                    toggle_switch_auto_sync.IsOn = true;
                 };
                 if (InvokeRequired)
                 {
@@ -640,7 +669,9 @@ namespace GarviDex
             }
             Action action2 = () =>
             {
-                
+                toggle_switch_auto_sync.Enabled = true;
+                btn_sync_setting.Enabled = true;
+                btn_sync.Enabled = true;
             };
             if (InvokeRequired)
             {

@@ -23,7 +23,6 @@ using System.Net.Http;
 using GarviDex.Models.ScaleSync;
 using FirebirdSql.Data.FirebirdClient;
 using GarviDex.Forms;
-using GarviDex.Controllers;
 
 namespace GarviDex
 {

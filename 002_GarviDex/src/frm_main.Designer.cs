@@ -611,7 +611,9 @@ namespace GarviDex
             // 
             // edit_timespan_sync_interval
             // 
-            edit_timespan_sync_interval.EditValue = System.TimeSpan.Parse(z2jc63fLkugS1X8Q9N.tE1kD1vbB(5006));
+            // The designer value is a hidden string (the heap is not in the repository); when it does not read as a
+            // TimeSpan, the interval starts at SyncSettingModel's default.
+            edit_timespan_sync_interval.EditValue = System.TimeSpan.TryParse(z2jc63fLkugS1X8Q9N.tE1kD1vbB(5006), out System.TimeSpan designerSyncInterval) ? designerSyncInterval : System.TimeSpan.FromMilliseconds(new GarviDex.Models.SYS.SyncSettingModel().SyncInterval);
             edit_timespan_sync_interval.Location = new System.Drawing.Point(132, 50);
             edit_timespan_sync_interval.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(5026);
             edit_timespan_sync_interval.Properties.AllowEditDays = false;

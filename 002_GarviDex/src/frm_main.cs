@@ -5,12 +5,10 @@ using Newtonsoft.Json;
 using GarviDex.Global;
 using GarviDex.Global.Settings;
 using GarviDex.Models;
-using GarviDex.Models.Persistent;
 using GarviDex.Models.SYS;
 using GarviDex.Persistents;
 using GarviDex.Persistents.DB;
 using GarviDex.Persistents.WelvobexHub;
-using GarviDex.UpdatingSys;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,7 +20,6 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static GarviDex.WindowsSessionManager;
 
 namespace GarviDex
 {
@@ -219,7 +216,7 @@ namespace GarviDex
                     UpdateListMain = new List<UpdateGrid>(upd_list);
 
                     var upd_result = UpdateListMain.Find(x => x.name == "Result.txt");
-                    if (upd_result != null && upd_result.status != UpdateStatus.Ok)
+                    if (upd_result != null && upd_result.status != Models.SYS.UpdateStatus.Ok)
                         exit = true;
 
                     gridControl2.BeginUpdate();
@@ -417,6 +414,7 @@ namespace GarviDex
             Action act = delegate
             {
                 this.desk_status_error = desk_check_status_error;
+                this.first_desk_checked = true;
             };
 
             if (base.InvokeRequired)
@@ -458,16 +456,16 @@ namespace GarviDex
                 Setting.api = api;
                 Setting.api._login = login;
 
-                if (!IOwithEncrypt<SyncConnectionModel>.Write(Setting.GetConnection(), Setting.path_connection))
+                if (!IOwithEncrypt<ConnectionSettingModel>.Write(Setting.GetConnection(), Setting.path_connection))
                 {
                     AddErrorMessage(7000 + 3, @"Err: Write sync conn sett: " + Setting.path_connection);
                     return;
                 }
             }
 
-            // The connection list is re-read from disk. If it cannot be read, the token refresh is
+            // The connection settings are re-read from disk. If it cannot be read, the token refresh is
             // reported as failed as error 7003, and the in-memory connection is written back.
-            Setting.connection = IOwithEncrypt<List<SyncConnectionModel>>.Read(Setting.path_connection);
+            Setting.connection = IOwithEncrypt<ConnectionSettingModel>.Read(Setting.path_connection);
             if (Setting.connection == null)
             {
                 string bottonMsg = "Токен устарел!" + "\n" +
@@ -476,7 +474,7 @@ namespace GarviDex
 
                 AddErrorMessage(7000 + 3, bottonMsg);
 
-                if (!IOwithEncrypt<SyncConnectionModel>.Write(Setting.GetConnection(), Setting.path_connection))
+                if (!IOwithEncrypt<ConnectionSettingModel>.Write(Setting.GetConnection(), Setting.path_connection))
                 {
                     AddErrorMessage(7000 + 3, @"Err: Write sync conn sett" + Setting.path_connection);
                     return;
@@ -502,6 +500,7 @@ namespace GarviDex
             this.ProlongSession();
         }
 
+#if REPEAT_NOT_BUILT // ProlongSession stands fuller in frm_main.3.cs (retry, then ConnectToApi); that copy is built
         /// <summary>
         /// The prolong result is not used. A failed prolong only shows up on later API calls.
         /// </summary>
@@ -509,6 +508,7 @@ namespace GarviDex
         {
             bool prolong = await APIGarviDexPersistent.ProlongSession();
         }
+#endif
 
         private IDisposable SignalR { get; set; }
         private void StartSignalRServer()

@@ -1,10 +1,8 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using GarviDex.Classes;
 using GarviDex.Connection;
 using GarviDex.Forms;
-using GarviDex.Forms.ValidationNum;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;

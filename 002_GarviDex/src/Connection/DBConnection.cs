@@ -17,7 +17,7 @@ namespace GarviDex.Connection
     /// Wraps one Firebird connection and at most one transaction; each call reports failure by its
     /// return value and leaves the reason in ErrorNo and ErrorDescription.
     /// </summary>
-    class DBConnection
+    partial class DBConnection
     {
         private int _er_no;
         public int ErrorNo { get => _er_no; private set => _er_no = value; }
@@ -480,9 +480,9 @@ namespace GarviDex.Connection
                 }
 
                 string filename_without_ext = Path.GetFileNameWithoutExtension(Setting.GetConnection().local_db.database);
-                // The name uses the current culture's date format; characters that are not allowed
-                // in file names make File.Create fail, which is reported through the catch below.
-                string now__ = $"{DateTime.Today} [{DateTime.Now}]";
+                // The name holds the date and time without ':' or '/', so it is a valid file name
+                // and names sort by time.
+                string now__ = $"{DateTime.Today:yyyy-MM-dd} [{DateTime.Now:yyyy-MM-dd HH.mm.ss}]";
 
                 // Streams the backup through the service API using the same connection settings,
                 // so no open connection on this instance is needed.

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using GarviDex.Global;
-using GarviDex.Global.Api;
 using GarviDex.Global.Settings;
 using GarviDex.Models.SYS;
 using GarviDex.Persistents.Api;
@@ -462,11 +461,11 @@ namespace GarviDex.Forms
 
                 // local database settings save
                 var local_db_trans = new LocalDbPersistent();
-                // The remote service login, not the base address, is stored in the local database
-                // under the last_url key. This runs only after the encrypted file was written and
+                // The remote service login is stored in the local database under the api_login key
+                // the desk check reads. This runs only after the encrypted file was written and
                 // the in-memory connection was replaced, so a failure here leaves both already
                 // updated and the dialog result still Cancel.
-                local_db_trans.SetServerSettingByKey(Models.DB.ServerSetting.Key.last_url, newSetting.api._login);
+                local_db_trans.SetServerSettingByKey(Models.DB.ServerSetting.Key.api_login, newSetting.api._login);
                 if(local_db_trans.ErrorNo != 0)
                 {
                     XtraMessageBox.Show(new Models.Error(local_db_trans.ErrorNo, local_db_trans.ErrorDescription).ToString());

@@ -124,7 +124,7 @@ namespace GarviDex.Forms
                 string processName = Assembly.GetExecutingAssembly().GetName().Name;
                 Process p = new Process();
                 p.StartInfo.FileName = Environment.CurrentDirectory + zenvalin_path;
-                p.StartInfo.Arguments = "process=" + processName;
+                p.StartInfo.Arguments = "2 " + processName; // the updater takes <projectId> <processName>; 2 is this cash server
                 p.Start();
             }
             catch (Exception ex)

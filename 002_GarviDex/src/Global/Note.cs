@@ -16,10 +16,8 @@ using System.Windows.Forms;
 using GarviDex.Global.Settings;
 using System.Net.Http;
 using System.Net.Http.Formatting;
-using GarviDex.Database;
 using GarviDex.Models.SYS;
 using System.Security.Policy;
-using GarviDex.Models.NOM;
 
 #endregion using
 

@@ -48,5 +48,32 @@ namespace GarviDex.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на "Проверка кассового сервера ещё не завершена. Повторите позже.".
+        /// </summary>
+        internal static string DESK_CHECK_NOT_YET {
+            get {
+                return ResourceManager.GetString("DESK_CHECK_NOT_YET", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на "Нет подключения к базе данных. Проверьте настройки подключения.".
+        /// </summary>
+        internal static string NO_DB_CONNECTION {
+            get {
+                return ResourceManager.GetString("NO_DB_CONNECTION", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на "Синхронизация уже идёт. Дождитесь её окончания.".
+        /// </summary>
+        internal static string SYNC_NOW {
+            get {
+                return ResourceManager.GetString("SYNC_NOW", resourceCulture);
+            }
+        }
     }
 }

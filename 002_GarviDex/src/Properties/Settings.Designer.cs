@@ -12,5 +12,29 @@ namespace GarviDex.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        /// A till not heard from for this long is dropped from the connected list.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("00:00:30")]
+        public global::System.TimeSpan TCPConnExpirTimer {
+            get {
+                return ((global::System.TimeSpan)(this["TCPConnExpirTimer"]));
+            }
+        }
+        
+        /// <summary>
+        /// File of the scale export settings (JSON), relative to the working folder.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ScaleSett.json")]
+        public string Files_ScaleSett {
+            get {
+                return ((string)(this["Files_ScaleSett"]));
+            }
+        }
     }
 }

@@ -125,6 +125,11 @@ namespace System
             var _aa = DateTimeOffset.FromUnixTimeSeconds(timestamp).DateTime.ToLocalTime();
             return _aa.ToString("dd/MM/yyyy HH:mm:ss");
         }
+        public static string ConvertFromUnixTimestampLocal(this DateTime date)
+        {
+            // The same text for a time that is already a DateTime, shown in local time.
+            return date.ToLocalTime().ToString("dd/MM/yyyy HH:mm:ss");
+        }
         public static DateTime ConvertFromUnixTimestamp2(this long timestamp)
         {
             return DateTimeOffset.FromUnixTimeSeconds(timestamp).DateTime;
@@ -174,9 +179,9 @@ namespace System
     {
         public static string ToVerStr(this int number)
         {
-            // An int has no leading zeros, so only six-digit numbers fill all three pairs. For
-            // example, 102030 gives "10.20.30", while fewer digits make ToVer throw.
-            return StringExtension.ToVer(number.ToString("D"));
+            // Padded to six digits, two for each of major, minor and build. For example, 102030
+            // gives "10.20.30" and 133 gives "0.1.33".
+            return StringExtension.ToVer(number.ToString("D6"));
         }
     }
 }

@@ -98,6 +98,19 @@ namespace GarviDex.Global.Settings
                 _sn = value;
             }
         }
+
+        /// <summary>
+        /// The API block of the current connection settings.
+        /// </summary>
+        public static ApiConnectionSettingModel api { get => connection?.api; set => connection.api = value; }
+
+        /// <summary>
+        /// The session under the name ApiConnect uses: forwards to Settings.Session.
+        /// </summary>
+        public static class Session
+        {
+            public static string ID { get => Settings.Session.ID; set => Settings.Session.ID = value; }
+        }
         
     }
 }

@@ -27,6 +27,18 @@ namespace GarviDex.Models.SYS
         public string password { set; get; }
         public int timeout { set; get; } = 60;
         public int cash_request_timeout { set; get; } = 10;
+        /// <summary>
+        /// Milliseconds between session prolongs (frm_main's session timer).
+        /// </summary>
+        public int prolong_interval_mcs { set; get; } = 180000;
+        /// <summary>
+        /// Milliseconds between automatic syncs.
+        /// </summary>
+        public int interval_mcs { set; get; } = 5000;
+        /// <summary>
+        /// Automatic sync on or off.
+        /// </summary>
+        public bool auto { set; get; } = false;
     }
 
     public class LocalDbConnectionSettingModel

@@ -10,5 +10,10 @@ namespace GarviDex.Models.Sync
         public long firm_id { get; set; }
         public decimal value { get; set; }
         public long last_update { get; set; }
+        /// <summary>
+        /// Fields the sync partials read and write for this row.
+        /// </summary>
+        public long id { get; set; }
+        public decimal price { get; set; }
     }
 }

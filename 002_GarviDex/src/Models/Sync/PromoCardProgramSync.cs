@@ -27,6 +27,14 @@ namespace GarviDex.Models.Sync
         public int priority { get; set; }
         public bool deleted { get; set; }
         public long last_update { get; set; }
+        /// <summary>
+        /// Fields the sync partials read and write for this row.
+        /// </summary>
+        public long department_id { get; set; }
+        public decimal date_from { get; set; }
+        public decimal date_to { get; set; }
+        public long emmitent_id { get; set; }
+        public long card_type_id { get; set; }
     }
     
     /// <summary>

@@ -1,4 +1,3 @@
-using GarviDex.Models.Strict;
 
 namespace GarviDex.Models.Sync
 {

@@ -91,6 +91,23 @@ namespace GarviDex.Models.Sync
         /// </summary>
         public string storno_uuid { get; set; }
         public string change_uuid { get; set; }
+        /// <summary>
+        /// Fields the sync partials read and write for this row.
+        /// </summary>
+        public long operating_cash_id { get; set; }
+        public long retail_point_id { get; set; }
+        public long department_id { get; set; }
+        public long? doc_cash_session_id { get; set; }
+        public string payment_uuid { get; set; }
+        public long payment_method { get; set; }
+        public decimal debit { get; set; }
+        public decimal? credit { get; set; }
+        public bool @return { get; set; }
+        public string return_payment_uuid { get; set; }
+        public decimal return_debit { get; set; }
+        public decimal? return_credit { get; set; }
+        public long sale_date { get; set; }
+        public int checksum { get; set; }
     }
 
     public class RetailOperationSyncAdd

@@ -7,5 +7,9 @@ namespace GarviDex.Models.Sync
         /// </summary>
         public long[] ids { get; set; }
         public long last_update { get; set; }
+        /// <summary>
+        /// Sell type of the users asked for.
+        /// </summary>
+        public int sell_type_id { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace GarviDex.Models.WelvobexHub
 
     public class TCPOperatingCashConnected
     {
-        private const string PosVersionFormat = "pos_version_format";
+        private const string PosVersionFormat = "D6";
 
         private int _pos_version;
 
@@ -60,6 +60,19 @@ namespace GarviDex.Models.WelvobexHub
         public App app { get; set; }
         public ClientStatus status { get; set; }
         public DateTime last_update { get; set; }
+        /// <summary>
+        /// Address of the till; the hub is not told it, so it stays empty.
+        /// </summary>
+        public string ip { get; set; }
+        /// <summary>
+        /// The till as the update check names it: by its register id.
+        /// </summary>
+        public CheckNumberOrder CheckNumberOrder => new CheckNumberOrder { cash_serial = operating_cash_id.ToString() };
+    }
+
+    public class CheckNumberOrder
+    {
+        public string cash_serial { get; set; }
     }
 
     public class ClientInfo

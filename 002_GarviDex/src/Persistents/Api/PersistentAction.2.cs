@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using GarviDex.Connection;
 using GarviDex.Models;
-using GarviDex.Models.Api.SYS;
 using System;
 using System.Threading.Tasks;
 

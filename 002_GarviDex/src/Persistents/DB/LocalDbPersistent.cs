@@ -145,7 +145,7 @@ namespace GarviDex.Persistents.DB
             // newest first.
             if (table_id > 0)
             {
-                where = string.Format("WHERE t.id_table = {0} ", table_id);
+                where = string.Format("WHERE t.table_id = {0} ", table_id);
             }
             conn.SQL = "SELECT t.*,t2.name,t2.display_name FROM sync_process t LEFT JOIN sync_table t2 ON t2.id_table = t.table_id " + where + "ORDER BY id_process DESC ";
 
@@ -266,8 +266,9 @@ namespace GarviDex.Persistents.DB
         public Dictionary<string, string> GetServerSetting()
         {
             // SelectSql already records a failure in ErrorNo, so a null table is returned as is.
-            // An empty result gets its own 3000 code so callers always see an error.
-            DataTable tbl = SelectSql("EXECUTE PROCEDURE sync_cash_get_server_setting ");
+            // An empty result gets its own 3000 code so callers always see an error. The procedure
+            // returns one row per setting, so it is selected from (EXECUTE PROCEDURE gives only the first row).
+            DataTable tbl = SelectSql("SELECT * FROM sync_cash_get_server_setting ");
             if (tbl == null)
             {
                 return null;
@@ -393,10 +394,9 @@ namespace GarviDex.Persistents.DB
         public bool SetServerSettingByKey(string key, string value)
         {
             ClearErrorInfo();
-            // The argument order here is value first, then key, the reverse of SetServerSetting,
-            // which passes the key name first.
+            // The key goes first, then the value, as in SetServerSetting.
             return ExecuteSql(
-                "EXECUTE PROCEDURE sync_cash_set_server_setting ('" + EscapeSql(value) + "','" + EscapeSql(key) + "') WITH AUTONOMOUS TRANSACTION");
+                "EXECUTE PROCEDURE sync_cash_set_server_setting ('" + EscapeSql(key) + "','" + EscapeSql(value) + "') WITH AUTONOMOUS TRANSACTION");
         }
 
         /// <summary> Получить синхронизация подразделения

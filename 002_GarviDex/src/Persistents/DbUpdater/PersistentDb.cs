@@ -1,5 +1,4 @@
 using GarviDex.Connection;
-using GarviDex.Local;
 using GarviDex.Models;
 using System;
 using System.Data;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using GarviDex.Global;
-using GarviDex.Local;
 using GarviDex.Models;
 using System;
 using System.Net;

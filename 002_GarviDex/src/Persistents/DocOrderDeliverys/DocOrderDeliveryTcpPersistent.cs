@@ -1,7 +1,6 @@
 using GarviDex.Models;
 using GarviDex.Models.WelvobexHub;
 using GarviDex.Persistents.Api;
-using GarviDex.Persistents.CashReqests;
 using System;
 using System.Threading.Tasks;
 

@@ -1,4 +1,3 @@
-using GarviDex.BL.Protocols;
 using GarviDex.Models;
 using GarviDex.Models.ExternalPromo;
 using GarviDex.Models.Promo;

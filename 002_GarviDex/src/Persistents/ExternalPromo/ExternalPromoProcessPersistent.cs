@@ -1,6 +1,3 @@
-using GarviDex.BL;
-using GarviDex.Common;
-using GarviDex.Methods;
 using GarviDex.Models.ExternalPromo;
 
 namespace GarviDex.Persistents.ExternalPromo

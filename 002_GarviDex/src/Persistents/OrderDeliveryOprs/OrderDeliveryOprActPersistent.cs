@@ -1,4 +1,3 @@
-using GarviDex.Bl.Tcp;
 using GarviDex.Models;
 using GarviDex.Models.OrderDeliveryOperations;
 using GarviDex.Models.WelvobexHub;

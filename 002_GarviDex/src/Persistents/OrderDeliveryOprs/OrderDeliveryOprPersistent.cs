@@ -1,9 +1,7 @@
-using GarviDex.Bl.Tcp;
 using GarviDex.Models;
 using GarviDex.Models.OrderDeliveryOperations;
 using GarviDex.Models.WelvobexHub;
 using GarviDex.Persistents.Api;
-using GarviDex.Persistents.Receipts;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -2,14 +2,10 @@ using System;
 using System.Threading.Tasks;
 using Microsoft.AspNet.SignalR;
 using Microsoft.AspNet.SignalR.Hubs;
-using GarviDex.Banks.Sber;
-using GarviDex.Common.EnumList;
-using GarviDex.Configs;
 using GarviDex.Models.WelvobexHub;
 using GarviDex.Models.PaymentSystems;
 using Newtonsoft.Json;
 using System.Net.Http;
-using GarviDex.Extentions;
 using GarviDex.Models;
 
 namespace GarviDex.Persistents.PaymetSystems

@@ -6,7 +6,6 @@ using GarviDex.Connection;
 using GarviDex.Models.Sync;
 using GarviDex.Persistents.Api;
 using GarviDex.Persistents.DB;
-using GarviDex.Persistents.Fiscals;
 
 namespace GarviDex.Persistents.Sync
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using GarviDex.Persistents.Api;
-using GarviDex.Model;
-using GarviDex.Models.Service;
 using GarviDex.Connection;
 using FirebirdSql.Data.FirebirdClient;
 using System.Data.Common;

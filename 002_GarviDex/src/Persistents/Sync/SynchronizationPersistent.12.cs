@@ -1,10 +1,8 @@
 using GarviDex.Connection;
-using GarviDex.Interfaces;
 using GarviDex.Models;
 using GarviDex.Models.Sync;
 using GarviDex.Persistents.Api;
 using GarviDex.Persistents.DB;
-using GarviDex.Persistents.Printers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

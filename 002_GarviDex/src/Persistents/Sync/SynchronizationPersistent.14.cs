@@ -2,7 +2,6 @@ using FirebirdSql.Data.FirebirdClient;
 using Newtonsoft.Json;
 using GarviDex.Connection;
 using GarviDex.Forms;
-using GarviDex.Forms.TestForms;
 using GarviDex.Models;
 using GarviDex.Models.Sync;
 using GarviDex.Persistents.Api;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using GarviDex.Persistents.Api;
+using GarviDex.Global;
 using GarviDex.Global.Settings;
 using GarviDex.Connection;
 using GarviDex.Models;

@@ -1,19 +1,13 @@
 using FirebirdSql.Data.FirebirdClient;
 using GarviDex.Global;
 using GarviDex.Connection;
-using GarviDex.Interfaces;
 using GarviDex.Models;
 using GarviDex.Models.Sync;
 using GarviDex.Properties;
-using GarviDex.Global.Models;
-using GarviDex.ResxMessage;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using GarviDex.Global.Settings;
-using GarviDex.Models.Main.PointData;
-using GarviDex.Models.Main;
-using GarviDex.Shared;
 using GarviDex.Persistents.Api;
 using GarviDex.Persistents.DB;
 
@@ -53,7 +47,7 @@ namespace GarviDex.Persistents.Sync
             if(action.ErrorNo > 0)
             {
                 ErrorNo = 2001;
-                ErrorDescription = string.Format(Language.must_error, action.ErrorNo, action.ErrorDescription);
+                ErrorDescription = string.Format(GarviDex.Language.must_error, action.ErrorNo, action.ErrorDescription);
                 return;
             }
 
@@ -273,7 +267,7 @@ namespace GarviDex.Persistents.Sync
             if (action.ErrorNo > 0)
             {
                 ErrorNo = 2001;
-                ErrorDescription = string.Format(Language.must_error, action.ErrorNo, action.ErrorDescription);
+                ErrorDescription = string.Format(GarviDex.Language.must_error, action.ErrorNo, action.ErrorDescription);
                 return;
             }
 

@@ -3,7 +3,6 @@ using System.Net.Http;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using GarviDex.Connection;
-using GarviDex.Middlewares;
 using System.Linq;
 using GarviDex.Persistents.Api;
 using GarviDex.Persistents.DB;
@@ -387,7 +386,7 @@ namespace GarviDex.Persistents.Sync
             DepartmentSyncGet structGet                   = new DepartmentSyncGet { last_update = lastUpdate.ConvertToUnixTimestamp() };
             DepartmentSync[] departments                    = await serviceGet.Act(structGet);
             if(serviceGet.ErrorNo > 0) {
-                ErrorNo          = (int)Errors.SyncDownloadError;
+                ErrorNo          = (int)Models.Errors.SyncDownloadError;
                 ErrorDescription = $"{serviceGet.ErrorNo}. {serviceGet.ErrorDescription}";
                 return;
             }

@@ -132,6 +132,7 @@ namespace GarviDex.Persistents.Sync
             return;
         }
 
+#if REPEAT_NOT_BUILT // DocCashSession stands fuller in SynchronizationPersistent.cs; that copy is built
         public async Task DocCashSession()
         {
             ClearErrorInfo();
@@ -368,6 +369,7 @@ namespace GarviDex.Persistents.Sync
             dBConnection.CloseConnection();
             return;
         }
+#endif
 
         public async Task DocRetailPayment()
         {

@@ -1,6 +1,4 @@
 using GarviDex.Connection;
-using GarviDex.Global.Settings.Enums;
-using GarviDex.Interfaces;
 using GarviDex.Models;
 using GarviDex.Models.Sync;
 using GarviDex.Persistents.Api;

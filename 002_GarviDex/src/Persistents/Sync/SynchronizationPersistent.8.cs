@@ -44,7 +44,7 @@ namespace GarviDex.Persistents.Sync
                 if (items.NotNullAndHasLength())
                 {
                     next_offset = result.next_offset;
-                    total = result.total;
+                    total = (int)result.total;
                 }
 
                 db = new DBConnection();

@@ -210,7 +210,7 @@ WHERE SYNCHRONIZATION_PROCESS.FUNCTION_ID = {(int)Api.Models.SyncProcessFunction
                 if (itemImages.NotNullAndHasLength())
                 {
                     offset = itemImageQueryResult.next_offset;
-                    totalRows = itemImageQueryResult.total;
+                    totalRows = (int)itemImageQueryResult.total;
                 }
                 
                 if (itemImages.NotNullAndHasLength())

@@ -175,6 +175,7 @@ namespace GarviDex.Persistents.Sync
             await ItemImage();
         }
  
+#if REPEAT_NOT_BUILT // FirmSettings stands fuller in SynchronizationPersistent.7.cs (API download); that copy is built
         private async Task FirmSettings()
         {
             var conn = new DBConnection();
@@ -208,6 +209,7 @@ namespace GarviDex.Persistents.Sync
             #endregion
             conn.CloseConnection();
         }
+#endif
  
         private async Task Language()
         {
@@ -426,6 +428,7 @@ namespace GarviDex.Persistents.Sync
             conn.CloseConnection();
         }
  
+#if REPEAT_NOT_BUILT // PriceType stands fuller in SynchronizationPersistent.12.cs; that copy is built
         private async Task PriceType()
         {
             var conn = new DBConnection();
@@ -461,6 +464,7 @@ namespace GarviDex.Persistents.Sync
  
             conn.CloseConnection();
         }
+#endif
 
         private async Task OperatingCash()
         {
@@ -678,6 +682,7 @@ namespace GarviDex.Persistents.Sync
             conn.CloseConnection();
         }
  
+#if REPEAT_NOT_BUILT // Producer stands fuller in SynchronizationPersistent.12.cs; that copy is built
         private async Task Producer()
         {
             var conn = new DBConnection();
@@ -713,6 +718,7 @@ namespace GarviDex.Persistents.Sync
  
             conn.CloseConnection();
         }
+#endif
  
         private async Task Country()
         {
@@ -1286,6 +1292,7 @@ namespace GarviDex.Persistents.Sync
             conn.CloseConnection();
         }
  
+#if REPEAT_NOT_BUILT // PromoCardProgram stands fuller in SynchronizationPersistent.12.cs; that copy is built
         private async Task PromoCardProgram()
         {
             var conn = new DBConnection();
@@ -1319,6 +1326,7 @@ namespace GarviDex.Persistents.Sync
             #endregion
             conn.CloseConnection();
         }
+#endif
  
         private async Task PromoCardSetting()
         {
@@ -1795,6 +1803,7 @@ values ({conn.AddParameter("end_date", "null")}) returning _id";
             conn.CloseConnection();
         }
  
+#if REPEAT_NOT_BUILT // DocRetailPayment stands fuller in SynchronizationPersistent.5.cs; that copy is built
         private async Task DocRetailPayment()
         {
             var conn = new DBConnection();
@@ -1975,6 +1984,7 @@ values ({conn.AddParameter("end_date", "null")}) returning _id";
             SetErrorToSyncProccess(conn, 55);
             conn.CloseConnection();
         }
+#endif
         #endregion
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using GarviDex.InOut;
 using GarviDex.Models.SYS;
 using System.IO;
 using System.Diagnostics;
@@ -30,7 +29,7 @@ namespace GarviDex.Persistents.Updates
         /// Update list
         /// </summary>
         List<UpdateGrid> UpdateList_ { get; set; }
-        string UpdateListPath { get; set; } = Environment.CurrentDirectory + @"\TempData\UpdateList.json";
+        string UpdateListPath { get; set; } = Environment.CurrentDirectory + @"\upd.json";
 
 
 
@@ -89,7 +88,7 @@ namespace GarviDex.Persistents.Updates
             //process ifno
             Process prcess = new Process();
             prcess.StartInfo.FileName = Environment.CurrentDirectory + "/_updater.exe";
-            prcess.StartInfo.Arguments = $"--current_process {cur_proc}";
+            prcess.StartInfo.Arguments = $"2 {cur_proc}"; // the updater takes <projectId> <processName>; 2 is this cash server
 
             try
             {

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using Microsoft.AspNet.SignalR;
 using Newtonsoft.Json;
 using GarviDex.Persistents.DbUpdater;
-using GarviDex.InOut;
-using GarviDex.Configs;
 using GarviDex.Connection;
-using GarviDex.Notification;
 using GarviDex.Models.SYS;
 using System.IO;
 using GarviDex.Models;
@@ -37,7 +34,7 @@ namespace GarviDex.Persistents.Updates
         #endregion
 
 
-        string UpdateListPath { get; set; } = Environment.CurrentDirectory + @"\TempData\UpdateList.json";
+        string UpdateListPath { get; set; } = Environment.CurrentDirectory + @"\upd.json";
 
         public event OnErrorContainer OnError;
         public event OnFinishContainer OnFinish;

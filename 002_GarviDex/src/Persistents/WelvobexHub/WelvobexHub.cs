@@ -19,6 +19,7 @@ using GarviDex.Persistents.DeliveryCouriers;
 using GarviDex.Persistents.PaymetSystems;
 using GarviDex.Persistents.RetailCustomers;
 using GarviDex.Models.RetailCustomers;
+using Settings = GarviDex.Global.Settings;
 
 namespace GarviDex.Persistents.WelvobexHub
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using GarviDex.Connection;
-using GarviDex.Fiscal;
 using GarviDex.Global.Settings;
 using GarviDex.Models;
 using GarviDex.Models.SYS;
