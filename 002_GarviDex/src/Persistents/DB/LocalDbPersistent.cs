@@ -364,14 +364,13 @@ namespace GarviDex.Persistents.DB
                 return false;
             }
             string script_1 =
-                "EXECUTE PROCEDURE sync_cash_set_server_setting ('cash_server_id','{0}') WITH AUTONOMOUS TRANSACTION ";
+                "EXECUTE PROCEDURE sync_cash_set_server_setting ('cash_server_id','{0}');";
             string script_2 =
-                "EXECUTE PROCEDURE sync_cash_set_server_setting ('tcp_host','{0}') WITH AUTONOMOUS TRANSACTION ";
+                "EXECUTE PROCEDURE sync_cash_set_server_setting ('tcp_host','{0}');";
             string script_3 =
-                "EXECUTE PROCEDURE sync_cash_set_server_setting ('tcp_port','{0}') WITH AUTONOMOUS TRANSACTION ";
-            // The three calls go in one script, but each runs WITH AUTONOMOUS TRANSACTION and
-            // commits on its own, so a failure partway can leave the earlier settings saved; the
-            // rollback only reaches the outer transaction.
+                "EXECUTE PROCEDURE sync_cash_set_server_setting ('tcp_port','{0}');";
+            // The three calls go in one script whose batch commits each statement on its own, so a
+            // failure partway can leave the earlier settings saved.
             conn.SQL = string.Format(script_1, Setting.cash_server_id) +
                        string.Format(script_2, EscapeSql(Setting.tcp_host)) +
                        string.Format(script_3, Setting.tcp_port);
@@ -396,7 +395,7 @@ namespace GarviDex.Persistents.DB
             ClearErrorInfo();
             // The key goes first, then the value, as in SetServerSetting.
             return ExecuteSql(
-                "EXECUTE PROCEDURE sync_cash_set_server_setting ('" + EscapeSql(key) + "','" + EscapeSql(value) + "') WITH AUTONOMOUS TRANSACTION");
+                "EXECUTE PROCEDURE sync_cash_set_server_setting ('" + EscapeSql(key) + "','" + EscapeSql(value) + "')");
         }
 
         /// <summary> Получить синхронизация подразделения
@@ -424,7 +423,7 @@ namespace GarviDex.Persistents.DB
         {
             // The serial number goes first and the sync info second, matching the procedure's
             // parameter order.
-            return ExecuteSql("EXECUTE PROCEDURE sync_cash_add_upd_cash_sync ('" + EscapeSql(sn) + "','" + EscapeSql(_last_upd_info) + "') WITH AUTONOMOUS TRANSACTION ");
+            return ExecuteSql("EXECUTE PROCEDURE sync_cash_add_upd_cash_sync ('" + EscapeSql(sn) + "','" + EscapeSql(_last_upd_info) + "')");
         }
         #endregion ---------------------------------------------------------------
     }
