@@ -48,6 +48,19 @@ namespace SybeTo.Api
             signalRClient = d;
         }
 
+        // The names other callers use for the members below.
+        public string ErrorMessage() => GetErrorMessage();
+        public string GetMessageOut() => GetErrorMessage();
+        public Task<SybeTo.Models.Update> UpdateStatusAsync(long _doc_order_delivery_id, DocOrderDelivery_StatusEnum _status) => SetStatus(_doc_order_delivery_id, _status);
+
+        /// <summary>
+        /// This client under the name the return form uses.
+        /// </summary>
+        public class DocOrderDeliveryClient : DocOrderDeliveryApi
+        {
+            public DocOrderDeliveryClient(ref SybeTo.Persistents.SignalRServer.SignalRClient d) : base(ref d) { }
+        }
+
         public async Task<DocOrderDelivery[]> GetDocOrderDeliveries(string _doc_order_delivery_code = "", long _doc_order_delivery_id = 0)
         {
             ResetError();

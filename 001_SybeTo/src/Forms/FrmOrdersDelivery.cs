@@ -7,10 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 
-using SybeTo.Library.Helpers;
-using SybeTo.Library.Classes;
-using SybeTo.Library;
-using SybeTo.Classes;
 using System.Collections.Concurrent;
 using SybeTo.Models;
 using SybeTo.Models.DocOrderDeliverys;

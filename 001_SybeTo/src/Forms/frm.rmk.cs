@@ -423,11 +423,9 @@ namespace SybeTo.Forms
                 return;
             }
 
-            // The old quantity goes along with the new weight so the row edit can account for the
-            // difference rather than only the new total.
-            bool result = db.EditStockOperation_Row(row_id: row_id,
-                                                qty: weight,
-                                                previous_qty: qty);
+            // The row takes the weight read from the scale as its new quantity.
+            bool result = db.EditStockOperation_Row(_uuid: row_id,
+                                                _quantity: weight);
 
             if (db.ErrorNo > 0)
             {
@@ -607,5 +605,10 @@ namespace SybeTo.Forms
             }
             base.Dispose(disposing);
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private void OnSellerSelect() => SetSellerFromInput();
+        private void ReleaseDocSale(bool _value) => init_table_RMK();
+        // End of the other names.
     }
 }

@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using SybeTo.Classes;
 using SybeTo.Global;
 using SybeTo.Global.Settings;
 using SybeTo.Models;
@@ -11,13 +10,13 @@ using SybeTo.Models.Errors;
 using SybeTo.Models.OrderDeliveryOperations;
 using SybeTo.Models.Retail;
 using SybeTo.Persistents.Cheques;
-using SybeTo.Persistents.OrderDeliverys;
 using SybeTo.Persistents.Retail;
 using SybeTo.Persistents.SignalRServer;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Color = System.Drawing.Color;
 
 namespace SybeTo.Forms
 {

@@ -11,9 +11,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
-using PaymentType = SybeTo.Global.PaymentType;
+using PaymentType = SybeTo.Models.Retail.PaymentType;
 
 namespace SybeTo.Forms
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using SybeTo.Classes.Retail;
-using SybeTo.Classes;
 using SybeTo.Models;
 using SybeTo.Persistents.Retail;
 using System.IO.Ports;

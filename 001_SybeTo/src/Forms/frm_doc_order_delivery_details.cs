@@ -5,7 +5,6 @@ using SybeTo.Persistents.Retail;
 using SybeTo.Global;
 using SybeTo.Models.Errors;
 using SybeTo.Persistents.SignalRServer;
-using SybeTo.Data;
 
 namespace SybeTo.Forms
 {

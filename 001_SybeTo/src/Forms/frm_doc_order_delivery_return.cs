@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
+using SybeTo.Api;
 using SybeTo.Models.OrderDeliveryOperations;
 using SybeTo.Models.DocOrderDeliverys;
 using SybeTo.Models.Errors;

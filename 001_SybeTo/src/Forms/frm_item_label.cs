@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using SybeTo.Controllers;
 using SybeTo.Global;
-using SybeTo.Global.Configurations;
-using SybeTo.Utilities;
 
 namespace SybeTo.Forms
 {

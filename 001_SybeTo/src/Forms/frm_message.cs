@@ -45,6 +45,8 @@ namespace SybeTo.Forms
             }
         }
         
+        public frm_message(string message, XtraForm owner) : this((object)message, owner) { }
+
         private void btn_ok_Click(object sender, EventArgs e)
         {
             Close();

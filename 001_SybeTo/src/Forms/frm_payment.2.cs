@@ -6,22 +6,19 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Tile;
 using Newtonsoft.Json;
-using SybeTo.Global.Keyboard;
 using SybeTo.Global.Settings;
-using SybeTo.Models.Cashs;
 using SybeTo.Models.Errors;
 using SybeTo.Models.PaymentSystems;
 using SybeTo.Models.Promo;
-using SybeTo.Models.Reports;
 using SybeTo.Models.Retail;
 using SybeTo.Models.VCR;
 using SybeTo.Persistents.Retail;
 using SybeTo.Persistents.SignalRServer;
 using SybeTo.Persistents.VCR;
-using SybeTo.Printer;
 using SybeTo.Utils;
 using Welvobex.Wrappers.Arcus;
 using System;
+using Color = System.Drawing.Color;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
@@ -697,5 +694,43 @@ namespace SybeTo.Forms
             return results;
         }
         #endregion
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private frm_payment pNum6 => this;
+        private decimal value_decimal => GetTotalCashPayments();
+        private decimal GetDocumentCashPaid() => GetTotalCashPayments();
+        private decimal NZ5CwebYUA() => GetOneTimeEnrollmentAmount();
+        private decimal CheckCardMaxPayment() => GetOneTimeWithdrawalMaxValue();
+        private bool IsCouponPaymentType(long payment_type_id) => IsBonusPaymentType(payment_type_id);
+        private bool IsBonusOverrideAllowed(long payment_type_id) => IsBonusPaymentType(payment_type_id);
+        private long GetPaymentMode(long payment_type_id) => (long)GetPaymentSystem(payment_type_id);
+        private bool PayByPaymentSystem(long payment_type_id, decimal payment_amount, PaymentSystemsEnum payment_system) => AddPaymentSystemPayment(payment_type_id, payment_amount, payment_system);
+        private bool arcus_2_with_tip() => PayWithArcus();
+
+        /// <summary>The payment type the cashier last had in focus when a sale was closed or cancelled here.</summary>
+        private static long last_payment_type_id;
+        private void save_last_payment_type_id(bool save)
+        {
+            if (save && tileView1.GetFocusedRow() is PaymentType type)
+                last_payment_type_id = type.id;
+        }
+
+        /// <summary>
+        /// Gift cards have no form or hub call in this till, so the cashier is told that the gift
+        /// card payment is not available here.
+        /// </summary>
+        private void btnGiftCard_Click(object sender, EventArgs e)
+        {
+            new frm_message(Global.Languages.GetValue("GiftCardNotAvailable"), this);
+        }
+
+        /// <summary>
+        /// This till stores no photos of a sale, so before a sale tied to a delivery order is
+        /// cancelled there are none to move to the order.
+        /// </summary>
+        private void MoveSalePhotosToDeliveryOrder()
+        {
+        }
+        // End of the other names.
     }
 }

@@ -1,26 +1,13 @@
 using System;
 using System.Windows.Forms;
-using SybeTo.Global.Flow;
 using SybeTo.Models.Errors;
 using SybeTo.Models.Retail;
 using System.Dynamic;
-using SybeTo.Models.SignalR;
-using SybeTo.Forms.Settings;
 using SybeTo.Properties;
-using SybeTo.Forms.DocumentHandling;
-using SybeTo.Global.Language;
 using SybeTo.Models;
-using SybeTo.Device;
 using SybeTo.Global.Settings;
-using SybeTo.Global.Tools;
-using SybeTo.Global.Flow.Docs;
-using SybeTo.Models.Retail.DocumentCreationModel;
 using SybeTo.Persistents.Retail;
-using SybeTo.Persistents.Integration;
-using SybeTo.Models.Integration;
-using SybeTo.Common;
 using Microsoft.AspNet.SignalR.Client.Http;
-using SybeTo.Models.Arcus;
 
 
 namespace SybeTo.Forms {
@@ -168,5 +155,12 @@ namespace SybeTo.Forms {
             }
             base.Dispose(disposing);
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private PaymentType GetPaymentTypeByPaymentIndex(short index) => getPaymentTypeByShortkey(index);
+        private void btnUp_Click(object sender, EventArgs e) => gridDetails_DoubleClick(sender, e);
+        private void btnDown_Click(object sender, EventArgs e) => _BtnNextRow_Click(sender, e);
+        private System.Threading.Tasks.Task PerformPayment(PaymentType type) { addPayment(type); return System.Threading.Tasks.Task.CompletedTask; }
+        // End of the other names.
     }
 }

@@ -8,24 +8,14 @@ using SybeTo.Models;
 using SybeTo.Models.Promo;
 using SybeTo.Models.Retail;
 using SybeTo.Models.VCR;
-using SybeTo.Models.Shiptec;
 using SybeTo.Persistents;
 using SybeTo.Persistents.VCR;
-using SybeTo.Models.Erp;
-using static SybeTo.QRCodeRun_PaymentCards;
-using SybeTo.WSPersistents.Payment_Cards;
-using SybeTo.Persistents.SKLADOVA_RADA;
-using SybeTo.Models.SKLADOVA_RADA;
-using SybeTo.Models.Fiscal_MinistryOfFinance_Data;
-using SybeTo.Models.Fiscal;
 using Newtonsoft.Json;
 using SybeTo.Models.WelvobexHubClient;
 using SybeTo.Models.PaymentSystems;
 using fqVnes4bWhf6EqyfgwJ;
 using SybeTo.Models.Errors;
 #region Полифинс using
-using SybeTo.Models.POLIFINS;
-using SybeTo.Persistents.POLIFINS;
 using gpLUd6AvSs3hbXbT5Vj;
 
 #endregion
@@ -374,5 +364,41 @@ namespace SybeTo.Forms
 
             return true;
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        /// <summary>Reads the sale's payments again and shows them, focusing the one with this uuid.</summary>
+        private void RefreshPayments(string focusedCode)
+        {
+            QueryDocPayment();
+            ShowPayments(docPaymentTMPs, focusedCode);
+        }
+        private void printDoc(string payment_uuid) => RefreshPayments(payment_uuid);
+
+        /// <summary>Every payment shown has a payment type, so the sums by type can read it.</summary>
+        private void PreparePayments(DocPaymentTMP[] payments)
+        {
+            foreach (DocPaymentTMP payment in payments)
+                if (payment.type == null)
+                    payment.type = new PaymentType();
+        }
+        private void oYdB269jwE(DocPaymentTMP[] payments) => PreparePayments(payments);
+
+        /// <summary>True while the card's bonus accrual for this sale is being added.</summary>
+        private bool IS_CERTIFICATE_ADDING;
+
+        /// <summary>Adds the card's bonus accrual for the sale (1 done, 0 nothing or kept locally, -1 a local step failed).</summary>
+        private async Task<sbyte> RetailCertificate()
+        {
+            IS_CERTIFICATE_ADDING = true;
+            try
+            {
+                return await promo_net_bonus_enrollment();
+            }
+            finally
+            {
+                IS_CERTIFICATE_ADDING = false;
+            }
+        }
+        // End of the other names.
     }
 }

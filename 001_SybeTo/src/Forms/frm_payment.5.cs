@@ -1,6 +1,4 @@
 using DevExpress.XtraSplashScreen;
-using SybeTo.Api.Deliveries;
-using SybeTo.Api.PromoBonuses;
 using SybeTo.Global.Settings;
 using SybeTo.Models;
 using SybeTo.Models.DocOrderDeliverys;
@@ -10,6 +8,8 @@ using SybeTo.Models.Promo;
 using SybeTo.Models.Retail;
 using SybeTo.Persistents.Retail;
 using System;
+using SybeTo.Api;
+using PromoBonuses;
 using System.Linq;
 using System.Threading.Tasks;
 

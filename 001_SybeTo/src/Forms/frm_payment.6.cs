@@ -14,23 +14,14 @@ using SybeTo.Models;
 using SybeTo.Models.DocOrderDeliverys;
 using SybeTo.Models.Errors;
 using SybeTo.Models.ExternalPromo;
-using SybeTo.Models.GiftCards;
-using SybeTo.Models.InventoryCouning;
-using SybeTo.Models.Labels;
-using SybeTo.Models.Customers;
 using SybeTo.Models.OrderDeliveryOperations;
 using SybeTo.Models.Retail;
-using SybeTo.Models.RetailSetting;
 using SybeTo.Models.RetailCards;
-using SybeTo.Models.RetailPromo;
 using SybeTo.Models.VCR;
-using SybeTo.Models.WardMapPositions;
-using SybeTo.Persistents.DocOrderDeliverys;
-using SybeTo.Persistents.ExternalPromo;
-using SybeTo.Persistents.OrderDeliveryOperations;
 using SybeTo.Persistents.Retail;
 using SybeTo.Persistents.VCR;
 using System;
+using RefundInfo = SybeTo.Models.VCR.RefundInfo;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -538,7 +529,7 @@ namespace SybeTo.Forms
                             return;
                         }
 
-                        if (response.data == null)
+                        if (response.result == null)
                         {
                             var msg = new frm_message(new Error(3008, "VCR•response=NULL"), this);
                             SetUnrestrictedItemsAfterError(idBefore);
@@ -551,7 +542,7 @@ namespace SybeTo.Forms
                         // goes on. CreateVCRSale and SetQrCodeUrlToDocSale then receive null.
                         try
                         {
-                            receiptInfo = JsonConvert.DeserializeObject<ReceiptInfo>(response.data.ToString());
+                            receiptInfo = JsonConvert.DeserializeObject<ReceiptInfo>(response.result.ToString());
                         }
                         catch
                         {
@@ -648,5 +639,36 @@ namespace SybeTo.Forms
                 }
             }
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        /// <summary>The last receipt line before the confirm started (its order number).</summary>
+        private long idBefore;
+        private long GetLastItemId()
+        {
+            long last = 0;
+            if (stockOprTmps != null)
+                foreach (StockOperation stock in stockOprTmps)
+                    if (stock.order > last)
+                        last = stock.order;
+            return last;
+        }
+
+        /// <summary>
+        /// Nothing on this till holds receipt lines back while the payment is confirmed, so after a
+        /// failure there are no lines after this one to release.
+        /// </summary>
+        private void SetUnrestrictedItemsAfterError(long last_item_id)
+        {
+        }
+
+        /// <summary>
+        /// The hub offers no messaging service, so the customer's message about the accrual goes to
+        /// the trace log only (a plain stand-in).
+        /// </summary>
+        private void SendWhatsUpMessage(bool accrued)
+        {
+            System.Diagnostics.Trace.WriteLine(string.Format("customer message: sale {0}, accrual {1}", docSale?.code, accrued));
+        }
+        // End of the other names.
     }
 }

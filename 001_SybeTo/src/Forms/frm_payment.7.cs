@@ -102,5 +102,16 @@ namespace SybeTo.Forms
                 }
             }
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private void btnRemove_Click(object sender, EventArgs e) => xtra_btnStorno_Click(sender, e);
+        private void _BtnDeleteRow_Click(object sender, EventArgs e) => xtra_btnStorno_Click(sender, e);
+
+        /// <summary>The till has no storno slip layout, so the terminal's back reference is shown to the cashier.</summary>
+        private void PrintStornoNote(string back_reference_number)
+        {
+            new frm_message(back_reference_number, this);
+        }
+        // End of the other names.
     }
 }

@@ -1,11 +1,8 @@
-using WelvobexEntity.Tables;
-using SybeTo.Configurations;
 using SybeTo.Global;
 using SybeTo.Models.Errors;
 using SybeTo.Models.VCR;
 using SybeTo.Persistents;
 using SybeTo.Persistents.VCR;
-using SybeTo.Printers.OPOS.OPOSPrinter;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -163,5 +163,9 @@ namespace SybeTo.Forms
                 this.colLastCost.OptionsColumn.AllowShowHide = false;
             }
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private void PF3HpxlRbC() => ApplyLocalization();
+        // End of the other names.
     }
 }

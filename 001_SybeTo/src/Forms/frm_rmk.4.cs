@@ -2,21 +2,17 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraSplashScreen;
-using SybeTo.Entity;
 using SybeTo.Forms;
 using SybeTo.Global;
 using SybeTo.Models;
 using SybeTo.Models.Errors;
 using SybeTo.Models.Retail;
-using SybeTo.Persistents.Inventory;
-using SybeTo.Persistents.Pay;
 using SybeTo.Persistents.Retail;
 using SybeTo.Properties;
 using System;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static SybeTo.Forms.Retail.frm_pay;
 using static SybeTo.Persistents.Retail.PersistentRetail;
 
 namespace SybeTo.Forms
@@ -812,5 +808,51 @@ namespace SybeTo.Forms
                 picItemImage.Location = new Point(Monitor_group.Width - picItemImage.Width + Monitor_group.Location.X, Monitor_group.Height - picItemImage.Height + Monitor_group.Location.Y);
             }
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private IOverlaySplashScreenHandle eHmHXka7lU() => ShowLoading();
+        private IOverlaySplashScreenHandle OverlaySplashScreenStart() => ShowLoading();
+        private IOverlaySplashScreenHandle ShowWaitForm() => ShowLoading();
+        private IOverlaySplashScreenHandle GetWaitSplash() => ShowLoading();
+        private IOverlaySplashScreenHandle show_work_time() => ShowLoading();
+        private void Mj6HcLoSsN(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
+        private void OverlaySplashScreenStop(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
+        private void ProcessById(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
+        private void CloseWaitSplash(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
+        private void CloseSplash(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
+        private void Q5THPnOPB8(int maxLength, string editMask, MaskType maskType) => SetInputMask(maxLength, editMask, maskType);
+        private void SetMask(int maxLength, string editMask, MaskType maskType) => SetInputMask(maxLength, editMask, maskType);
+        private void init_emiEdit_mask(int maxLength, string editMask, MaskType maskType) => SetInputMask(maxLength, editMask, maskType);
+        private void k3YHU201Qf(bool visable) => ResetInput(visable);
+        private void cancelEntering(bool visable) => ResetInput(visable);
+        private void RestoreCursor(bool visable) => ResetInput(visable);
+        private void CHMHfjjDTg() => ResetInput();
+        private void refreshAfterSetFocus(int idx) => ShowSelectedRow(idx);
+        private void Select_Row(int idx) => ShowSelectedRow(idx);
+
+        /// <summary>The customer display shows its welcome lines while the receipt has no rows.</summary>
+        private void CheckWControl()
+        {
+            if (gridViewSale.RowCount < 1)
+                UpdateCustomerDisplay(true);
+        }
+
+        /// <summary>Reads item pictures for the image timer.</summary>
+        private PersistentInventory inventoryPersistent;
+
+        /// <summary>Puts the seller whose code was typed on the sale and shows the sale again.</summary>
+        private void SetSeller(SellerModel seller)
+        {
+            PersistentRetail retail = new PersistentRetail();
+            bool result = retail.SetSellerToDocSale(GetCurrentSale().uuid, seller.retail_seller_id);
+            if (retail.ErrorNo > 0)
+            {
+                new frm_message(new Error(retail.ErrorNo, retail.ErrorDescription), this);
+                return;
+            }
+            if (result)
+                ReloadDocSale(GetCurrentSale().uuid);
+        }
+        // End of the other names.
     }
 }

@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using System;
-using System.ArrayExtensions;
 using System.Collections.Generic;
 using System.Data;
 using System.Timers;
@@ -582,5 +581,57 @@ namespace SybeTo.Forms
 
             return false;
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private void JoFHopWnlO(string _sale_document) => init_table_RMK(_sale_document);
+        private void RefreshDocSale_OnCaret(string _sale_document) => init_table_RMK(_sale_document);
+        private void RefreshDocSale() => init_table_RMK();
+        private void ReloadRetailStockOpr(string _sale_document) => init_table_RMK(_sale_document);
+        private void W2bHYMB1pD() => init_labels();
+        private void stockAddItem(long _item_id, decimal _quantity, string _barcode) => AddandGetStockOperation(_item_id, _quantity, _barcode);
+        private void AddItemToDocSale(long _item_id, decimal _quantity, string _barcode) => AddandGetStockOperation(_item_id, _quantity, _barcode);
+        private void PXZH2IOlYh(long _item_id, decimal _quantity, string _barcode) => AddandGetStockOperation(_item_id, _quantity, _barcode);
+        private void ff8HZN2aYB(long _item_id, string _barcode, string _label) => scanner_AddItemByLabel(_item_id, _barcode, _label);
+        private Models.Promo.PromoCardSetting2[] promoCardSetting2 => cardAlgoritms;
+        private void Load_PromoCardSettings2(Models.Promo.PromoCardSetting2[] settings) => cardAlgoritms = settings;
+        private void Fill_ZetImportDate(Models.Retail.StockOperation[] table) => so_vps = table;
+        private void DrawCashChequeDeliveryOrder(string _sale_document) => init_table_RMK(_sale_document);
+        private void SetStockBalanceView() => init_table_RMK();
+        private void RefreshRetailCard() => init_card_data();
+
+        /// <summary>
+        /// Puts a sale on the screen: it becomes the current sale, and the labels and the receipt grid
+        /// are filled from it. A null sale (a failed read) leaves the screen as it was.
+        /// </summary>
+        private void LoadDocSale(Models.Retail.DocSale sale)
+        {
+            if (sale == null)
+                return;
+            current_docsale = sale;
+            init_labels();
+            init_table_RMK();
+        }
+        private void f216ZTbSKm(Models.Retail.DocSale sale) => LoadDocSale(sale);
+
+        /// <summary>
+        /// Reads the sale with this uuid from the database and puts it on the screen; a read error is
+        /// shown and the screen is left as it was.
+        /// </summary>
+        private void ReloadDocSale(string _sale_uuid)
+        {
+            SybeTo.Persistents.Retail.PersistentRetail pp = new Persistents.Retail.PersistentRetail();
+            Models.Retail.DocSale sale = pp.GetDocSale(_sale_uuid, "");
+            if (pp.ErrorNo > 0)
+            {
+                new frm_message(new Models.Errors.Error(pp.ErrorNo, pp.ErrorDescription), this);
+                return;
+            }
+            LoadDocSale(sale);
+        }
+        private void yc6HF1eO2W(string _sale_uuid) => ReloadDocSale(_sale_uuid);
+        private void ReloadSession(string _sale_uuid) => ReloadDocSale(_sale_uuid);
+        private void ResetCashDocId(string _sale_uuid) => ReloadDocSale(_sale_uuid);
+        private void Print(string _sale_uuid) => ReloadDocSale(_sale_uuid);
+        // End of the other names.
     }
 }

@@ -15,6 +15,7 @@ using SybeTo.Models.VCR;
 using SybeTo.Persistents.Retail;
 using SybeTo.Persistents.VCR;
 using System;
+using Color = System.Drawing.Color;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -863,5 +864,20 @@ namespace SybeTo.Forms
             JMJwfv5AAK.Enabled = ICAOMTfJqX.Enabled;
         }
         #endregion Подпрограммы и функции
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private bool pcpvhCdmmK() => retail_order_delivery_editable();
+        private bool ValidateDoc() => retail_order_delivery_editable();
+        private bool main_model_sale_document_isEditable() => retail_order_delivery_editable();
+        private void gvRMK_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e) => stockOperationGridView_FocusedRowChanged(sender, e);
+        private void btn_customer__barcode_Click(object sender, EventArgs e) => MenuCustomerCard_ItemClick(sender, null);
+        private void DocumentDiscountOperation() => mniSetPercentDiscount();
+        private void RowDiscountOperation() => mniSetRowDiscount();
+        private void ItemListOperation() => scan_barcode();
+        private void StartCashOperation() => sepMenu_PopupOpen(this, EventArgs.Empty);
+
+        /// <summary>Refreshes the clock line from a worker thread (the count-help timer) [G].</summary>
+        private void countTimeHelper() => BeginInvoke((Action)(() => timClock_Tick(this, EventArgs.Empty)));
+        // End of the other names.
     }
 }

@@ -10,12 +10,11 @@ using SybeTo.Models;
 using SybeTo.Models.VCR;
 using SybeTo.Persistents.Retail;
 using SybeTo.Persistents.VCR;
-using SybeTo.Global.Printing;
 using SybeTo.Global.Settings;
 using SybeTo.Models.DocOrderDeliverys;
 using SybeTo.Models.Errors;
 using SybeTo.Models.Retail;
-using SybeTo.Services.Update;
+using RefundInfo = SybeTo.Models.VCR.RefundInfo;
 
 namespace SybeTo.Forms
 {
@@ -436,5 +435,10 @@ namespace SybeTo.Forms
             #endregion "ŒƒÕ¿ﬂ œ–Œ¬≈– »  «¿ «ÃÕ≈Õ €… —◊≈“"
             #endregion "ÀŒ ¿À‹ÕÿÕ¿ﬂ œ–Œ¬≈– »  œ–ŒƒŒ«  ¬ √≈ÕÂ–»–Œ¬¿Õ÷≈ —’Œƒ”"
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private ref SybeTo.Persistents.SignalRServer.SignalRClient _sale => ref _SignalRClient;
+        private void QMgHzFCtnu(bool _is_restoring_cheque) => btn_payment_Click(_is_restoring_cheque);
+        // End of the other names.
     }
 }

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using SybeTo.ApiClients.DocOrderDeliverys;
-using SybeTo.ApiClients.Promo;
 using SybeTo.Models;
 using SybeTo.Persistents.Retail;
+using SybeTo.Api;
+using PromoBonuses;
 using Error = SybeTo.Models.Errors.Error;
 
 namespace SybeTo.Forms
@@ -412,5 +412,61 @@ namespace SybeTo.Forms
                 }
             }
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private Task GetRetailCard(long _retail_card_id, string _retail_card_barcode, bool allow_apply_discounts) => change_retail_card_id(_retail_card_id, _retail_card_barcode, allow_apply_discounts);
+        private Task SwipeCard(long _retail_card_id, string _retail_card_barcode, bool allow_apply_discounts) => change_retail_card_id(_retail_card_id, _retail_card_barcode, allow_apply_discounts);
+        private Task LoadRetailCardAsync(long _retail_card_id, string _retail_card_barcode, bool allow_apply_discounts) => change_retail_card_id(_retail_card_id, _retail_card_barcode, allow_apply_discounts);
+        private Models.Promo.PromoCardSetting2[] get_promo_card_settings() => cardAlgoritms;
+        private decimal discount_percent_vlaue(Models.Retail.RetailCard _retail_card) => CalculateFractionCustomsDiscount(_retail_card);
+        private void ApplyDiscounts() => Apply_PromoHandler();
+        private bool promo_card_setting_filter(Models.Promo.PromoCardSetting2 setting) => setting?.value_model?.one_time_withdrawal != null;
+
+        /// <summary>Enables the card commands while a card is on the sale.</summary>
+        private void refresh_card_controls(bool has_card)
+        {
+            button_remove_card.Enabled = has_card;
+            ItemRemoveCard.Enabled = has_card;
+            btnCardAction.Enabled = has_card;
+            bbiCardAction.Enabled = has_card;
+        }
+
+        /// <summary>Shows the customer's purchases panel when there are purchases; null hides it.</summary>
+        private void refresh_customer_panel(Models.RetailCustomers.RetailCustomer_ItemPurchases[] purchases)
+        {
+            itemPurchases = purchases ?? new Models.RetailCustomers.RetailCustomer_ItemPurchases[0];
+            pnlCustomerPurchases.Visible = itemPurchases.Length > 0;
+        }
+
+        /// <summary>Reads the bonus balance of the sale's card from the hub and shows it.</summary>
+        private async Task refresh_promo_remainder_value()
+        {
+            if (doc_sale?.retail_card_id <= 0 || doc_sale?.retail_card_promo_program == null)
+            {
+                lblPromoBalance.Text = "";
+                return;
+            }
+            var _persistent = new PersistentRetail();
+            var _api = new PromoBonusApi(ref _persistent, ref A);
+            var remainder = await _api.GetRemainderAsync(doc_sale.retail_card_id, doc_sale.retail_card_promo_program.id);
+            if (!string.IsNullOrWhiteSpace(_api.GetMessageOut()) || remainder == null)
+            {
+                lblPromoBalance.Text = "";
+                return;
+            }
+            lblPromoBalance.Text = string.Format("{0}", remainder.value);
+        }
+
+        /// <summary>Reads the card's customer (fields and addresses) from the hub onto the sale's card.</summary>
+        private void get_remote_retail_customer(Models.Retail.RetailCustomer customer)
+        {
+            var _api = new HubApi.RetailCustomerApi(ref A);
+            var found = _api.Get(new Models.RetailCustomers.RetailCustomerGet { ids = new long[] { customer.id } }).Result;
+            if (found == null || found.Length == 0)
+                return;
+            customer.full_name = found[0].full_name;
+            customer.main_phone = found[0].main_phone;
+        }
+        // End of the other names.
     }
 }

@@ -97,9 +97,9 @@ namespace SybeTo.Forms
                         prefix = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1208075959 ^ -1207978253);
                     }
                     string pcsPrefix;
-                    pcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.RVkC11jbQQlCgNX2HRQJ.BARCODES_PCS_PREFIX.ToString()];
+                    pcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_PCS_PREFIX.ToString()];
                     string nonPcsPrefix;
-                    nonPcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.RVkC11jbQQlCgNX2HRQJ.BARCODES_NONPCS_PREFIX.ToString()];
+                    nonPcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_NONPCS_PREFIX.ToString()];
                     string code;
                     code = "";
                     int position;
@@ -111,13 +111,13 @@ namespace SybeTo.Forms
                     // the mask stays empty and the text goes to the general search below.
                     if (nonPcsPrefix == prefix)
                     {
-                        mask = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.RVkC11jbQQlCgNX2HRQJ.BARCODES_NONPCS_MASK.ToString()];
+                        mask = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_NONPCS_MASK.ToString()];
                     }
                     else
                     {
                         if (pcsPrefix == prefix)
                         {
-                            mask = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.RVkC11jbQQlCgNX2HRQJ.BARCODES_PCS_MASK.ToString()];
+                            mask = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_PCS_MASK.ToString()];
                         }
                     }
                     if (!string.IsNullOrWhiteSpace(mask))
@@ -949,5 +949,56 @@ namespace SybeTo.Forms
                 JoFHopWnlO(uuid);
             }
         }
+
+        // Other names the partials use for members of this file; each forwards in one line.
+        private void OnBarcodeEntered(SybeTo.Models.Retail.SearchCriteria criteria) => IWJHKAT05S(criteria);
+        private void OnQuantityEntered() => fPGHQJ1e1b();
+        private void OnCashOptionEntered(long operationType) => CNqHIEZ6DG(operationType);
+        private void OnPercentDiscount() => W47HJgPU0G();
+        private void OnRowPercentDiscount() => sBVH3YZknW();
+        private void OnPriceDiscount(bool checkMaxDiscount, decimal _value = 0, bool readInput = true) => gDNHxUtIjY(checkMaxDiscount, _value, readInput);
+        private void OnPercentAllowance() => UTTH0vitJ4();
+        private void UpdateCahs(bool checkMaxDiscount, decimal _value, bool readInput) => gDNHxUtIjY(checkMaxDiscount, _value, readInput);
+
+        /// <summary>Holds the item a search found; its predicate picks the receipt rows of that item.</summary>
+        private sealed class dn
+        {
+            public long hSkjbOBaWWY;
+            public bool FNBjbrMmGNc(SybeTo.Models.Retail.StockOperation row) => row.item != null && row.item.id == hSkjbOBaWWY;
+        }
+
+        // The entries of the input box's other dispatcher (txtInput_KeyPress) reach the same
+        // operations; like them, these read the typed value from the input box.
+        private System.Threading.Tasks.Task FindAndAddItem(SybeTo.Models.Retail.EnteringDataType type, string text)
+        {
+            switch (type)
+            {
+                case SybeTo.Models.Retail.EnteringDataType.Code: OnBarcodeEntered(SybeTo.Models.Retail.SearchCriteria.ByCode); break;
+                case SybeTo.Models.Retail.EnteringDataType.Articul: OnBarcodeEntered(SybeTo.Models.Retail.SearchCriteria.ByArticul); break;
+                case SybeTo.Models.Retail.EnteringDataType.Label: OnBarcodeEntered(SybeTo.Models.Retail.SearchCriteria.ByLabel); break;
+                default: OnBarcodeEntered(SybeTo.Models.Retail.SearchCriteria.ByBarcode); break;
+            }
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+        private System.Threading.Tasks.Task AddItemByLabel(string text) => FindAndAddItem(SybeTo.Models.Retail.EnteringDataType.Label, text);
+        private void SetRowQuantity(decimal quantity) => OnQuantityEntered();
+        private void RegisterCashOperation(decimal value) => OnCashOptionEntered(value > 0 ? 3L : 4L);
+        private void ApplySaleDiscount(decimal percent)
+        {
+            if (percent < 0) OnPercentDiscount();
+            else OnPercentAllowance();
+        }
+        private void ApplyRowDiscount(decimal value)
+        {
+            if (value < 0) OnPriceDiscount(true, -value, false);
+            else if (EnteringDataType == SybeTo.Models.Retail.EnteringDataType.RowPercentAllowance) OnRowPercentAllowance();
+            else OnPriceAllowance();
+        }
+        private async void SetCustomerCard(string barcode)
+        {
+            await GetRetailCard(0, barcode, true);
+            DrawCashChequeDeliveryOrder(null);
+        }
+        // End of the other names.
     }
 }

@@ -231,7 +231,7 @@ namespace Launcher
                         un_bl.Verify(true);
                         if (un_bl.GetErrorNo() > 0)
                         {
-                            new frm_message(new Error(un_bl.GetErrorNo(), un_bl.GetErrorDescription()));
+                            new frm_message(new Error(un_bl.GetErrorNo(), un_bl.GetErrorDescription()), null);
                         }
                     }
                 }

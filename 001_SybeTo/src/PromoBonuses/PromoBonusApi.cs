@@ -21,6 +21,15 @@ namespace PromoBonuses
             this.SetErrorCode(0);
             this.SetErrorMessage("");
         }
+
+        // The names other callers use for the members below.
+        public string ErrorMessage() => this.GetErrorMessage();
+        public string GetMessageOut() => this.GetErrorMessage();
+        public System.Threading.Tasks.Task<SybeTo.Models.Promo.PromoBonusesRemainder> GetRemainderAsync(long _card_id, long _promo_id) => this.GetBalance(_card_id, _promo_id);
+        public System.Threading.Tasks.Task<SybeTo.Models.Promo.PromoBonusesRemainder> CheckCardCanPayByPromoBonus(long _card_id, long _promo_id) => this.GetBalance(_card_id, _promo_id);
+        public System.Threading.Tasks.Task<SybeTo.Models.Insert_uuid> CreatePaymentAsync(SybeTo.Models.Promo.PromoBonusCreatePayment _model) => this.CreatePayment(_model);
+        public System.Threading.Tasks.Task<SybeTo.Models.Update> PerformPaymentAsync(SybeTo.Models.Promo.PromoBonusPerformPayment _model) => this.PerformPayment(_model);
+        public System.Threading.Tasks.Task<SybeTo.Models.Update> PerformPaymentBonus(SybeTo.Models.Promo.PromoBonusPerformPayment _model) => this.PerformPayment(_model);
         private SybeTo.Persistents.SignalRServer.SignalRClient signalRClient;
         private SybeTo.Persistents.Retail.PersistentRetail persistentRetail;
         /// <summary>

@@ -20,6 +20,20 @@ namespace System
                 return input.Replace(chr, chr + chr);
         }
 
+        /// <summary>
+        /// With like, the quoted value is a LIKE pattern that matches it anywhere: O'Neil becomes
+        /// '%O''Neil%'.
+        /// </summary>
+        public static string TryRemove(this string input, int length)
+        {
+            return input.Length > length ? input.Remove(length) : input;
+        }
+
+        public static string QuotedStr(this string input, bool like)
+        {
+            return like ? ("%" + input + "%").QuotedStr() : input.QuotedStr();
+        }
+
         public static string ToDecimalStr(this string input)
         {
             input = input.Trim();

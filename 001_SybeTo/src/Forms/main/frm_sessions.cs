@@ -8,9 +8,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 
-using API;
-using API.POS;
-using API.Forms;
 
 using SybeTo.Models.Retail;
 using SybeTo.Models.Errors;

@@ -53,7 +53,7 @@ namespace SybeTo.Global.Settings
             }
         }
 
-        private static readonly string _regoscs_process_name = "SybeTo";
+        private static readonly string _regoscs_process_name = "GarviDex";
 
         public static string regoscs_process_name
         {
@@ -147,6 +147,24 @@ namespace SybeTo.Global.Settings
         /// Holds the serial number model for the running app; null until assigned.
         /// </summary>
         private static SN_Model _app_serial_number = null;
+
+        /// <summary>
+        /// Whether new rows are marked for the bridge's sync: the cash setting AllowSync.
+        /// </summary>
+        /// <summary>
+        /// Decimal places of quantities, prices and sums on the sale screen.
+        /// </summary>
+        public static class config
+        {
+            public const int decimal_point_format_qty = 3;
+            public const int decimal_point_format_amt = 2;
+            public const int decimal_point_format_sum_amt = 2;
+        }
+
+        public static class data_sync_status
+        {
+            public static bool sync => cash_settings != null && cash_settings.AllowSync;
+        }
 
         public static SN_Model app_serial_number
         {

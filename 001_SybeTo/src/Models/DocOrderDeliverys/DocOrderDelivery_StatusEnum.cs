@@ -15,5 +15,11 @@ namespace SybeTo.Models.DocOrderDeliverys
         , Canceled = 27
         , ReturnPaying = 28
         , ReturnProcessing = 31
+        , OnProgress = Processing
+        , Closed = Finished
+        , Cancelled = Canceled
+        , IntermedialApprove = 29
+        , IntermedialCancel = 30
+        , Expired = 32
     }
 }

@@ -1,4 +1,3 @@
-using WelvobexAPI.Rquery;
 
 namespace SybeTo.Models.PaymentSystems
 {

@@ -10,6 +10,7 @@ namespace SybeTo.Models.PaymentSystems
         , PAX = -2
         , Ingenico = -1
         , Default = 0
+        , NONE = Default
         , PayMe = 1
         , Click = 2
         , UzumPay = 3

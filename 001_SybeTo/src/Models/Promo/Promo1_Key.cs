@@ -14,5 +14,6 @@ namespace SybeTo.Models.Promo
         , holiday_enrollment = 5
         , item_group = 7
         , item = 8
+        , promo_platform_id = 9
     }
 }

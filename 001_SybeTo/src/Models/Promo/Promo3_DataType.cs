@@ -6,5 +6,6 @@ namespace SybeTo.Models.Promo
         , Item = 1
         , ItemGroup = 2
         , Cheque = 3
+        , Check = 4
     }
 }

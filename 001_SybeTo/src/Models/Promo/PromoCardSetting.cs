@@ -169,11 +169,19 @@ namespace SybeTo.Models.Promo
         public long program { get; set; }
         public long program_type_id { get; set; }
         public string key { get; set; }
+        public int order { get; set; }
 
         public string value { get; set; }
         public object value_obj { get; set; }
 
         public PromoCardSetting_Value value_model { get; set; }
+
+        /// <summary>
+        /// value read as an interaction method or an operation order, by name or number; Default
+        /// when it is neither.
+        /// </summary>
+        public Promo_InteractionMethod value_enum_case => System.Enum.TryParse(value, true, out Promo_InteractionMethod v) ? v : default(Promo_InteractionMethod);
+        public Promo3_OperationOrderType value_order_type => System.Enum.TryParse(value, true, out Promo3_OperationOrderType v) ? v : default(Promo3_OperationOrderType);
     }
 
     public class PromoCardSettingGet

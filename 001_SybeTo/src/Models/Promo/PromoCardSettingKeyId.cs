@@ -18,5 +18,10 @@ namespace SybeTo.Models.Promo
         , general_settings_type_3 = 9
         , setting_type_3 = 10
         , setting_case_type_3 = 11
+        , repeater = 12
+        , promo3_interaction_method = 13
+        , promo3_operationordertype = 14
+        , promo3_setting_check = 15
+        , promo3_setting_operations = 16
     }
 }

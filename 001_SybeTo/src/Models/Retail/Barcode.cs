@@ -15,5 +15,14 @@ namespace SybeTo.Models.Retail {
 		public bool deleted { get; set; }
 		public System.DateTime last_update { get; set; }
 
+		/// <summary>
+		/// item_barcodes.is_base values.
+		/// </summary>
+		public enum BaseType
+		{
+			False = 0,
+			True = 1
+		}
+
 	}
 }

@@ -47,6 +47,15 @@ namespace SybeTo.Models.Retail
         public bool CloseReceiptIfNotEnoughInStock { get; set; } = true; // Закрыть розничный документ если на количества товаров по розничному документу недостаточно для погашения заказа поставщику
         public bool AllowSalesReturnsWithoutSetPrice { get; set; } = true; // Разрешить производить возврат без указания цены продажи
         public bool SwitchKeyboardLayout { get; set; } = true; // Переключать раскладку клавиатуры
+        public long last_sale_no { get; set; } // Номер последней продажи
+
+        /// <summary>
+        /// The next sale number: last_sale_no raised by one (kept with the cash settings).
+        /// </summary>
+        public long LastSaleNo()
+        {
+            return ++last_sale_no;
+        }
 
     }
 }

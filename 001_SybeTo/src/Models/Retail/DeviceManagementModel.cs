@@ -278,9 +278,10 @@ namespace SybeTo.Models.Retail
         }
 
         /// <summary>
-        /// Host and port for the fiscal register service; defaults to port 8877 on this machine.
+        /// Base address (scheme, host and port) of the fiscal register service; defaults to port 8877 on
+        /// this machine.
         /// </summary>
-        private string _VCREndpoint = "localhost:8877";
+        private string _VCREndpoint = "http://localhost:8877";
 
         public string VCREndpoint
         {

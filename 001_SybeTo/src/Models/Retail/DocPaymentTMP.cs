@@ -15,6 +15,8 @@ namespace SybeTo.Models.Retail
         public short order { get; set; } // Порядок вывода на экран
         public PaymentType type { get; set; } // Тип платежа
         public decimal value { get; set; } // Сумма
+        [Newtonsoft.Json.JsonIgnore]
+        public decimal total_amount => value; // Сумма (другое имя)
         public bool has_change { get; set; } // Указывает что была выдана сдача
         public bool has_storno { get; set; } // Указывает что был сторнирован
         public string change_uuid { get; set; } // uuid платежа сдачи

@@ -230,6 +230,10 @@ namespace SybeTo.Models.Retail
 
     public class PriceType
     {
+        /// <summary>
+        /// The price type a sale takes when its row has none: the till's current one.
+        /// </summary>
+        public static long GetDefaultPriceTypeId() => Global.Branch.GetPriceTypeId();
         public Int64 id { get; set; }
         public string name { get; set; }
         public decimal round_to { get; set; }

@@ -3,6 +3,7 @@ namespace SybeTo.Models.Retail
     public enum SearchCriteria
     {
         All = 0
+        , ByAll = All
         , ByCode = 1
         , ByArticul = 2
         , ByName = 3

@@ -10,6 +10,8 @@ namespace SybeTo.Models.Retail
     {
         public string uuid { get; set; } // uuid по схеме, назначается по месту формирования документа
         public string storno_uuid { get; set; }
+        [Newtonsoft.Json.JsonIgnore]
+        public long item_id => item == null ? 0 : item.id; // Номенклатура (другое имя)
         public bool has_storno { get; set; }
         public string document_uuid { get; set; } // uuid документа для которого создана операция
         public Item item { get; set; } // Товар

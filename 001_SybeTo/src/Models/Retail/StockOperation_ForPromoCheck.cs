@@ -16,6 +16,8 @@ namespace SybeTo.Models.Retail
         public decimal price { get; set; }
         public decimal price2 { get; set; }
         public decimal quantity { get; set; } // Количество
+        public decimal quantity_canceled { get; set; } // Отменённое количество
+        public decimal amounttotal { get; set; } // Сумма строки
 
     }
 }

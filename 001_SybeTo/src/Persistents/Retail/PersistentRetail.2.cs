@@ -4,7 +4,6 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using SybeTo.Models.Promo;
 using SybeTo.Models.Retail;
-using SybeTo.UI;
 
 namespace SybeTo.Persistents.Retail
 {
@@ -299,7 +298,7 @@ namespace SybeTo.Persistents.Retail
                 id = row.Field<Int64>("UNIT_ID"),
                 name = row.Field<string>("UNIT_NAME"),
                 kkm_code = row.Field<Int64>("KKM_CODE"),
-                type = (UnitType?)Convert.ToInt32(row.Field<dynamic>("TYPE")),
+                type = (Unit.UnitType?)Convert.ToInt32(row.Field<dynamic>("TYPE")),
             };
 
             Unit unit2 = new Unit();
@@ -309,7 +308,7 @@ namespace SybeTo.Persistents.Retail
                 unit2.name = row.Field<string>("UNIT2_NAME");
                 unit2.kkm_code = row.Field<Int64>("KKM2_CODE");
                 // TYPE2 is read only when a second unit exists.
-                unit2.type = (UnitType?)Convert.ToInt32(row.Field<dynamic>("TYPE2"));
+                unit2.type = (Unit.UnitType?)Convert.ToInt32(row.Field<dynamic>("TYPE2"));
             }
 
             TaxVat vat = new TaxVat()
@@ -331,7 +330,7 @@ namespace SybeTo.Persistents.Retail
             {
                 id = row.Field<Int64>("ID"),
                 group = group,
-                type = (ItemType?)Convert.ToInt32(row.Field<dynamic>("TYPE")),
+                type = (Item.ItemType?)Convert.ToInt32(row.Field<dynamic>("TYPE")),
                 code = row.Field<Int64>("CODE"),
                 name = row.Field<string>("NAME"),
                 articul = row.Field<string>("ARTICUL"),

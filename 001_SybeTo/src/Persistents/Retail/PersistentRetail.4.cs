@@ -1,10 +1,6 @@
 using FirebirdSql.Data.FirebirdClient;
-using SybeTo.Controls;
-using SybeTo.Core;
 using SybeTo.Global.Settings;
 using SybeTo.Models.Retail;
-using SybeTo.Utilities;
-using SybeTo.Utilities.GookanApi;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,7 +11,7 @@ namespace SybeTo.Persistents.Retail
     {
         public CashSession GetCashSession(String _session_uuid)
         {
-            String sql = "SELECT t.uuid, t.code, t.start_date, t.start_user_id, sun.name AS start_user_name, sun.login AS start_user_login, sun.can_authorize AS start_user_can_authorize, sun.language_code AS start_user_language_code, t.start_amount, t.close_date, t.closed, t.close_user_id, cun.name AS close_user_name, cun.login AS close_user_login, cun.can_authorize AS close_user_can_authorize, cun.language_code AS close_user_language_code, t.close_amount, t.last_update, t.last_update, t.modified, t.deleted FROM cash_sessions t LEFT JOIN users sun ON sun.id = t.start_user_id LEFT JOIN users cun ON cun.id = t.close_user_id WHERE t.uuid = '" + EscapeSqlText(_session_uuid) + "'";
+            String sql = "SELECT t.uuid, t.code, t.start_date, t.start_user_id, sun.name AS start_user_name, sun.login AS start_user_login, sun.can_authorize AS start_user_can_authorize, sun.language_code AS start_user_language_code, t.start_amount, t.close_date, t.closed, t.close_user_id, cun.name AS close_user_name, cun.login AS close_user_login, cun.can_authorize AS close_user_can_authorize, cun.language_code AS close_user_language_code, t.close_amount, t.last_update, t.sync_status, t.modified, t.deleted FROM cash_sessions t LEFT JOIN users sun ON sun.id = t.start_user_id LEFT JOIN users cun ON cun.id = t.close_user_id WHERE t.uuid = '" + EscapeSqlText(_session_uuid) + "'";
             var dt = GetDataTable(sql);
             // Query errors are reported through ErrorNo, so this check comes before the null check
             // on the table.
@@ -81,7 +77,7 @@ namespace SybeTo.Persistents.Retail
         {
             // Only sessions that are not deleted are returned. Open sessions come first (closed
             // ASC), then newest start date first.
-            String sql = "SELECT t.uuid, t.code, t.start_date, t.start_user_id, sun.name AS start_user_name, sun.login AS start_user_login, sun.can_authorize AS start_user_can_authorize, sun.language_code AS start_user_language_code, t.start_amount, t.close_date, t.closed, t.close_user_id, cun.name AS close_user_name, cun.login AS close_user_login, cun.can_authorize AS close_user_can_authorize, cun.language_code AS close_user_language_code, t.close_amount, t.last_update, t.last_update, t.modified, t.deleted FROM cash_sessions t LEFT JOIN users sun ON sun.id = t.start_user_id LEFT JOIN users cun ON cun.id = t.close_user_id WHERE t.deleted = 0 ORDER BY t.closed ASC, t.start_date DESC";
+            String sql = "SELECT t.uuid, t.code, t.start_date, t.start_user_id, sun.name AS start_user_name, sun.login AS start_user_login, sun.can_authorize AS start_user_can_authorize, sun.language_code AS start_user_language_code, t.start_amount, t.close_date, t.closed, t.close_user_id, cun.name AS close_user_name, cun.login AS close_user_login, cun.can_authorize AS close_user_can_authorize, cun.language_code AS close_user_language_code, t.close_amount, t.last_update, t.sync_status, t.modified, t.deleted FROM cash_sessions t LEFT JOIN users sun ON sun.id = t.start_user_id LEFT JOIN users cun ON cun.id = t.close_user_id WHERE t.deleted = 0 ORDER BY t.closed ASC, t.start_date DESC";
             var dt = GetDataTable(sql);
             if (ErrorNo > 0)
                 return null;

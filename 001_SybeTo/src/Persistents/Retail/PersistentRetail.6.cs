@@ -464,14 +464,5 @@ namespace SybeTo.Persistents.Retail
 			}
 			return list.ToArray();
 		}
-
-		/// <summary>
-		/// Doubles single quotes for embedding in a quoted SQL literal. Null stays null, and string
-		/// concatenation turns that into nothing.
-		/// </summary>
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 	}
 }

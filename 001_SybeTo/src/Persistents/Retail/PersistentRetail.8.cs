@@ -1,6 +1,5 @@
 using System.Data;
 using SybeTo.Models.Retail;
-using WelvobexAPI;
 using System;
 using System.Collections.Generic;
 

@@ -10,10 +10,8 @@ using DevExpress.LookAndFeel;
 using SybeTo.Global.Settings;
 using DevExpress.XtraSplashScreen;
 using System.Threading.Tasks;
-using WMPLib;
 using SybeTo.Models.Errors;
 using DevExpress.XtraEditors;
-using System.StringExtension;
 using SybeTo.Models;
 
 namespace SybeTo.Persistents.Retail
@@ -359,6 +357,7 @@ namespace SybeTo.Persistents.Retail
                 SharedData.current_warehouse_id = result.Rows[0].Field<long>("warehouse_id");
                 SharedData.current_point_id = result.Rows[0].Field<long>("point_info_id");
                 SharedData.current_order_printer_id = result.Rows[0].Field<long>("order_printer_id");
+                Global.Branch.SetPOSName(result.Rows[0].Field<string>("name"));
             }
         }
         public async Task<string> CashSessionOpen()

@@ -1,11 +1,7 @@
 using FirebirdSql.Data.FirebirdClient;
 using Newtonsoft.Json;
 using SybeTo.Models;
-using SybeTo.Models.Adds;
-using SybeTo.Models.Finance;
 using SybeTo.Models.Promo;
-using SybeTo.Persistents.OPR;
-using SybeTo.Persistents.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,15 +1,11 @@
 using FirebirdSql.Data.FirebirdClient;
 using Newtonsoft.Json;
-using WelvobexAPI;
 using SybeTo.Global.Settings;
 using SybeTo.Models.Retail;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using SybeTo.DataAccess;
-using SybeTo.Global.Session;
-using intfc = SybeTo.Global.Interfaces;
 using global = SybeTo.Global.Settings;
 using System.Data.SqlClient;
 

@@ -145,6 +145,11 @@ namespace SybeTo.Persistents.VCR {
         /// ErrorNo и ErrorDecription установятся после запроса
         /// </summary>
         /// <returns></returns>
+        // The names other callers use for SendCommandAsync with a fixed method.
+        public Task<BaseResponseModel> InvokeVcrMethod(object _parameters, MethodsEnum _vcr_method) => SendCommandAsync(_parameters, _vcr_method);
+        public Task<BaseResponseModel> PaymentSystemPaymentAdd(VCRPaymentSystemPaymentAdd _parameters) => SendCommandAsync(_parameters, MethodsEnum.Payment_Create);
+        public Task<BaseResponseModel> ResetToFactory(VCRPaymentSystemPaymentSystemId _parameters) => SendCommandAsync(_parameters, MethodsEnum.Sys_Initialize);
+
         public VCROverflowInfo GetOverflowInfo() {
             ResetError();
 

@@ -140,7 +140,6 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
       s = s.Replace("!name", this.operations[k].item.name);
       s = s.Replace("!code", this.operations[k].item.code.ToString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(196146255 >> 2 ^ 49088047)));
       s = s.Replace("!articul", this.operations[k].item.articul);
-      s = s.Replace("!m", this.operations[k].item.unit.name);
       s = s.Replace("!m2", this.operations[k].item.unit2.name);
       s = s.Replace("!kdt", this.operations[k].item.kdt.ToString());
       s = s.Replace("!size", this.operations[k].item.size.name);
@@ -150,13 +149,14 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
       s = s.Replace("!country", this.operations[k].item.country.name);
       s = s.Replace("!m1", this.operations[k].item.department.name);
       s = s.Replace("!m3", this.operations[k].item.group.name);
+      s = s.Replace("!m", this.operations[k].item.unit.name);
       s = s.Replace("!icps", this.operations[k].item.icps);
       s = s.Replace("!barcode", this.operations[k].barcode);
       s = s.Replace("!label", this.operations[k].label);
       s = s.Replace("!quantity", this.operations[k].quantity.ToString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~1958620718 ^ -1958680449)));
-      s = s.Replace("!cost", this.operations[k].price.ToString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1705138277 >> 1 ^ 852497820)));
       s = s.Replace("!summ", (this.operations[k].price * this.operations[k].quantity).ToString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-1260037456 - -309276540) ^ -950684798)));
       s = s.Replace("!cost2", this.operations[k].price2.ToString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(854026682 + 681307975) ^ 1535271087)));
+      s = s.Replace("!cost", this.operations[k].price.ToString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1705138277 >> 1 ^ 852497820)));
       // Discount per unit is the list price (price2) minus the selling price.
       s = s.Replace("!cjita", (this.operations[k].price2 - this.operations[k].price).ToString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(175369804 << 5 ^ 1316810798)));
       // Discount for the line is price2 × quantity − price × quantity. For example, with price2

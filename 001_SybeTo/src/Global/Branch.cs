@@ -1,0 +1,169 @@
+using SybeTo.Utils.Helpers;
+
+namespace SybeTo.Global
+{
+    /// <summary>
+    /// The till's session holder: the POS reference (point_info_id of the till's hardware_info
+    /// row), its warehouse and order printer, the logged-in user, the machine hash and the open
+    /// cash session. The other names the code uses for the same holder (SharedData,
+    /// Global.Session, PosSettings, CurrentSession, fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg)
+    /// forward here, so the logged-in user is held once.
+    /// </summary>
+    public static class Branch
+    {
+        private static long pos_ref;
+        private static string pos_name = "";
+        private static long warehouse_id;
+        private static long order_printer_id;
+        private static long user_id;
+        private static string user_name = "";
+        private static string language_code = "";
+        private static long price_type_id;
+        private static string machine_uid;
+        private static string cash_session_uuid = "";
+
+        public static long GetPOSRef() { return pos_ref; }
+        public static void SetPOSRef(long value) { pos_ref = value; }
+
+        public static string GetPOSName() { return pos_name; }
+        public static void SetPOSName(string value) { pos_name = value ?? ""; }
+
+        public static long GetWarehouseId() { return warehouse_id; }
+        public static void SetWarehouseId(long value) { warehouse_id = value; }
+
+        public static long GetOrderPrinterId() { return order_printer_id; }
+        public static void SetOrderPrinterId(long value) { order_printer_id = value; }
+
+        public static long GetUserId() { return user_id; }
+        public static void SetUserId(long value) { user_id = value; }
+
+        public static string GetFullName() { return user_name; }
+        public static void SetFullName(string value) { user_name = value ?? ""; }
+
+        public static string GetLanguageCode() { return language_code; }
+        public static void SetLanguageCode(string value) { language_code = value ?? ""; }
+
+        /// <summary>
+        /// 0 until set: the price type a new sale starts with.
+        /// </summary>
+        public static long GetPriceTypeId() { return price_type_id; }
+        public static void SetPriceTypeId(long value) { price_type_id = value; }
+
+        /// <summary>
+        /// The machine hash that identifies the till in hardware_info; computed once. Where the
+        /// platform has no WMI (Mono), the hash is made of the same parts without the WMI
+        /// processor line.
+        /// </summary>
+        public static string GetMachineUID()
+        {
+            if (machine_uid == null)
+            {
+                try
+                {
+                    machine_uid = HardwareProperties.GetHardwareHash();
+                }
+                catch (System.NotImplementedException)
+                {
+                    machine_uid = System.StringExtension.MD5Hash(System.Environment.ProcessorCount.ToString() + "/" + System.Environment.Is64BitOperatingSystem + "/" + System.Environment.Is64BitProcess + "/" + System.Environment.MachineName + "/", "");
+                }
+            }
+            return machine_uid;
+        }
+
+        public static string GetCashSessionUuid() { return cash_session_uuid; }
+        public static void SetCashSessionUuid(string value) { cash_session_uuid = value ?? ""; }
+    }
+
+    /// <summary>
+    /// The session holder under the name the Firebird partials of PersistentRetail use.
+    /// </summary>
+    public static class Session
+    {
+        public static long CashRegisterId => Branch.GetPOSRef();
+        public static long counter_code => Branch.GetPOSRef();
+        public static long AdminId => Branch.GetUserId();
+        public static long PriceTypeId => Branch.GetPriceTypeId();
+
+        /// <summary>
+        /// The value list for the day, seance, time and description columns of an operating_cash
+        /// row: today, the till, now and an empty description.
+        /// </summary>
+        public static string RegimeSQLValues => "CURRENT_DATE," + Branch.GetPOSRef().ToString(System.Globalization.CultureInfo.InvariantCulture) + ",CURRENT_TIME,''";
+    }
+
+    /// <summary>
+    /// The till settings under the name the sale partials use.
+    /// </summary>
+    public static class PosSettings
+    {
+        public static long GetOperatingCashId() => Branch.GetPOSRef();
+        public static long GetDefaultStorageId() => Branch.GetWarehouseId();
+        public static long GetParkName() => Branch.GetPOSRef();
+    }
+
+    /// <summary>
+    /// The session holder as an instance, under the name the Oracle partial uses.
+    /// </summary>
+    public sealed class CurrentSession
+    {
+        public static readonly CurrentSession Instance = new CurrentSession();
+        private CurrentSession() { }
+        public long GetPosId() => Branch.GetPOSRef();
+        public long GetUserId() => Branch.GetUserId();
+    }
+}
+
+namespace SybeTo
+{
+    /// <summary>
+    /// The till's POS reference under the name the sale form uses for the fiscal register.
+    /// </summary>
+    public static class DeviceManager
+    {
+        public static long GetPosId() => Global.Branch.GetPOSRef();
+    }
+
+    /// <summary>
+    /// The session holder under the name the cash-box partial uses.
+    /// </summary>
+    public static class SharedData
+    {
+        public static long user_id { get => Global.Branch.GetUserId(); set => Global.Branch.SetUserId(value); }
+        public static long current_point_id { get => Global.Branch.GetPOSRef(); set => Global.Branch.SetPOSRef(value); }
+        public static long current_warehouse_id { get => Global.Branch.GetWarehouseId(); set => Global.Branch.SetWarehouseId(value); }
+        public static long current_order_printer_id { get => Global.Branch.GetOrderPrinterId(); set => Global.Branch.SetOrderPrinterId(value); }
+    }
+}
+
+namespace fqVnes4bWhf6EqyfgwJ
+{
+    /// <summary>
+    /// The session holder under its obfuscated name; each member forwards to Branch.
+    /// </summary>
+    public static class FrfCt54kUTIChD24eVg
+    {
+        public static void SQ941EWwJG(long user_id) => SybeTo.Global.Branch.SetUserId(user_id);
+        public static void Olx4ZhiFPR(string user_name) => SybeTo.Global.Branch.SetFullName(user_name);
+        public static void uTa4FBacha(string language_code) => SybeTo.Global.Branch.SetLanguageCode(language_code);
+        public static string rnx4YLUDAd() => SybeTo.Global.Branch.GetLanguageCode();
+        public static long GMb4NPjNZH() => SybeTo.Global.Branch.GetPriceTypeId();
+        public static long Dvj4EWxqMw() => SybeTo.Global.Branch.GetPOSRef();
+        public static long snc4LVGy4R() => SybeTo.Global.Branch.GetWarehouseId();
+    }
+}
+
+namespace SybeTo.Persistents.CashShift
+{
+    /// <summary>
+    /// The current cash shift of the till under the name the delivery-order client uses.
+    /// </summary>
+    public static class CashShiftSimple
+    {
+        public static CurrentCashShift GetCurrentCashShift() => new CurrentCashShift();
+    }
+
+    public class CurrentCashShift
+    {
+        public long operating_cash_id => Global.Branch.GetPOSRef();
+    }
+}
