@@ -1,2 +1,0 @@
-// Stand-in for DevExpress: placeholder until the controls are written.
-namespace DevExpress.Utils { }

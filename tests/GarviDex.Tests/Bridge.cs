@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using GarviDex.Global;
+using GarviDex.Global.Settings;
+using GarviDex.Models.SYS;
+using GarviDex.Models.WelvobexHub;
+using Microsoft.AspNet.SignalR.Client;
+using Xunit;
+
+namespace GarviDex.Tests
+{
+    /// <summary>
+    /// 002 started in this process as its user starts it: a fresh store database from db/ in a temp folder
+    /// (hub port set to this project's own), the encrypted connection settings written there through 002's
+    /// settings class (API base_url on the test's HTTP listener), then Program.Main on its own UI thread.
+    /// </summary>
+    public sealed class Bridge : IDisposable
+    {
+        public const int HubPort = 28095, ApiPort = 28096;
+        public const string ApiLogin = "store1", ApiUser = "u1", ApiPassword = "p1";
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "garvidex-tests-" + Guid.NewGuid().ToString("N"));
+        public readonly string DbConnection;
+        static readonly string DbPassword = Environment.GetEnvironmentVariable("FB_PASSWORD") ?? "masterkey"; // as db/create.sh
+        public readonly ApiListener Api = new ApiListener("http://127.0.0.1:" + ApiPort + "/");
+        readonly Thread ui;
+
+        public Bridge()
+        {
+            Directory.CreateDirectory(Folder);
+            Run("chmod", "777 \"" + Folder + "\""); // the Firebird server writes the database file here
+            string db = Path.Combine(Folder, "store.fdb");
+            Run("bash", $"\"{Path.Combine(RepoRoot(), "db", "create.sh")}\" --with-store-data \"{db}\"");
+            DbConnection = "DataSource=localhost;Port=3050;Database=" + db + ";User=SYSDBA;Password=" + DbPassword + ";Charset=UTF8";
+            Sql("UPDATE server_setting SET value_ = @v WHERE key_ = 'tcp_port'", HubPort.ToString());
+
+            Environment.CurrentDirectory = Folder; // 002 keeps its settings files beside its working folder
+            IOwithEncrypt<ConnectionSettingModel>.Write(new ConnectionSettingModel
+            {
+                api = new ApiConnectionSettingModel { base_url = Api.Prefix, _login = ApiLogin, token = "t1", user_name = ApiUser, password = ApiPassword },
+                local_db = new LocalDbConnectionSettingModel { data_source = "localhost", port = 3050, database = db, user_id = "SYSDBA", password = DbPassword },
+                db_backup = new DbBackupSettingModel { auto_backup = false }
+            }, Setting.path_connection);
+
+            var main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            ui = new Thread(() => main.Invoke(null, null)) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            WaitFor(() => Program.MainForm != null && Program.MainForm.IsHandleCreated && Program.MainForm.first_desk_checked
+                          && Api.Requests.Any(r => r.Path == "/auth/login"), "002 started, desk checked, logged in", 90);
+        }
+
+        static string RepoRoot()
+        {
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "db", "create.sh")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        static void Run(string file, string args)
+        {
+            using (var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                p.StandardOutput.ReadToEnd();
+                if (!p.WaitForExit(60000) || p.ExitCode != 0)
+                    throw new InvalidOperationException(file + " " + args + " failed");
+            }
+        }
+
+        public void Sql(string sql, string value)
+        {
+            using (var conn = new FbConnection(DbConnection))
+            {
+                conn.Open();
+                using (var cmd = new FbCommand(sql, conn))
+                {
+                    cmd.Parameters.AddWithValue("@v", value);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        public static void WaitFor(Func<bool> done, string what, int seconds = 30)
+        {
+            var until = DateTime.UtcNow.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.UtcNow > until)
+                    throw new TimeoutException("Timed out waiting for: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Runs on 002's UI thread, as its window's handlers do.</summary>
+        public void OnUi(string method, params object[] args)
+        {
+            var m = typeof(frm_main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+            Program.MainForm.Invoke((Action)(() => m.Invoke(Program.MainForm, args)));
+        }
+
+        public T Control<T>(string field) where T : class
+        {
+            return typeof(frm_main).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program.MainForm) as T;
+        }
+
+        /// <summary>A till's hub connection, as 001 opens it with the real SignalR client.</summary>
+        public static (HubConnection, IHubProxy) Till()
+        {
+            var connection = new HubConnection("http://127.0.0.1:" + HubPort + "/");
+            var hub = connection.CreateHubProxy("WelvobexHub");
+            Assert.True(connection.Start().Wait(TimeSpan.FromSeconds(20)), "hub connection");
+            return (connection, hub);
+        }
+
+        public static TCPResult Call(IHubProxy hub, TCPRequest request)
+        {
+            var call = hub.Invoke<TCPResult>("ApiRequest", request);
+            Assert.True(call.Wait(TimeSpan.FromSeconds(30)), "ApiRequest answered");
+            return call.Result;
+        }
+
+        public void Dispose()
+        {
+            try { Program.MainForm?.Invoke((Action)Application.ExitThread); } catch (Exception) { }
+            ui.Join(10000);
+            Api.Dispose();
+            try
+            {
+                FbConnection.ClearAllPools();
+                FbConnection.DropDatabase(DbConnection);
+            }
+            catch (Exception) { }
+            try { Directory.Delete(Folder, true); } catch (Exception) { }
+        }
+    }
+
+    /// <summary>The central API as a test sees it: answers each path with what the test set, and keeps what came.</summary>
+    public sealed class ApiListener : IDisposable
+    {
+        public sealed class Request
+        {
+            public string Path, Body, Session, Authorization;
+        }
+
+        public readonly string Prefix;
+        public readonly ConcurrentQueue<Request> Requests = new ConcurrentQueue<Request>();
+        public readonly ConcurrentDictionary<string, Func<Request, (int, string)>> Answers = new ConcurrentDictionary<string, Func<Request, (int, string)>>();
+        readonly HttpListener listener = new HttpListener();
+
+        public ApiListener(string prefix)
+        {
+            Prefix = prefix;
+            Answers["/auth/login"] = r => (200, "{\"ok\":true,\"result\":{\"session_id\":\"S-" + Requests.Count + "\"}}");
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            Task.Run(Serve);
+        }
+
+        async Task Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = await listener.GetContextAsync(); } catch (Exception) { return; }
+                var r = new Request
+                {
+                    Path = ctx.Request.Url.AbsolutePath,
+                    Body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd(),
+                    Session = ctx.Request.Headers["Session"],
+                    Authorization = ctx.Request.Headers["Authorization"]
+                };
+                Requests.Enqueue(r);
+                var (status, body) = Answers.TryGetValue(r.Path, out var answer) ? answer(r) : (404, "");
+                var bytes = Encoding.UTF8.GetBytes(body);
+                ctx.Response.StatusCode = status;
+                ctx.Response.ContentType = "application/json";
+                ctx.Response.ContentLength64 = bytes.Length;
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+}
