@@ -105,8 +105,8 @@ namespace gpLUd6AvSs3hbXbT5Vj
         public kgbFf9AHesZ09C1Hghe(ref PersistentRetail retail, ref SignalRClient client) : base(ref retail, ref client) { }
         public string SOQkRm7Z5C() => GetErrorMessage();
         public Task<PromoBonusesRemainder> xRCArSGSRi(long card_id, long promo_id) => GetBalance(card_id, promo_id);
-        public Task<Insert_uuid> MrcAniY8e2(PromoBonusCreatePayment model) => CreatePayment(model);
-        public Task<Update> kIwAzWb2j7(PromoBonusPerformPayment model) => PerformPayment(model);
+        public Task<Insert_uuid> MrcAniY8e2(PromoBonusCreateEnrollment model) => CreateEnrollment(model);
+        public Task<Update> kIwAzWb2j7(PromoBonusPerformEnrollment model) => PerformEnrollment(model);
     }
 }
 

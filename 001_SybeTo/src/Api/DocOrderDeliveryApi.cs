@@ -59,6 +59,8 @@ namespace SybeTo.Api
         public class DocOrderDeliveryClient : DocOrderDeliveryApi
         {
             public DocOrderDeliveryClient(ref SybeTo.Persistents.SignalRServer.SignalRClient d) : base(ref d) { }
+            public string GetLastError() => GetErrorMessage();
+            public Task<DocOrderDelivery[]> GetByCode(string _doc_order_delivery_code, long _doc_order_delivery_id) => GetDocOrderDeliveries(_doc_order_delivery_code, _doc_order_delivery_id);
         }
 
         public async Task<DocOrderDelivery[]> GetDocOrderDeliveries(string _doc_order_delivery_code = "", long _doc_order_delivery_id = 0)

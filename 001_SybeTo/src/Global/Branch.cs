@@ -92,16 +92,6 @@ namespace SybeTo.Global
     }
 
     /// <summary>
-    /// The till settings under the name the sale partials use.
-    /// </summary>
-    public static class PosSettings
-    {
-        public static long GetOperatingCashId() => Branch.GetPOSRef();
-        public static long GetDefaultStorageId() => Branch.GetWarehouseId();
-        public static long GetParkName() => Branch.GetPOSRef();
-    }
-
-    /// <summary>
     /// The session holder as an instance, under the name the Oracle partial uses.
     /// </summary>
     public sealed class CurrentSession
@@ -121,6 +111,51 @@ namespace SybeTo
     public static class DeviceManager
     {
         public static long GetPosId() => Global.Branch.GetPOSRef();
+    }
+
+    /// <summary>
+    /// The till settings under the name the sale partials and forms use.
+    /// </summary>
+    public static class PosSettings
+    {
+        public static long GetOperatingCashId() => Global.Branch.GetPOSRef();
+        public static long GetDefaultStorageId() => Global.Branch.GetWarehouseId();
+        public static long GetParkName() => Global.Branch.GetPOSRef();
+    }
+
+    /// <summary>
+    /// The till's POS reference under the name the payment form uses.
+    /// </summary>
+    public static class AppInfo
+    {
+        public static long GetPOSNO() => Global.Branch.GetPOSRef();
+    }
+
+    /// <summary>
+    /// The logged-in user under the name the item quantity form uses.
+    /// </summary>
+    public static class UserSession
+    {
+        public static long GetCurrentUserId() => Global.Branch.GetUserId();
+    }
+
+    /// <summary>
+    /// The till's operating cash under the name the payment form uses.
+    /// </summary>
+    public static class Cashs
+    {
+        public static class CurrentCash
+        {
+            public static long GetCurrentOperatingCashIdOrDefault() => Global.Branch.GetPOSRef();
+        }
+    }
+
+    /// <summary>
+    /// Fixed values of the delivery-order cheque: the plain (default) price type is 0.
+    /// </summary>
+    public static class UnDocumentedOptions
+    {
+        public const long plain_price_type = 0;
     }
 
     /// <summary>

@@ -4,7 +4,11 @@ namespace SybeTo
 {
     public static class StringTable { public static string Get(int key) => Global.StringHeap.Get(key); }
 
-    public static class ProtectedStrings { public static string Get(int key) => Global.StringHeap.Get(key); }
+    public static class ProtectedStrings
+    {
+        public static string Get(int key) => Global.StringHeap.Get(key);
+        public static void Initialize() => Global.StringHeap.Init();
+    }
 
     public static class EncryptedStrings { public static string Get(int key) => Global.StringHeap.Get(key); }
 

@@ -51,3 +51,49 @@ namespace SybeTo.Global
         public const int FRACTIONAL_ROUNDING = 3;
     }
 }
+
+namespace SybeTo
+{
+    /// <summary>
+    /// Phone numbers as the fiscal register takes them: the digits only, with a leading "+" kept;
+    /// empty when the number has no digits.
+    /// </summary>
+    public static class PhoneUtils
+    {
+        public static string FormatPhoneNumber(string phone)
+        {
+            if (string.IsNullOrWhiteSpace(phone)) return "";
+            var sb = new System.Text.StringBuilder();
+            foreach (char c in phone.Trim())
+                if (char.IsDigit(c)) sb.Append(c);
+            if (sb.Length == 0) return "";
+            return (phone.Trim().StartsWith("+") ? "+" : "") + sb.ToString();
+        }
+    }
+
+    public static class API
+    {
+        /// <summary>
+        /// Loads the translated captions of the DevExpress controls. The controls here are the
+        /// DevExpress stand-in (stubs/DevExpress), whose captions come from the forms themselves,
+        /// so there is no control localizer to load.
+        /// </summary>
+        public static class DevExpressLocal
+        {
+            public static void of_load_localization()
+            {
+            }
+        }
+    }
+}
+
+namespace Camera1.Properties
+{
+    /// <summary>
+    /// Message texts of the payment storno.
+    /// </summary>
+    public static class Resources
+    {
+        public static string payment_restored_after_backoff_payment() => SybeTo.Global.Languages.GetValue("The promo bonus payment was restored after the payment was cancelled.");
+    }
+}

@@ -274,6 +274,7 @@ namespace SybeTo.Models.Promo
     public class PromoCardSetting_OneTimeWithdrawal
     {
         public decimal max_value { get; set; }
+        public PromoCardSetting_OneTimeWithdrawal_Type type { get; set; }
     }
 
     #endregion

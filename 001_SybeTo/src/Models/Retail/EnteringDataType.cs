@@ -7,6 +7,8 @@ namespace SybeTo.Models.Retail
         /// price, percent and row percent.
         /// </summary>
         Barcode = 0
+        , Equivalente = Barcode
+        , PosValue = Barcode
         , Code = 1
         , Articul = 2
         , Quantity = 3

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using FirebirdSql.Data.FirebirdClient;
-using SybeTo.Global;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Security.Policy;

@@ -37,6 +37,26 @@ namespace SybeTo.Persistents.Retail
         internal PromoSett_ItemAndGroup GetPromoSett_ItemAndGroup(IEnumerable<PromoCardSetting2> promo_settings) => Get_PromoSett_ItemAndGroup(promo_settings);
         public Item GetItemById(long id) => GetItemById(id, 0);
 
+        /// <summary>
+        /// The seller a typed code names: the code is the seller's id (as CheckSeller reads it);
+        /// -1 when it is not a number or no seller has it, null on a read error.
+        /// </summary>
+        public SellerModel GetSellerByCode(string code)
+        {
+            ClearError();
+            long id;
+            if (!long.TryParse((code ?? "").Trim(), out id) || id <= 0)
+                return new SellerModel() { retail_seller_id = -1 };
+            CheckSeller(id);
+            if (ErrorNo == 3040)
+            {
+                ClearError();
+                return new SellerModel() { retail_seller_id = -1 };
+            }
+            if (ErrorNo > 0) return null;
+            return new SellerModel() { retail_seller_id = id };
+        }
+
         private Item fill_item(DataRow row) => ReadItem(row);
         private Item L8YkSFDVBE(DataRow row) => ReadItem(row);
         private Item ParseItem(DataRow row) => ReadItem(row);
