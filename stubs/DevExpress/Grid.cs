@@ -49,6 +49,13 @@ namespace DevExpress.XtraGrid
         private readonly Label loading = new Label { Text = "...", AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, Dock = DockStyle.Fill, Visible = false, BackColor = SystemColors.Info };
 
         private IBindingList watched;
+        private System.Collections.Specialized.INotifyCollectionChanged observed;
+
+        /// <summary>An observable collection changed (possibly on another thread): the view reloads when next read or painted.</summary>
+        private void SourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            if (ReferenceEquals(sender, observed)) mainView?.MarkDirty();
+        }
 
         public GridControl()
         {
@@ -92,8 +99,11 @@ namespace DevExpress.XtraGrid
             {
                 dataSource = value;
                 if (watched != null) watched.ListChanged -= SourceListChanged;
+                if (observed != null) observed.CollectionChanged -= SourceCollectionChanged;
                 watched = (value is IListSource ls ? ls.GetList() : value) as IBindingList;
+                observed = watched == null ? value as System.Collections.Specialized.INotifyCollectionChanged : null;
                 if (watched != null) watched.ListChanged += SourceListChanged;
+                if (observed != null) observed.CollectionChanged += SourceCollectionChanged;
                 RefreshDataSource();
             }
         }
@@ -102,13 +112,15 @@ namespace DevExpress.XtraGrid
         private void SourceListChanged(object sender, ListChangedEventArgs e)
         {
             if (!ReferenceEquals(sender, watched) || mainView == null) return;
+            if (InvokeRequired) { mainView.MarkDirty(); return; }
             if (e.ListChangedType == ListChangedType.ItemChanged && !mainView.Dirty && mainView.RefreshSourceRow(e.NewIndex)) return;
             mainView.MarkDirty();
         }
 
         public void RefreshDataSource()
         {
-            if (updating == 0) mainView?.RefreshData();
+            if (mainView == null) return;
+            if (updating == 0) mainView.RefreshData(); else mainView.Dirty = true;
         }
 
         public void BeginUpdate() { updating++; }
@@ -353,7 +365,15 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal bool refreshing;
-        internal void EnsureData() { if (Dirty && updating == 0 && !refreshing) RefreshData(); }
+        internal int painting;
+
+        /// <summary>Reloads stale data before it is read; never while the grid paints (then it reloads right after).</summary>
+        internal void EnsureData()
+        {
+            if (!Dirty || updating > 0 || refreshing) return;
+            if (painting > 0 || (Host != null && Host.IsHandleCreated && Host.InvokeRequired)) { MarkDirty(); return; }
+            RefreshData();
+        }
         internal abstract void RefreshData();
         internal virtual bool RefreshSourceRow(int listSourceIndex) => false;
         public abstract int RowCount { get; }
@@ -580,7 +600,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (ds is DataSet set && set.Tables.Count > 0) ds = set.Tables[0];
             IEnumerable list = ds is IListSource ls ? ls.GetList() : ds as IEnumerable;
             if (list != null && !(ds is string))
-                foreach (var row in list) source.Add(row);
+                for (int attempt = 0; ; attempt++)
+                {
+                    try { foreach (var row in list) source.Add(row); break; }
+                    catch (InvalidOperationException) when (attempt < 3)
+                    {
+                        // Changed by another thread while being read: read again.
+                        source.Clear();
+                    }
+                }
             order = Enumerable.Range(0, source.Count).ToList();
             var sorted = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).ToList();
             if (sorted.Count > 0)
@@ -786,6 +814,18 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
+    /// <summary>A drop-down column whose items are a lookup's value/text pairs (shown by their text).</summary>
+    internal class LookupColumn : DataGridViewComboBoxColumn
+    {
+        internal List<ListItems> Choices = new List<ListItems>();
+        public override object Clone()
+        {
+            var c = (LookupColumn)base.Clone();
+            c.Choices = Choices;
+            return c;
+        }
+    }
+
     /// <summary>A DataGridView that, like the DevExpress grid, reports Enter as a key instead of moving down a row.</summary>
     internal class GridSurface : DataGridView
     {
@@ -827,10 +867,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             host.Controls.Add(grid);
             host.Controls.Add(footer);
             grid.BringToFront();
-            grid.CurrentCellChanged += (s, e) => { if (!filling && grid.CurrentCell != null) SetFocused(grid.CurrentCell.RowIndex, false); };
-            grid.CellFormatting += Grid_CellFormatting;
+            grid.CurrentCellChanged += (s, e) =>
+            {
+                if (filling || grid.CurrentCell == null) return;
+                painting++;
+                try { SetFocused(grid.CurrentCell.RowIndex, false); } finally { painting--; }
+            };
+            grid.CellFormatting += (s, e) => { painting++; try { Grid_CellFormatting(s, e); } finally { painting--; } };
             grid.VirtualMode = true;
-            grid.CellValueNeeded += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) e.Value = CellValue(e.RowIndex, grid.Columns[e.ColumnIndex]); };
+            grid.CellValueNeeded += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                painting++;
+                try { e.Value = CellValue(e.RowIndex, grid.Columns[e.ColumnIndex]); } finally { painting--; }
+            };
             grid.CellValuePushed += Grid_CellValuePushed;
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             grid.DataError += (s, e) => { e.ThrowException = false; };
@@ -964,7 +1014,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Grid_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             if (filling || e.RowIndex < 0 || e.ColumnIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn c)) return;
-            object newValue = e.Value;
+            object newValue = e.Value is ListItems li ? li.Value : e.Value;
             object old = GetRowCellValue(e.RowIndex, c);
             if (c.ColumnEdit != null)
             {
@@ -1042,6 +1092,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                     v = pictures.GetValue(bytes, k => { try { return Image.FromStream(new MemoryStream(k)); } catch (ArgumentException) { return null; } });
                 return v as Image;
             }
+            if (dc is LookupColumn lc)
+            {
+                object v = GetListSourceRowCellValue(src, c);
+                return lc.Choices.FirstOrDefault(li => ListItems.SameValue(li.Value, v is DBNull ? null : v));
+            }
             if (dc is DataGridViewComboBoxColumn)
             {
                 object v = GetListSourceRowCellValue(src, c);
@@ -1058,11 +1113,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
             else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
             else if (c.ColumnEdit is RepositoryItemLookUpEdit le && !(le is RepositoryItemCheckedComboBoxEdit))
-                dc = new DataGridViewComboBoxColumn
-                {
-                    DataSource = ListItems.Of(le.DataSource, le.ValueMember, le.DisplayMember), ValueMember = "Value", DisplayMember = "Text",
-                    DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat
-                };
+            {
+                var lookup = new LookupColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                lookup.Choices = ListItems.Of(le.DataSource, le.ValueMember, le.DisplayMember);
+                lookup.Items.AddRange(lookup.Choices.ToArray());
+                dc = lookup;
+            }
             else if (c.ColumnEdit is RepositoryItemComboBox cb)
             {
                 var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
@@ -1097,6 +1153,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (updating > 0 || (GridControl != null && GridControl.MainView != this)) { Dirty = true; return; }
             if (refreshing) { Dirty = true; return; }
+            if (painting > 0) { MarkDirty(); return; }
             refreshing = true;
             try { Rebuild(); } finally { refreshing = false; }
         }
