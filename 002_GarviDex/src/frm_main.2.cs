@@ -524,6 +524,14 @@ namespace GarviDex
             if (upd_app.CheckUpdateApp())
             {
                 upd_app.TryUpdateApp();
+                // Still running here means the updater could not be had or started: report it and give the buttons back.
+                if (upd_app.ErrorNo > 0)
+                {
+                    AddErrorMessage(upd_app.ErrorNo, upd_app.ErrorDescription);
+                    isUpdating = false;
+                    RestoreSyncProcess();
+                    btn_check_updates.Enabled = btn_update_all.Enabled = true;
+                }
             }
             else
             {

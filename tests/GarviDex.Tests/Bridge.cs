@@ -26,6 +26,7 @@ namespace GarviDex.Tests
     /// </summary>
     public sealed class Bridge : IDisposable
     {
+        public const string Collection = "002 started once"; // Program.Main runs once per test process
         public const int HubPort = 28095, ApiPort = 28096;
         public const string ApiLogin = "store1", ApiUser = "u1", ApiPassword = "p1";
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "garvidex-tests-" + Guid.NewGuid().ToString("N"));
@@ -77,6 +78,16 @@ namespace GarviDex.Tests
             }
         }
 
+        public object Scalar(string sql)
+        {
+            using (var conn = new FbConnection(DbConnection))
+            {
+                conn.Open();
+                using (var cmd = new FbCommand(sql, conn))
+                    return cmd.ExecuteScalar();
+            }
+        }
+
         public void Sql(string sql, string value)
         {
             using (var conn = new FbConnection(DbConnection))
@@ -107,6 +118,47 @@ namespace GarviDex.Tests
             var m = typeof(frm_main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
             Program.MainForm.Invoke((Action)(() => m.Invoke(Program.MainForm, args)));
         }
+
+        /// <summary>Starts a handler of 002's window without waiting for it: it may open a modal dialog.</summary>
+        public void OnUiLater(string method, params object[] args)
+        {
+            var m = typeof(frm_main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+            Program.MainForm.BeginInvoke((Action)(() => m.Invoke(Program.MainForm, args)));
+        }
+
+        public static T Ui<T>(Func<T> read) => (T)Program.MainForm.Invoke(read);
+
+        /// <summary>The window of type T that a handler opened, once it shows.</summary>
+        public static T Shown<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null, typeof(T).Name + " shown");
+            return form;
+        }
+
+        /// <summary>Calls a handler of an open window on its UI thread.</summary>
+        public static object On(Form form, string method, params object[] args)
+        {
+            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            return form.Invoke((Func<object>)(() => m.Invoke(form, args)));
+        }
+
+        /// <summary>A field (mostly a control) of a window.</summary>
+        public static T Field<T>(object owner, string name) where T : class
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner) as T;
+        }
+
+        /// <summary>Answers the message box 002 shows and gives its text.</summary>
+        public static string Answer(DialogResult result)
+        {
+            Form box = null;
+            WaitFor(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible))) != null, "message box");
+            return Ui(() => { var text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + box.Text; box.DialogResult = result; return text; });
+        }
+
+        /// <summary>002's message log.</summary>
+        public string Log => Ui(() => Control<Control>("edit_memo_msg").Text);
 
         public T Control<T>(string field) where T : class
         {
@@ -143,6 +195,9 @@ namespace GarviDex.Tests
             try { Directory.Delete(Folder, true); } catch (Exception) { }
         }
     }
+
+    [CollectionDefinition(Bridge.Collection)]
+    public class BridgeCollection : ICollectionFixture<Bridge> { }
 
     /// <summary>The central API as a test sees it: answers each path with what the test set, and keeps what came.</summary>
     public sealed class ApiListener : IDisposable

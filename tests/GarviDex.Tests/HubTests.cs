@@ -15,7 +15,8 @@ namespace GarviDex.Tests
     /// <summary>
     /// A till's real SignalR client against 002's hub, with 002 started as its user starts it (see Bridge).
     /// </summary>
-    public class HubTests : IClassFixture<Bridge>
+    [Collection(Bridge.Collection)]
+    public class HubTests
     {
         readonly Bridge bridge;
         public HubTests(Bridge bridge) { this.bridge = bridge; }

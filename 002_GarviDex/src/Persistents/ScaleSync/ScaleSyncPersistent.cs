@@ -92,7 +92,7 @@ namespace GarviDex.Persistents.ScaleSync
             //order by
             string order_type = @" mc.name";
             if (model.order_type == ScaleOrderType.Code)
-                order_type = @" c.code";
+                order_type = @" mc.code";
             else if (model.order_type == ScaleOrderType.Code)
                 order_type = @" c.code";
 
@@ -113,6 +113,7 @@ SELECT
 FROM altmpc mc
 LEFT JOIN electr u ON u.code = mc.unit_type
 left join altmpbcd on altmpbcd.item_tmp_price_calc = mc.tmp_price_calc
+WHERE 1 = 1
 {_unit_type}
 {_dep}
 GROUP BY 1,2,3,4,5

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Concurrent;
+using System.Windows.Forms;
+using GarviDex.Global;
+using GarviDex.Global.Settings;
+using GarviDex.Models.SYS;
+using GarviDex.Models.WelvobexHub;
+using Microsoft.AspNet.SignalR.Client;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace GarviDex.Tests
+{
+    /// <summary>
+    /// Job 2, sync. Its first step (BeginSync) is SQL of another dialect (unquoted "_id" is no Firebird identifier),
+    /// so every run ends there: with its own message in the log and HasError for the tills, not a crash.
+    /// </summary>
+    [Collection(Bridge.Collection)]
+    public class SyncTests
+    {
+        readonly Bridge bridge;
+        public SyncTests(Bridge bridge) { this.bridge = bridge; }
+
+        static BlockingCollection<TcpSyncState> SyncInfos(IHubProxy hub)
+        {
+            var states = new BlockingCollection<TcpSyncState>();
+            hub.On<ServerStatusModel>("getCommand", s =>
+            {
+                if (s.command == Command.ServerSyncinfo)
+                    states.Add(((JObject)s.model).ToObject<TcpSyncResult>().state);
+            });
+            return states;
+        }
+
+        [Fact]
+        public void Sync_button_ends_at_the_first_step_with_its_message_and_the_tills_hear_HasError()
+        {
+            var (connection, hub) = Bridge.Till();
+            using (connection)
+            {
+                var states = SyncInfos(hub);
+
+                bridge.OnUi("btn_sync_Click", null, EventArgs.Empty);
+
+                Assert.True(states.TryTake(out var started, 20000));
+                Assert.True(states.TryTake(out var finished, 30000));
+                Assert.Equal(new[] { TcpSyncState.Syncing, TcpSyncState.HasError }, new[] { started, finished });
+                Assert.Contains("На этапе синхронизации данных произошла ошибка", bridge.Log);
+                Assert.False(Program.MainForm.Sync_IsRunning);
+                Assert.True(Bridge.Ui(() => bridge.Control<Control>("btn_sync").Enabled));
+            }
+        }
+
+        [Fact]
+        public void Auto_sync_switch_and_interval_are_saved_and_the_timer_runs_the_sync()
+        {
+            var (connection, hub) = Bridge.Till();
+            using (connection)
+            {
+                var states = SyncInfos(hub);
+                dynamic interval = bridge.Control<object>("edit_timespan_sync_interval");
+                dynamic toggle = bridge.Control<object>("toggle_switch_auto_sync");
+                try
+                {
+                    Bridge.Ui(() => { interval.TimeSpan = TimeSpan.FromSeconds(2); toggle.IsOn = true; return 0; });
+
+                    Assert.True(states.TryTake(out var started, 20000), "a sync started by the timer");
+                    Assert.Equal(TcpSyncState.Syncing, started);
+                    var saved = IOwithEncrypt<SyncSettingModel>.Read(Setting.path_synchronization, false);
+                    Assert.True(saved.AutoSync);
+                    Assert.Equal(2000, saved.SyncInterval);
+                }
+                finally
+                {
+                    Bridge.Ui(() => { toggle.IsOn = false; return 0; });
+                    Bridge.WaitFor(() => !Program.MainForm.Sync_IsRunning, "sync finished");
+                }
+            }
+        }
+    }
+}
