@@ -487,7 +487,7 @@ CREATE TABLE payment_types (
 
 CREATE TABLE cash_operation_types (
     id    BIGINT NOT NULL PRIMARY KEY,
-    name  VARCHAR(100) NOT NULL            /* 1 cash in, 2 cash out */
+    name  VARCHAR(100) NOT NULL            /* 3 cash in, 4 cash out (the ids the till's cash in/out and its cheque use) */
 );
 
 /* fast items (buttons on the sale screen) */
@@ -845,9 +845,9 @@ CREATE VIEW cash_payments_tion_view_v2 (cash_session_uuid, opr_sale, opr_retun, 
             WHERE d.cash_session_uuid = s.uuid AND d.sale_status = 3 AND d.is_return = 1 AND d.deleted = 0
               AND p.deleted = 0 AND t.is_cash = 1), 0) AS NUMERIC(18,2)),
         CAST(COALESCE((SELECT SUM(c."VALUE") FROM cash_operations c
-            WHERE c.cash_session_uuid = s.uuid AND c.cash_operation_type_id = 1), 0) AS NUMERIC(18,2)),
+            WHERE c.cash_session_uuid = s.uuid AND c.cash_operation_type_id = 3), 0) AS NUMERIC(18,2)),
         CAST(COALESCE((SELECT SUM(c."VALUE") FROM cash_operations c
-            WHERE c.cash_session_uuid = s.uuid AND c.cash_operation_type_id = 2), 0) AS NUMERIC(18,2)),
+            WHERE c.cash_session_uuid = s.uuid AND c.cash_operation_type_id = 4), 0) AS NUMERIC(18,2)),
         CAST(COALESCE((SELECT SUM(p.change_amount) FROM doc_payment p JOIN doc_sales d ON d.uuid = p.document_uuid
             WHERE d.cash_session_uuid = s.uuid AND d.sale_status = 3 AND d.is_return = 0 AND d.deleted = 0
               AND p.deleted = 0), 0) AS NUMERIC(18,2)),
@@ -856,10 +856,41 @@ CREATE VIEW cash_payments_tion_view_v2 (cash_session_uuid, opr_sale, opr_retun, 
               AND p.deleted = 0), 0) AS NUMERIC(18,2))
     FROM cash_sessions s;
 
+/* the cash in the drawer of each till's open session, under the names of 001's cash-operation
+   partial (AddCashOperations writes, GetCashBalance sums): one row with the opening cash and the
+   net cash of the closed sales, and one row per cash in (+) / cash out (-); seance is the till */
+CREATE VIEW operating_cash ("VALUE", "DAY", seance, "TIME", payment_type_id, description, type_id) AS
+    SELECT CAST(s.start_amount + v.opr_sale - v.opr_change_out - v.opr_retun + v.opr_change_in AS NUMERIC(18,2)),
+           CAST(s.start_date AS DATE), s.operating_cash_id, CAST(s.start_date AS TIME),
+           CAST(0 AS BIGINT), CAST('' AS VARCHAR(500)), CAST(0 AS BIGINT)
+    FROM cash_sessions s JOIN cash_payments_tion_view_v2 v ON v.cash_session_uuid = s.uuid
+    WHERE s.closed = 0 AND s.deleted = 0
+    UNION ALL
+    SELECT CAST(IIF(c.cash_operation_type_id = 4, -c."VALUE", c."VALUE") AS NUMERIC(18,2)),
+           CAST(c."DATE" AS DATE), s.operating_cash_id, CAST(c."DATE" AS TIME),
+           c.payment_type_id, c.description, c.cash_operation_type_id
+    FROM cash_operations c JOIN cash_sessions s ON s.uuid = c.cash_session_uuid
+    WHERE s.closed = 0 AND s.deleted = 0;
+
 /* ------------------------------------------------------------ shift report procedures (001 frm_report) */
 /* selectable: SELECT * FROM SHIFT_REPORT_...(from, to, user) gives every row; EXECUTE PROCEDURE the first */
 
 SET TERM ^ ;
+
+/* a row written into operating_cash becomes a cash_operations row of the till's open session
+   (its opener as the employee); the amount is stored positive, the type gives the direction */
+CREATE TRIGGER operating_cash_bi FOR operating_cash BEFORE INSERT AS
+    DECLARE session_uuid VARCHAR(36);
+    DECLARE user_id BIGINT;
+BEGIN
+    SELECT FIRST 1 s.uuid, s.start_user_id FROM cash_sessions s
+    WHERE s.operating_cash_id = NEW.seance AND s.closed = 0 AND s.deleted = 0
+    INTO :session_uuid, :user_id;
+    INSERT INTO cash_operations (uuid, cash_session_uuid, "DATE", cash_operation_type_id, payment_type_id, "VALUE",
+                                 machine_id, employee_id, description)
+    VALUES (UUID_TO_CHAR(GEN_UUID()), :session_uuid, COALESCE(NEW."DAY" + NEW."TIME", CURRENT_TIMESTAMP),
+            NEW.type_id, NEW.payment_type_id, ABS(NEW."VALUE"), NEW.seance, COALESCE(:user_id, 0), NEW.description);
+END^
 
 CREATE PROCEDURE shift_report_payments (date_from TIMESTAMP, date_to TIMESTAMP, user_id BIGINT)
 RETURNS (SaleAmount NUMERIC(18,2), ReturnAmount NUMERIC(18,2), PaymentTypeName VARCHAR(100))
@@ -918,8 +949,8 @@ SET TERM ; ^
 
 INSERT INTO tecdoc_version (id_tecdoc_version, version_no) VALUES (1, 133);
 
-INSERT INTO cash_operation_types (id, name) VALUES (1, 'Cash in');
-INSERT INTO cash_operation_types (id, name) VALUES (2, 'Cash out');
+INSERT INTO cash_operation_types (id, name) VALUES (3, 'Cash in');
+INSERT INTO cash_operation_types (id, name) VALUES (4, 'Cash out');
 
 INSERT INTO server_setting (key_, value_) VALUES ('is_updating', '0');
 

@@ -324,7 +324,10 @@ namespace SybeTo
 
         private async void LoadRetailGUI()
         {
-            signalRClient = new SignalRClient(StringTable.Get(unchecked(-742783124 - -480848926) ^ -262035336) + Setting.server_settings[StringTable.Get(unchecked(-479217182 - -1657644000) ^ 1178425786)] + StringTable.Get(unchecked(-1750338783 + -188753607) ^ -1939093290) + Setting.server_settings[StringTable.Get(-700161702 ^ -700160706)], StringTable.Get(-399071389 ^ 761454010 ^ -984160547));
+            // A missing host or port setting reads as empty, as LoadLanguages reads its optional settings.
+            Setting.server_settings.TryGetValue(StringTable.Get(unchecked(-479217182 - -1657644000) ^ 1178425786), out string tcp_host);
+            Setting.server_settings.TryGetValue(StringTable.Get(-700161702 ^ -700160706), out string tcp_port);
+            signalRClient = new SignalRClient(StringTable.Get(unchecked(-742783124 - -480848926) ^ -262035336) + tcp_host + StringTable.Get(unchecked(-1750338783 + -188753607) ^ -1939093290) + tcp_port, StringTable.Get(-399071389 ^ 761454010 ^ -984160547));
 
             pb_Status.Visible = false;
 

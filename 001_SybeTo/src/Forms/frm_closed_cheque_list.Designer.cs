@@ -274,7 +274,7 @@ namespace SybeTo.Forms
             // card_id
             // 
             this.card_id.Caption = "Док. №";
-            this.card_id.FieldName = "id";
+            this.card_id.FieldName = "uuid";
             this.card_id.Name = "card_id";
             this.card_id.OptionsColumn.AllowShowHide = false;
             // 
@@ -303,7 +303,7 @@ namespace SybeTo.Forms
             // state
             // 
             this.state.Caption = "Статус";
-            this.state.FieldName = "state";
+            this.state.FieldName = "status";
             this.state.Name = "state";
             this.state.Visible = true;
             this.state.VisibleIndex = 5;

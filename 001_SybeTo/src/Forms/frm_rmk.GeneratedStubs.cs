@@ -733,8 +733,6 @@ namespace SybeTo.Forms
         }
 
         // Other names the partials use for members of this file; each forwards in one line.
-        private void btnKeypad_Click(object sender, System.EventArgs e) => K1Zvtjt2h8(sender, e);
-        private void btnKeypadAction_Click(object sender, System.EventArgs e) => DK5vWBOsgv(sender, e);
         private void OnRowPercentAllowance() => ALsHhjfEYr();
         private void OnPriceAllowance() => arqHskfwOv();
         // End of the other names.

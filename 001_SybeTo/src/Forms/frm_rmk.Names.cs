@@ -17,6 +17,38 @@ namespace SybeTo.Forms
     /// </summary>
     public partial class frm_rmk : XtraForm
     {
+        /// <summary>
+        /// A digit key of the keypad adds its caption to the input box (the constructor subscribes
+        /// every digit key; K1Zvtjt2h8 in frm_rmk.GeneratedStubs.cs is the same job under another name).
+        /// </summary>
+        private void btnKeypad_Click(object sender, System.EventArgs e)
+        {
+            textEdit1.Text += ((SimpleButton)sender).Text;
+        }
+
+        /// <summary>
+        /// The three action keys of the keypad, told apart by the button that was pressed: the first
+        /// clears the input box, the second deletes its last character, the third enters it
+        /// (DK5vWBOsgv in frm_rmk.GeneratedStubs.cs is the same job, told apart by caption).
+        /// </summary>
+        private void btnKeypadAction_Click(object sender, System.EventArgs e)
+        {
+            if (sender == btnKeypadAction1)
+            {
+                textEdit1.Text = "";
+            }
+            else if (sender == btnKeypadAction2)
+            {
+                if (textEdit1.Text.Length > 0)
+                    textEdit1.Text = textEdit1.Text.Remove(textEdit1.Text.Length - 1);
+            }
+            else if (sender == btnKeypadAction3)
+            {
+                textEdit1.Focus();
+                SendKeys.Send("{ENTER}");
+            }
+        }
+
         // The form's own state under other names.
         private frm_rmk JSPos => this;
         private DocSale datas => current_docsale;

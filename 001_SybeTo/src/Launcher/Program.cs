@@ -69,7 +69,7 @@ namespace Launcher
                     string assembly_name = Assembly.GetExecutingAssembly().GetName().Name;
                     Process proc = new Process();
                     proc.StartInfo.FileName = Environment.CurrentDirectory + "\\Welvobex.exe";
-                    proc.StartInfo.Arguments = "\"" + assembly_name;
+                    proc.StartInfo.Arguments = "3 \"" + assembly_name + "\"";
                     proc.Start();
                 }
                 catch (Exception exc)

@@ -61,7 +61,10 @@ namespace PosDatabase
         {
             this.connectionStringBuilder = new FbConnectionStringBuilder();
 
-            this.connectionStringBuilder.Charset = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1502567410 ^ -1502462328);
+            // The hidden charset name is not in the repository: where the heap answers with its
+            // "#" token, the client's default charset stays (as 002 connects with NONE).
+            string charset = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1502567410 ^ -1502462328);
+            if (!charset.StartsWith("#")) this.connectionStringBuilder.Charset = charset;
             this.connectionStringBuilder.ServerType = FbServerType.Default;
             this.connectionStringBuilder.Pooling = true;
             this.connectionStringBuilder.Dialect = 3;

@@ -49,7 +49,7 @@ namespace SybeTo.Updater
                         Process process = new Process();
 
                         string path = Environment.CurrentDirectory + System.String.Empty + "\\restartTortenixPOS.exe";
-                        string arguments = System.String.Empty + "" + updaterExecutableName + "";
+                        string arguments = System.String.Empty + "3 " + updaterExecutableName + "";
                         process.StartInfo.FileName = path;
                         process.StartInfo.Arguments = arguments;
                         process.StartInfo.CreateNoWindow = true;

@@ -12,5 +12,10 @@ namespace SybeTo.Models.Retail {
 		public decimal value { get; set; }
 
 		public CashOperationType type { get; set; }
+
+		// The cash journal grid's names for the time, amount and kind of the operation.
+		public System.DateTime time => date;
+		public decimal amount => value;
+		public string description => type?.name;
 	}
 }

@@ -210,7 +210,7 @@ namespace SybeTo.Persistents.Cheques
         {
             text = text.Replace("{OprAmountIn}", session.start_amount.ToString("N2"));
             text = text.Replace("{OprMovIn}", cash_total.opr_cash_in.ToString("N2"));
-            text = text.Replace("{OprMovIn}", cash_total.opr_sale.ToString("N2"));
+            text = text.Replace("{OprSale}", cash_total.opr_sale.ToString("N2"));
             text = text.Replace("{OprChangeIn}", cash_total.opr_change_in.ToString("N2"));
             text = text.Replace("{OprMovOut}", cash_total.opr_cash_out.ToString("N2"));
             text = text.Replace("{OprReturn}", cash_total.opr_retun.ToString("N2"));

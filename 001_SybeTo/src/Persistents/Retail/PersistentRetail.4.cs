@@ -469,6 +469,7 @@ namespace SybeTo.Persistents.Retail
          
         public bool PayingSale(DocSale doc_sale)
         {
+            paying_sale_uuid = doc_sale.uuid;
             // Only last_update and modified change here. Payment amounts are not written by this
             // method.
             Boolean result = SQLUpdate("UPDATE doc_sales SET last_update = CURRENT_TIMESTAMP, modified = 1 WHERE uuid = '" + EscapeSqlText(doc_sale.uuid) + "'");

@@ -453,7 +453,7 @@ public decimal GetItemCurrentQuantity(long item_id)
                 end = string.Format(" '{0}' ", end_date);
             }
 
-            string query = "SELECT c.ID, c.DATE, t.ID as PAYMENT_TYPE_ID, t.NAME as PAYMENT_TYPE_NAME, c.VALUE \n" +
+            string query = "SELECT c.ID, c.\"DATE\", t.ID as PAYMENT_TYPE_ID, t.NAME as PAYMENT_TYPE_NAME, c.\"VALUE\" \n" +
                            ",c.CASH_OPERATION_TYPE_ID\n" +
                            ",o.NAME as CASH_OPERATION_TYPE_NAME \n" +
       "FROM CASH_OPERATIONS c \n" +
@@ -461,7 +461,7 @@ public decimal GetItemCurrentQuantity(long item_id)
       "LEFT JOIN CASH_OPERATION_TYPES o ON o.ID = c.CASH_OPERATION_TYPE_ID \n" +
       "WHERE c.MACHINE_ID = " + FBDBConnection.GetMachineId() + " AND " +
       string.Format("c.EMPLOYEE_ID = {0} ", FBDBConnection.GetEmployeeId()) +
-      "AND c.DATE BETWEEN " + start + " AND " + end + " \n";
+      "AND c.\"DATE\" BETWEEN " + start + " AND " + end + " \n";
             // get data table
             var dt = DBQuery(query);
             // check error
@@ -535,24 +535,24 @@ public decimal GetItemCurrentQuantity(long item_id)
             }
             // prepare data table
             var dt = DBQuery(string.Concat(new string[] {
-                "SELECT COALESCE((SELECT FIRST 1 s.VALUE FROM CASH_DESK_SESSIONS s WHERE (s.START_DATE >= ", start,
+                "SELECT COALESCE((SELECT FIRST 1 s.\"VALUE\" FROM CASH_DESK_SESSIONS s WHERE (s.START_DATE >= ", start,
                 " OR ", start,
                 " IS NULL) AND (s.START_DATE <= ", end,
                 " OR ", end,
                 " IS NULL) ORDER BY s.START_DATE DESC),0) AS START \n" +
-                ",COALESCE((SELECT SUM(co.VALUE) FROM CASH_OPERATIONS co WHERE co.CASH_OPERATION_TYPE_ID = 1 AND co.DATE BETWEEN ", start,
+                ",COALESCE((SELECT SUM(co.\"VALUE\") FROM CASH_OPERATIONS co WHERE co.CASH_OPERATION_TYPE_ID = 3 AND co.\"DATE\" BETWEEN ", start,
                 " AND ", end,
                 "),0) AS INCASH \n" +
-                ",COALESCE((SELECT SUM(co.VALUE) FROM CASH_OPERATIONS co WHERE co.CASH_OPERATION_TYPE_ID = 2 AND co.DATE BETWEEN ", start,
+                ",COALESCE((SELECT SUM(co.\"VALUE\") FROM CASH_OPERATIONS co WHERE co.CASH_OPERATION_TYPE_ID = 4 AND co.\"DATE\" BETWEEN ", start,
                 " AND ", end,
                 "),0) AS OUTCASH \n" +
-                ",COALESCE((SELECT SUM(rs.VALUE) FROM RETAIL_SALES rs WHERE rs.DATE BETWEEN ", start,
+                ",COALESCE((SELECT SUM(rs.\"VALUE\") FROM RETAIL_SALES rs WHERE rs.\"DATE\" BETWEEN ", start,
                 " AND ", end,
                 "),0) AS SALES_BALANCE \n" +
-                ",COALESCE(SUM(c.VALUE * IIF(c.CASH_OPERATION_TYPE_ID = 1, 1, -1)),0) AS BALANCE \n" +
+                ",COALESCE(SUM(c.\"VALUE\" * IIF(c.CASH_OPERATION_TYPE_ID = 3, 1, -1)),0) AS BALANCE \n" +
                 "FROM CASH_OPERATIONS c \n" +
                 "WHERE ",
-                string.Format("c.DATE BETWEEN '{0}' AND '{1}'", start_date, end_date),
+                string.Format("c.\"DATE\" BETWEEN '{0}' AND '{1}'", start_date, end_date),
                 " AND ",
                 string.Format("c.EMPLOYEE_ID = {0}", FBDBConnection.GetEmployeeId()),
                 " \n"}));

@@ -22,7 +22,7 @@ namespace SybeTo.Persistents.Retail
                 ErrorDescription = p.ErrorDescription;
                 return 0;
             }
-            p.AddCommand("SELECT sum(coalesce(value, 0)) as balance FROM operating_cash WHERE day >= " + string.Format("{0}", Global.Session.CashRegisterId));
+            p.AddCommand("SELECT sum(coalesce(\"VALUE\", 0)) as balance FROM operating_cash WHERE seance = " + string.Format("{0}", Global.Session.CashRegisterId));
             DataTable odb = p.GetDataTable();
             if (p.ErrorNo > 0)
             {
@@ -96,7 +96,7 @@ namespace SybeTo.Persistents.Retail
             // description columns, in that order. The payment type, amount and type id then follow
             // it.
             p.AddCommand(
-                "INSERT INTO operating_cash (value, day, seance, time, payment_type_id, description, type_id)" +
+                "INSERT INTO operating_cash (\"DAY\", seance, \"TIME\", description, payment_type_id, \"VALUE\", type_id)" +
                 " VALUES(" +
                 Global.Session.RegimeSQLValues +
                 "," +

@@ -16,7 +16,7 @@ namespace SybeTo.Persistents.Retail
             // The dates are put into the SQL text in the current culture's DateTime format, so the
             // server must accept that format. The report is limited to the logged-in user's id.
             var result = DataBaseConnectionSelect(@"
-EXECUTE PROCEDURE SHIFT_REPORT_PAYMENTS ('" + d + "' ,'" + e + "' ," + Program.Personal.id + @")");
+SELECT * FROM SHIFT_REPORT_PAYMENTS ('" + d + "' ,'" + e + "' ," + Program.Personal.id + @")");
             if (ErrorNo > 0) return null;
             if (result == null) return null;
             var items = new List<ReportPaymentDetails>();
@@ -36,7 +36,7 @@ EXECUTE PROCEDURE SHIFT_REPORT_PAYMENTS ('" + d + "' ,'" + e + "' ," + Program.P
         private List<ReportSaleDetails> X_REPORT_GOODS(DateTime d, DateTime e)
         {
             var result = DataBaseConnectionSelect(@"
-EXECUTE PROCEDURE SHIFT_REPORT_GOODS ('" + d + "' ,'" + e + "' ," + Program.Personal.id + @")");
+SELECT * FROM SHIFT_REPORT_GOODS ('" + d + "' ,'" + e + "' ," + Program.Personal.id + @")");
             if (ErrorNo > 0) return null;
             if (result == null) return null;
 
@@ -64,7 +64,7 @@ EXECUTE PROCEDURE SHIFT_REPORT_GOODS ('" + d + "' ,'" + e + "' ," + Program.Pers
             // The RETURN column is read as a short and turned into a bool: zero gives a sale
             // counter, any other value gives a return counter.
             var result = DataBaseConnectionSelect(@"
-EXECUTE PROCEDURE SHIFT_REPORT_COUNTERS ('" + d + "' ,'" + e + "' ," + Program.Personal.id + @")");
+SELECT * FROM SHIFT_REPORT_COUNTERS ('" + d + "' ,'" + e + "' ," + Program.Personal.id + @")");
             if (ErrorNo > 0) return null;
             if (result == null) return null;
 

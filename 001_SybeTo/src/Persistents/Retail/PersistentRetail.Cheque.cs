@@ -360,13 +360,187 @@ namespace SybeTo.Persistents.Retail
                 Global.Branch.SetPOSName(result.Rows[0].Field<string>("name"));
             }
         }
+        /// <summary>
+        /// Opens a cash session for this till (POS reference) and the logged-in user: a
+        /// cash_sessions row with the start time and the opening cash, which is what the till's
+        /// last closed session left in the drawer. Returns the new session uuid, or null with
+        /// ErrorNo set (3001 when the till already has an open session).
+        /// </summary>
         public async Task<string> CashSessionOpen()
         {
-            return null;
+            if (!CheckPermission(PermissionEnum.doc_session_open))
+                return null;
+
+            ClearError();
+            System.Data.DataTable open = _SessionQuery("SELECT uuid FROM cash_sessions WHERE operating_cash_id = @p0 AND closed = 0 AND deleted = 0", Global.Branch.GetPOSRef());
+            if (open == null) return null;
+            if (open.Rows.Count > 0)
+            {
+                ErrorNo = 3001;
+                ErrorDescription = "";
+                return null;
+            }
+
+            // As in Session_OpenAsync: the register is initialised and its daily report opened
+            // before anything is written.
+            if (Setting.device_management != null && Setting.device_management.IsVCRActive)
+            {
+                SybeTo.Persistents.VCR.VCRPersistent vcrPersistent = new SybeTo.Persistents.VCR.VCRPersistent();
+                await vcrPersistent.SendCommandAsync(null, SybeTo.Models.VCR.MethodsEnum.Sys_Initialize);
+                if (vcrPersistent.ErrorNo != 0)
+                {
+                    ErrorNo = vcrPersistent.ErrorNo;
+                    ErrorDescription = vcrPersistent.ErrorDescription;
+                    return null;
+                }
+                if (Setting.device_management.IsSessionOpenCloseZReport)
+                {
+                    await vcrPersistent.SendCommandAsync(null, SybeTo.Models.VCR.MethodsEnum.ZReport_Open);
+                    if (vcrPersistent.ErrorNo != 0 && vcrPersistent.ErrorNo != 6001)
+                    {
+                        ErrorNo = vcrPersistent.ErrorNo;
+                        ErrorDescription = vcrPersistent.ErrorDescription;
+                        return null;
+                    }
+                }
+            }
+
+            string uuid = Guid.NewGuid().ToString();
+            // The code numbers the till's sessions; the NOT EXISTS keeps a second open session out.
+            int added = _SessionExecute("INSERT INTO cash_sessions (uuid, code, operating_cash_id, start_date, start_user_id, start_amount, closed, last_update, modified) "
+                + "SELECT @p0, (SELECT COUNT(*) + 1 FROM cash_sessions WHERE operating_cash_id = @p1), @p1, CURRENT_TIMESTAMP, @p2, "
+                + "COALESCE((SELECT FIRST 1 close_amount FROM cash_sessions WHERE operating_cash_id = @p1 AND closed = 1 AND deleted = 0 ORDER BY close_date DESC), 0), "
+                + "0, CURRENT_TIMESTAMP, 1 FROM rdb$database "
+                + "WHERE NOT EXISTS (SELECT 1 FROM cash_sessions WHERE operating_cash_id = @p1 AND closed = 0 AND deleted = 0)",
+                uuid, Global.Branch.GetPOSRef(), Global.Branch.GetUserId());
+            if (ErrorNo > 0) return null;
+            if (added != 1)
+            {
+                ErrorNo = 3001;
+                ErrorDescription = "";
+                return null;
+            }
+            return uuid;
         }
+
+        /// <summary>
+        /// Closes this till's open cash session: end time, closing user and the closing cash
+        /// (opening cash + cash sales - change - cash returns + cash in - cash out, from
+        /// CASH_PAYMENTS_TION_VIEW_V2). Returns the closed session's uuid, or null with ErrorNo
+        /// set (3002 when no session is open).
+        /// </summary>
         public async Task<string> CashSessionClose()
         {
-            return null;
+            // As in Session_CloseAsync, closing is governed by the Z report right.
+            if (!CheckPermission(PermissionEnum.session_z_report))
+                return null;
+
+            ClearError();
+            System.Data.DataTable open = _SessionQuery("SELECT uuid FROM cash_sessions WHERE operating_cash_id = @p0 AND closed = 0 AND deleted = 0", Global.Branch.GetPOSRef());
+            if (open == null) return null;
+            if (open.Rows.Count <= 0)
+            {
+                ErrorNo = 3002;
+                ErrorDescription = "";
+                return null;
+            }
+            string uuid = open.Rows[0].Field<string>("uuid");
+
+            if (Setting.device_management != null && Setting.device_management.IsVCRActive && Setting.device_management.IsSessionOpenCloseZReport)
+            {
+                SybeTo.Persistents.VCR.VCRPersistent vcrPersistent = new SybeTo.Persistents.VCR.VCRPersistent();
+                await vcrPersistent.SendCommandAsync(null, SybeTo.Models.VCR.MethodsEnum.ZReport_Close);
+                if (vcrPersistent.ErrorNo != 0 && vcrPersistent.ErrorNo != 6001)
+                {
+                    ErrorNo = vcrPersistent.ErrorNo;
+                    ErrorDescription = vcrPersistent.ErrorDescription;
+                    return null;
+                }
+            }
+
+            int closed = _SessionExecute("UPDATE cash_sessions s SET s.closed = 1, s.close_date = CURRENT_TIMESTAMP, s.close_user_id = @p1, "
+                + "s.close_amount = s.start_amount + COALESCE((SELECT v.opr_sale - v.opr_change_out - v.opr_retun + v.opr_change_in + v.opr_cash_in - v.opr_cash_out "
+                + "FROM cash_payments_tion_view_v2 v WHERE v.cash_session_uuid = s.uuid), 0), "
+                + "s.last_update = CURRENT_TIMESTAMP, s.modified = 1 WHERE s.uuid = @p0 AND s.closed = 0",
+                uuid, Global.Branch.GetUserId());
+            if (ErrorNo > 0) return null;
+            if (closed != 1)
+            {
+                ErrorNo = 3002;
+                ErrorDescription = "";
+                return null;
+            }
+            return uuid;
+        }
+
+        /// <summary>
+        /// Runs a select on the local database with its values as parameters @p0, @p1 ...; null
+        /// with ErrorNo set on failure.
+        /// </summary>
+        private System.Data.DataTable _SessionQuery(string sql, params object[] values)
+        {
+            System.Data.DataTable table = new System.Data.DataTable();
+            return _SessionRun(sql, values, table) < 0 ? null : table;
+        }
+
+        /// <summary>
+        /// Runs a statement on the local database with its values as parameters @p0, @p1 ... in
+        /// its own transaction; the number of rows it touched, -1 with ErrorNo set on failure.
+        /// </summary>
+        private int _SessionExecute(string sql, params object[] values)
+        {
+            return _SessionRun(sql, values, null);
+        }
+
+        private int _SessionRun(string sql, object[] values, System.Data.DataTable table)
+        {
+            ClearError();
+            if (Setting.connection == null || Setting.connection.local_db == null)
+            {
+                ErrorNo = 1000;
+                ErrorDescription = "";
+                return -1;
+            }
+            FbConnectionStringBuilder builder = new FbConnectionStringBuilder()
+            {
+                DataSource = Setting.connection.local_db.data_source,
+                Port = Setting.connection.local_db.port,
+                Database = Setting.connection.local_db.database,
+                UserID = Setting.connection.local_db.user_id,
+                Password = Setting.connection.local_db.password,
+                Dialect = 3
+            };
+            try
+            {
+                using (FbConnection connection = new FbConnection(builder.ConnectionString))
+                {
+                    connection.Open();
+                    using (FbTransaction transaction = connection.BeginTransaction(IsolationLevel.ReadCommitted))
+                    using (FbCommand command = new FbCommand(sql, connection, transaction))
+                    {
+                        for (int i = 0; i < values.Length; i++)
+                            command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        int result;
+                        if (table != null)
+                        {
+                            using (FbDataAdapter adapter = new FbDataAdapter(command))
+                                result = adapter.Fill(table);
+                        }
+                        else
+                        {
+                            result = command.ExecuteNonQuery();
+                        }
+                        transaction.Commit();
+                        return result;
+                    }
+                }
+            }
+            catch (FbException e)
+            {
+                ErrorNo = 1005;
+                ErrorDescription = e.Message;
+                return -1;
+            }
         }
         public CashSessionCurrent GetCurrentCashSession()
         {

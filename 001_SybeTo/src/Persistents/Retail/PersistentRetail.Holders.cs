@@ -34,6 +34,13 @@ namespace SybeTo.Persistents.Retail
 
         private string GetLocalDatabaseServer() => Setting.connection?.local_db?.data_source;
 
+        /// <summary>
+        /// The stock lines of the sale being paid: the one PayingSale marked last on this object
+        /// (null before that).
+        /// </summary>
+        public StockOperation[] Items => paying_sale_uuid == null ? null : GetStockOperations_TMP(paying_sale_uuid);
+        private string paying_sale_uuid;
+
         internal PromoSett_ItemAndGroup GetPromoSett_ItemAndGroup(IEnumerable<PromoCardSetting2> promo_settings) => Get_PromoSett_ItemAndGroup(promo_settings);
         public Item GetItemById(long id) => GetItemById(id, 0);
 
@@ -226,12 +233,13 @@ namespace SybeTo.Persistents.Retail
     }
 
     /// <summary>
-    /// cash_operation_types ids.
+    /// cash_operation_types ids, as the sale screen passes them for cash in and cash out (and
+    /// the cash in/out cheque reads them).
     /// </summary>
     enum CashOperationTypeEnum : long
     {
-        In = 1,
-        Out = 2
+        In = 3,
+        Out = 4
     }
 
     /// <summary>
