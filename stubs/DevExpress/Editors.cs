@@ -649,7 +649,7 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get => Combo.SelectedIndex;
-            set => Combo.SelectedIndex = value;
+            set => Combo.SelectedIndex = value >= 0 && value < Combo.Items.Count ? value : -1;
         }
         public object SelectedItem
         {

@@ -61,6 +61,22 @@ namespace SybeTo.Tests
         }
 
         [Fact]
+        public void CloseSession_PrintsTheClosingReportWithEndAndClosingCash()
+        {
+            var retail = new PersistentRetail();
+            string uuid = retail.CashSessionOpen().Result;
+            db.AddClosedSale(uuid, false, 1, 80m, 5m, null, 1002L, 1m, 75m);
+            Assert.Equal(uuid, retail.CashSessionClose().Result);
+
+            // as frm_main's btn_CloseSession prints after the close
+            string text = CashDeskDatabase.PrintedText(() => retail.PrintSessionXReportCheque(uuid), "CASH SESSION REPORT");
+
+            Assert.Matches(@"Closed: \S+ \S+ " + db.Cashier, text);
+            Assert.Contains("Sale Cash: 75.00", text);
+            Assert.Contains("Closing cash: 75.00", text);
+        }
+
+        [Fact]
         public void OpenSession_PrintsTheOpeningChequeWithSessionAndCash()
         {
             db.Exec("INSERT INTO cash_sessions (uuid, code, operating_cash_id, start_date, start_user_id, start_amount, close_date, closed, close_user_id, close_amount) "

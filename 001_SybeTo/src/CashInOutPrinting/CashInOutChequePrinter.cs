@@ -41,6 +41,7 @@ namespace CashInOutPrinting
                 printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printForm_payment_PrintPage);
                 printDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
                 printDocument.PrinterSettings.PrinterName = Setting.device_management.PrinterName;
+                renriDex.PrintPageResolution.Match(printDocument);
                 // The layout must be parsed before Print, because the PrintPage handler reads
                 // cashInOut.
                 float devicePaperResolution = (float)printDocument.PrinterSettings.DefaultPageSettings.PrinterResolution.X;

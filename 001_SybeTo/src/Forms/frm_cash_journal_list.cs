@@ -87,7 +87,7 @@ namespace SybeTo.Forms
 
             // Validate minimum size form
             if (this.Height < this.MinimumSize.Height) { this.Height = this.MinimumSize.Height; }
-            if (this.Width < this.MinimumSize.Width) { this.Height = this.MinimumSize.Width; }
+            if (this.Width < this.MinimumSize.Width) { this.Width = this.MinimumSize.Width; }
         }
 
         /// <summary>

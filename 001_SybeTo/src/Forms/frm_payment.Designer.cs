@@ -688,6 +688,7 @@ namespace SybeTo.Forms
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(284, 60);
             this.btnCancel.TabIndex = 0;
+            this.btnCancel.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // btnStorno
             // 

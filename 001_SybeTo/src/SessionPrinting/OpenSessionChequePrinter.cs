@@ -43,6 +43,7 @@ namespace SessionPrinting
                 printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printForm_payment_PrintPage);
                 printDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
                 printDocument.PrinterSettings.PrinterName = Setting.device_management.PrinterName;
+                renriDex.PrintPageResolution.Match(printDocument);
                 float devicePaperResolution = (float)printDocument.PrinterSettings.DefaultPageSettings.PrinterResolution.X;
 
                 // get device paper width

@@ -43,6 +43,8 @@ namespace SybeTo.Models.Retail
     public decimal sale_amount { get; set; }
     public decimal return_amount { get; set; }
     public string payment_type_name { get; set; }
+    // the sales report grid's name for it
+    public string payment_type => payment_type_name;
   }
 
   public class ReportSaleDetails
@@ -62,5 +64,8 @@ namespace SybeTo.Models.Retail
     public decimal sale_amount { get; set; }
 
     public decimal return_amount { get; set; }
+    // the sales report grid's names for the quantities
+    public decimal sale_qty => sale_quantity;
+    public decimal return_qty => return_quantity;
   }
 }

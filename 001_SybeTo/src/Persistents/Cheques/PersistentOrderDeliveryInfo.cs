@@ -56,6 +56,7 @@ namespace SybeTo.Persistents.Cheques
                 oDoc.PrintPage += new PrintPageEventHandler(print_PrintPage);
                 oDoc.PrintController = new StandardPrintController();
                 oDoc.PrinterSettings.PrinterName = Setting.device_management.PrinterName;
+                renriDex.PrintPageResolution.Match(oDoc);
                 // DPI Milimetr Conversion
                 float PixelsPerInch = oDoc.PrinterSettings.DefaultPageSettings.PrinterResolution.X;
                 // PaperSize.Width is in hundredths of an inch, so this gives the paper width in

@@ -100,6 +100,7 @@ namespace SybeTo.Persistents.Cheques
                 // The printer name comes from device settings. It has to be set before the page
                 // settings below are read, so that they describe that printer.
                 pd.PrinterSettings.PrinterName = Setting.device_management.PrinterName;
+                renriDex.PrintPageResolution.Match(pd);
 
                 float printerResolutionInDpi = pd.PrinterSettings.DefaultPageSettings.PrinterResolution.X;
                 // PaperSize.Width is in hundredths of an inch, so this converts it to millimetres.

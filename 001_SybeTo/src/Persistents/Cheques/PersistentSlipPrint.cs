@@ -55,6 +55,7 @@ namespace SybeTo.Persistents.Cheques
                 // StandardPrintController prints without showing the progress dialog.
                 printDoc.PrintController = new StandardPrintController();
                 printDoc.PrinterSettings.PrinterName = Setting.device_management.PrinterName;                
+                renriDex.PrintPageResolution.Match(printDoc);
                 float prnt_resolution_x = printDoc.PrinterSettings.DefaultPageSettings.PrinterResolution.X;
                 // PaperSize.Width is in hundredths of an inch; dividing by 100 and multiplying by
                 // 25.4 gives millimetres. For example, a width of 315 becomes 80.01 mm.

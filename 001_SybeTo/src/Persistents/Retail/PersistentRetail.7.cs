@@ -539,7 +539,7 @@ public decimal GetItemCurrentQuantity(long item_id)
                 " OR ", start,
                 " IS NULL) AND (s.START_DATE <= ", end,
                 " OR ", end,
-                " IS NULL) ORDER BY s.START_DATE DESC),0) AS START \n" +
+                " IS NULL) ORDER BY s.START_DATE DESC),0) AS \"START\" \n" +
                 ",COALESCE((SELECT SUM(co.\"VALUE\") FROM CASH_OPERATIONS co WHERE co.CASH_OPERATION_TYPE_ID = 3 AND co.\"DATE\" BETWEEN ", start,
                 " AND ", end,
                 "),0) AS INCASH \n" +

@@ -55,6 +55,7 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
         // an unattended kiosk.
         printDocument1.PrintController = (PrintController)new StandardPrintController();
         printDocument1.PrinterSettings.PrinterName = Setting.device_management.PrinterName;
+        renriDex.PrintPageResolution.Match(printDocument1);
         float x = (float)printDocument1.PrinterSettings.DefaultPageSettings.PrinterResolution.X;
         // PaperSize.Width is given in hundredths of an inch. Dividing by 100 and multiplying by
         // 25.4 gives millimetres, so a width of 315 becomes 80.01 mm.

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using GarviDex.Global;
+using GarviDex.Models.SYS;
+using SybeTo.Persistents.SignalRServer;
+using Xunit;
+
+namespace SybeTo.Tests
+{
+    /// <summary>
+    /// 002 started in this test process as tests/GarviDex.Tests' Bridge starts it (a fresh store database from db/,
+    /// the encrypted connection settings with the API on this fixture's HTTP listener, then 002's Program.Main on
+    /// its own UI thread), on ports of its own: Bridge's ports are fixed for GarviDex.Tests, which may run at the
+    /// same time, and 002's Program is internal to GarviDex.Tests only, so Bridge.cs can't be linked here and 002's
+    /// Program is reached by reflection. 001's SignalRClient is then pointed at 002's hub address and the hub name
+    /// 002 declares ([HubName("WelvobexHub")]): the till builds both from hidden strings.
+    /// </summary>
+    public sealed class HubHost : IDisposable
+    {
+        public const string Collection = "002's hub for 001's clients";
+        public const int HubPort = 28195, ApiPort = 28196;
+        public const string HubName = "WelvobexHub";
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "sybeto-hub-tests-" + Guid.NewGuid().ToString("N"));
+        public readonly string DbConnection;
+        public readonly ApiListener Api = new ApiListener("http://127.0.0.1:" + ApiPort + "/");
+        static readonly Type Program002 = typeof(GarviDex.frm_main).Assembly.GetType("GarviDex.Program");
+        readonly Thread ui;
+
+        public HubHost()
+        {
+            Directory.CreateDirectory(Folder);
+            Run("chmod", "777 \"" + Folder + "\"");
+            string db = Path.Combine(Folder, "store.fdb");
+            Run("bash", $"\"{Path.Combine(RepoRoot(), "db", "create.sh")}\" --with-store-data \"{db}\"");
+            DbConnection = "DataSource=localhost;Port=3050;Database=" + db + ";User=SYSDBA;Password=" + Till.DbPassword + ";Charset=UTF8";
+            using (var conn = new FbConnection(DbConnection))
+            {
+                conn.Open();
+                using (var cmd = new FbCommand("UPDATE server_setting SET value_ = @v WHERE key_ = 'tcp_port'", conn))
+                {
+                    cmd.Parameters.AddWithValue("@v", HubPort.ToString());
+                    cmd.ExecuteNonQuery();
+                }
+            }
+
+            Environment.CurrentDirectory = Folder; // 002 keeps its settings file in its working folder
+            IOwithEncrypt<ConnectionSettingModel>.Write(new ConnectionSettingModel
+            {
+                api = new ApiConnectionSettingModel { base_url = Api.Prefix, _login = "store1", token = "t1", user_name = "u1", password = "p1" },
+                local_db = new LocalDbConnectionSettingModel { data_source = "localhost", port = 3050, database = db, user_id = "SYSDBA", password = Till.DbPassword },
+                db_backup = new DbBackupSettingModel { auto_backup = false }
+            }, (string)typeof(GarviDex.frm_main).Assembly.GetType("GarviDex.Global.Settings.Setting").GetField("path_connection").GetValue(null));
+
+            var main = Program002.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            ui = new Thread(() => main.Invoke(null, null)) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            try
+            {
+                WaitFor(() => MainForm != null && MainForm.IsHandleCreated && MainForm.first_desk_checked
+                              && Api.Requests.Any(r => r.Path == "/auth/login"), "002 started, desk checked, logged in", 90);
+            }
+            catch (TimeoutException e)
+            {
+                throw new TimeoutException(e.Message + " (window " + (MainForm?.IsHandleCreated == true) + ", desk checked " + (MainForm?.first_desk_checked == true)
+                    + ", API got " + string.Join(",", Api.Requests.Select(r => r.Path)) + ", open windows " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)) + ")");
+            }
+        }
+
+        public static GarviDex.frm_main MainForm =>
+            (GarviDex.frm_main)Program002.GetProperty("MainForm", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        /// <summary>001's hub client as the main window makes it, on 002's hub address and hub name, connected.</summary>
+        public SignalRClient Connect()
+        {
+            var client = new SignalRClient("http://127.0.0.1:" + HubPort + "/", HubName);
+            Assert.True(client.Connect().Wait(TimeSpan.FromSeconds(20)) && client.ConnectionState == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected, "hub connection");
+            return client;
+        }
+
+        /// <summary>The requests the API got on a path since the given count of requests.</summary>
+        public ApiListener.Request[] Got(string path, int since) => Api.Requests.Skip(since).Where(r => r.Path == path).ToArray();
+
+        static string RepoRoot()
+        {
+            var dir = Path.GetDirectoryName(typeof(HubHost).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "db", "create.sh")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        static void Run(string file, string args)
+        {
+            using (var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                p.StandardOutput.ReadToEnd();
+                if (!p.WaitForExit(60000) || p.ExitCode != 0)
+                    throw new InvalidOperationException(file + " " + args + " failed");
+            }
+        }
+
+        public static void WaitFor(Func<bool> done, string what, int seconds = 30)
+        {
+            var until = DateTime.UtcNow.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.UtcNow > until)
+                    throw new TimeoutException("Timed out waiting for: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Dispose()
+        {
+            try { MainForm?.Invoke((Action)Application.ExitThread); } catch (Exception) { }
+            ui.Join(10000);
+            Api.Dispose();
+            try
+            {
+                FbConnection.ClearAllPools();
+                FbConnection.DropDatabase(DbConnection);
+            }
+            catch (Exception) { }
+            try { Directory.Delete(Folder, true); } catch (Exception) { }
+        }
+    }
+
+    [CollectionDefinition(HubHost.Collection)]
+    public class HubHostCollection : ICollectionFixture<HubHost> { }
+
+    /// <summary>The central API as a test sees it: answers each path with what the test set, and keeps what came.</summary>
+    public sealed class ApiListener : IDisposable
+    {
+        public sealed class Request
+        {
+            public string Path, Body, Session;
+        }
+
+        public readonly string Prefix;
+        public readonly ConcurrentQueue<Request> Requests = new ConcurrentQueue<Request>();
+        public readonly ConcurrentDictionary<string, Func<Request, (int, string)>> Answers = new ConcurrentDictionary<string, Func<Request, (int, string)>>();
+        readonly HttpListener listener = new HttpListener();
+
+        public ApiListener(string prefix)
+        {
+            Prefix = prefix;
+            Answers["/auth/login"] = r => (200, "{\"ok\":true,\"result\":{\"session_id\":\"S-" + Requests.Count + "\"}}");
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            Task.Run(Serve);
+        }
+
+        async Task Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = await listener.GetContextAsync(); } catch (Exception) { return; }
+                var r = new Request
+                {
+                    Path = ctx.Request.Url.AbsolutePath,
+                    Body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd(),
+                    Session = ctx.Request.Headers["Session"]
+                };
+                Requests.Enqueue(r);
+                var (status, body) = Answers.TryGetValue(r.Path, out var answer) ? answer(r) : (404, "");
+                var bytes = Encoding.UTF8.GetBytes(body);
+                ctx.Response.StatusCode = status;
+                ctx.Response.ContentType = "application/json";
+                ctx.Response.ContentLength64 = bytes.Length;
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+}
