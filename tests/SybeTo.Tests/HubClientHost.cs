@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -62,9 +63,18 @@ namespace SybeTo.Tests
             }, (string)typeof(GarviDex.frm_main).Assembly.GetType("GarviDex.Global.Settings.Setting").GetField("path_connection").GetValue(null));
 
             var main = Program002.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            ui = new Thread(() => main.Invoke(null, null)) { IsBackground = true };
+            var initialized = new ManualResetEventSlim();
+            ui = new Thread(() =>
+            {
+                // 002's single-instance mutex is made owned by the thread that initializes Program: that must be
+                // the thread that runs Main, so nothing here reads Program before.
+                RuntimeHelpers.RunClassConstructor(Program002.TypeHandle);
+                initialized.Set();
+                main.Invoke(null, null);
+            }) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
+            Assert.True(initialized.Wait(30000), "002's Program initialized");
             try
             {
                 WaitFor(() => MainForm != null && MainForm.IsHandleCreated && MainForm.first_desk_checked
@@ -73,7 +83,7 @@ namespace SybeTo.Tests
             catch (TimeoutException e)
             {
                 throw new TimeoutException(e.Message + " (window " + (MainForm?.IsHandleCreated == true) + ", desk checked " + (MainForm?.first_desk_checked == true)
-                    + ", API got " + string.Join(",", Api.Requests.Select(r => r.Path)) + ", open windows " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)) + ")");
+                    + ", API got " + string.Join(",", Api.Requests.Select(r => r.Path)) + ", open windows " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)))) + ")");
             }
         }
 
