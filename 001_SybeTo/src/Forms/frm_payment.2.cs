@@ -319,7 +319,7 @@ namespace SybeTo.Forms
             if (ArrayOpr.NotNullAndHasLength(cardSettings))
             {
                 decimal result = 0;
-                var tmp = Array.Find(cardSettings, x => x.value_model.one_time_enrollment.type == PromoCardSetting_OneTimeEnrollment_Type.Enable);
+                var tmp = Array.Find(cardSettings, x => x.value_model.one_time_enrollment != null);
                 if (tmp != null)
                 {
                     // Starting value: the whole document amount, either after discount

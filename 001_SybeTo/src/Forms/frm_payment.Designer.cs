@@ -110,6 +110,7 @@ namespace SybeTo.Forms
             this.panelControl1.Name = "panelControl1";
             this.panelControl1.Size = new System.Drawing.Size(300, 0);
             this.panelControl1.TabIndex = 0;
+            this.panelControl1.Resize += new System.EventHandler(this.panelControl1_Resize);
             // 
             // panelControl9
             // 
@@ -236,6 +237,10 @@ namespace SybeTo.Forms
             this.tile_payment_desc});
             this.tileView1.GridControl = this.gridControl1;
             this.tileView1.Name = "tileView1";
+            this.tileView1.ItemClick += new DevExpress.XtraGrid.Views.Tile.TileViewItemClickEventHandler(this.grd_payments_type_table_zgornji_ItemClick);
+            this.tileView1.CustomItemTemplate += new DevExpress.XtraGrid.Views.Tile.TileViewCustomItemTemplateEventHandler(this.GridView1_CustomItemTemplate);
+            this.gridControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grd_payments_type_table_zgornji_KeyDown);
+            this.gridControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tileView1_KeyDown);
             // 
             // tileViewColumn1
             // 
@@ -302,6 +307,9 @@ namespace SybeTo.Forms
             this.gridViewDocPayment.Name = "gridViewDocPayment";
             this.gridViewDocPayment.OptionsBehavior.Editable = false;
             this.gridViewDocPayment.OptionsView.ShowGroupPanel = false;
+            this.gridViewDocPayment.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.grd_stickers_not_filled_Permanent_table_View_RowStyle);
+            this.gridViewDocPayment.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.grd_stickers_not_filled_Permanent_table_View_RowCellStyle);
+            this.gridViewDocPayment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid_details_KeyDown);
             // 
             // gridColumn1
             // 
@@ -633,6 +641,7 @@ namespace SybeTo.Forms
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(140, 44);
             this.btnOK.TabIndex = 0;
+            this.btnOK.Click += new System.EventHandler(this.repositoryItemButtonEdit1_Click);
             // 
             // btnPay
             // 
@@ -698,6 +707,7 @@ namespace SybeTo.Forms
             this.btnStorno.Name = "btnStorno";
             this.btnStorno.Size = new System.Drawing.Size(140, 44);
             this.btnStorno.TabIndex = 0;
+            this.btnStorno.Click += new System.EventHandler(this.xtra_btnStorno_Click);
             // 
             // btnUp
             // 
@@ -707,6 +717,7 @@ namespace SybeTo.Forms
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(140, 44);
             this.btnUp.TabIndex = 0;
+            this.btnUp.Click += new System.EventHandler(this.gridDetails_DoubleClick);
             // 
             // btnDown
             // 
@@ -716,6 +727,7 @@ namespace SybeTo.Forms
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(140, 44);
             this.btnDown.TabIndex = 0;
+            this.btnDown.Click += new System.EventHandler(this._BtnNextRow_Click);
             // 
             // chkOpenVCR
             // 
@@ -744,6 +756,8 @@ namespace SybeTo.Forms
             this.Name = "frm_payment";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Load += new System.EventHandler(this.frm_payment_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_payment_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Frm_payment_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.chkOpenVCR.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.calcChange.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsvAmount.Properties)).EndInit();
