@@ -4,7 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -27,13 +29,17 @@ namespace GarviDex.Tests
     public sealed class Bridge : IDisposable
     {
         public const string Collection = "002 started once"; // Program.Main runs once per test process
-        public const int HubPort = 28095, ApiPort = 28096;
+        // Ports the system gives free now: another run of these tests (or of SybeTo.Tests, which starts 002 too) may
+        // run at the same time.
+        static readonly int[] ports = FreePorts(2);
+        public static readonly int HubPort = ports[0], ApiPort = ports[1];
         public const string ApiLogin = "store1", ApiUser = "u1", ApiPassword = "p1";
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "garvidex-tests-" + Guid.NewGuid().ToString("N"));
         public readonly string DbConnection;
         static readonly string DbPassword = Environment.GetEnvironmentVariable("FB_PASSWORD") ?? "masterkey"; // as db/create.sh
         public readonly ApiListener Api = new ApiListener("http://127.0.0.1:" + ApiPort + "/");
         readonly Thread ui;
+        readonly string workingFolder; // the process's, given back at the end: the folder is deleted then
 
         public Bridge()
         {
@@ -44,6 +50,7 @@ namespace GarviDex.Tests
             DbConnection = "DataSource=localhost;Port=3050;Database=" + db + ";User=SYSDBA;Password=" + DbPassword + ";Charset=UTF8";
             Sql("UPDATE server_setting SET value_ = @v WHERE key_ = 'tcp_port'", HubPort.ToString());
 
+            workingFolder = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Folder; // 002 keeps its settings files beside its working folder
             IOwithEncrypt<ConnectionSettingModel>.Write(new ConnectionSettingModel
             {
@@ -53,9 +60,18 @@ namespace GarviDex.Tests
             }, Setting.path_connection);
 
             var main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            ui = new Thread(() => main.Invoke(null, null)) { IsBackground = true };
+            var initialized = new ManualResetEventSlim();
+            ui = new Thread(() =>
+            {
+                // 002's single-instance mutex is made owned by the thread that initializes Program: that must be
+                // the thread that runs Main (as in 002's own process), so this thread reads Program only after.
+                RuntimeHelpers.RunClassConstructor(typeof(Program).TypeHandle);
+                initialized.Set();
+                main.Invoke(null, null);
+            }) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
+            Assert.True(initialized.Wait(30000), "002's Program initialized");
             WaitFor(() => Program.MainForm != null && Program.MainForm.IsHandleCreated && Program.MainForm.first_desk_checked
                           && Api.Requests.Any(r => r.Path == "/auth/login"), "002 started, desk checked, logged in", 90);
         }
@@ -99,6 +115,15 @@ namespace GarviDex.Tests
                     cmd.ExecuteNonQuery();
                 }
             }
+        }
+
+        static int[] FreePorts(int count)
+        {
+            var listeners = Enumerable.Range(0, count).Select(_ => new TcpListener(IPAddress.Loopback, 0)).ToArray();
+            foreach (var l in listeners) l.Start();
+            var found = listeners.Select(l => ((IPEndPoint)l.LocalEndpoint).Port).ToArray();
+            foreach (var l in listeners) l.Stop();
+            return found;
         }
 
         public static void WaitFor(Func<bool> done, string what, int seconds = 30)
@@ -192,6 +217,7 @@ namespace GarviDex.Tests
                 FbConnection.DropDatabase(DbConnection);
             }
             catch (Exception) { }
+            Environment.CurrentDirectory = workingFolder;
             try { Directory.Delete(Folder, true); } catch (Exception) { }
         }
     }

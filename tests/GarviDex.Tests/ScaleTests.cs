@@ -44,6 +44,9 @@ namespace GarviDex.Tests
             var sett = saved.data.Find(s => s.name == "shop1");
             Assert.Equal((folder, 0L, 1L, ScaleType.Digi, ScaleUnitType.pcs, "21"), (sett.path, sett.price_type_id, sett.department_id, sett.scale_type, sett.unit_type, sett.barcode_prefix));
 
+            // The window lists the new setting once its add handler's dialog has returned (a read sent while the
+            // dialog is being hidden can run before that): unload is clicked when the row is there, as a user would.
+            Bridge.WaitFor(() => Bridge.Ui(() => bridge.Control<DevExpress.XtraGrid.Views.Grid.GridView>("gridView3").RowCount) > 0, "the new setting listed");
             bridge.OnUi("btn_unload_items_Click", null, EventArgs.Empty);
 
             // The two piece items of department 1, by code descending; price in hundredths (3500 -> 35.00).

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -21,21 +22,24 @@ namespace SybeTo.Tests
     /// <summary>
     /// 002 started in this test process as tests/GarviDex.Tests' Bridge starts it (a fresh store database from db/,
     /// the encrypted connection settings with the API on this fixture's HTTP listener, then 002's Program.Main on
-    /// its own UI thread), on ports of its own: Bridge's ports are fixed for GarviDex.Tests, which may run at the
-    /// same time, and 002's Program is internal to GarviDex.Tests only, so Bridge.cs can't be linked here and 002's
+    /// its own UI thread), on free ports of its own (GarviDex.Tests, which starts 002 too, may run at the
+    /// same time), and 002's Program is internal to GarviDex.Tests only, so Bridge.cs can't be linked here and 002's
     /// Program is reached by reflection. 001's SignalRClient is then pointed at 002's hub address and the hub name
     /// 002 declares ([HubName("WelvobexHub")]): the till builds both from hidden strings.
     /// </summary>
     public sealed class HubHost : IDisposable
     {
         public const string Collection = "002's hub for 001's clients";
-        public const int HubPort = 28195, ApiPort = 28196;
+        // Ports the system gives free now: GarviDex.Tests (and another run of these tests) may run at the same time.
+        static readonly int[] ports = FreePorts(2);
+        public static readonly int HubPort = ports[0], ApiPort = ports[1];
         public const string HubName = "WelvobexHub";
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "sybeto-hub-tests-" + Guid.NewGuid().ToString("N"));
         public readonly string DbConnection;
         public readonly ApiListener Api = new ApiListener("http://127.0.0.1:" + ApiPort + "/");
         static readonly Type Program002 = typeof(GarviDex.frm_main).Assembly.GetType("GarviDex.Program");
         readonly Thread ui;
+        readonly string workingFolder; // the process's, given back at the end: the folder is deleted then
 
         public HubHost()
         {
@@ -54,6 +58,7 @@ namespace SybeTo.Tests
                 }
             }
 
+            workingFolder = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Folder; // 002 keeps its settings file in its working folder
             IOwithEncrypt<ConnectionSettingModel>.Write(new ConnectionSettingModel
             {
@@ -119,6 +124,15 @@ namespace SybeTo.Tests
             }
         }
 
+        static int[] FreePorts(int count)
+        {
+            var listeners = Enumerable.Range(0, count).Select(_ => new TcpListener(IPAddress.Loopback, 0)).ToArray();
+            foreach (var l in listeners) l.Start();
+            var found = listeners.Select(l => ((IPEndPoint)l.LocalEndpoint).Port).ToArray();
+            foreach (var l in listeners) l.Stop();
+            return found;
+        }
+
         public static void WaitFor(Func<bool> done, string what, int seconds = 30)
         {
             var until = DateTime.UtcNow.AddSeconds(seconds);
@@ -141,6 +155,7 @@ namespace SybeTo.Tests
                 FbConnection.DropDatabase(DbConnection);
             }
             catch (Exception) { }
+            Environment.CurrentDirectory = workingFolder;
             try { Directory.Delete(Folder, true); } catch (Exception) { }
         }
     }

@@ -110,6 +110,7 @@ namespace SybeTo.Tests
                 Dictionary<string, string> seen = null;
                 Exception failure = null;
                 var thread = ProgramThread.Instance;
+                string workingFolder = Environment.CurrentDirectory; // the start sets the process's working folder
                 thread.Do(() =>
                 {
                     try
@@ -123,6 +124,7 @@ namespace SybeTo.Tests
                         try { AppDomain.Unload(domain); } catch (Exception) { }
                     }
                     catch (Exception e) { failure = e; }
+                    finally { Environment.CurrentDirectory = workingFolder; }
                 });
                 if (failure != null) throw new InvalidOperationException("start failed: " + failure);
                 return seen;
@@ -174,6 +176,7 @@ namespace SybeTo.Tests
     public sealed class Agent : MarshalByRefObject
     {
         readonly List<string> seen = new List<string>();
+        volatile bool mainReturned;
         string folder, database, password;
 
         public string[] Run(string scenario, string folder, string database, string password)
@@ -182,12 +185,17 @@ namespace SybeTo.Tests
             Environment.CurrentDirectory = folder;
             var user = new Thread(() =>
             {
-                try { Script(scenario); }
+                // Under Mono the JIT runs a class's static initializer when it compiles a method that reads one
+                // of its static fields: compiling Script would initialize 001's Setting here, and Setting takes
+                // its folder from the entry assembly, which ExecuteAssembly sets only when SybeTo.exe's Main
+                // starts. So the user starts once the program has (as a user's clicks come after the start).
+                try { Wait(() => Assembly.GetEntryAssembly(), "SybeTo.exe's Main"); Script(scenario); }
                 catch (Exception e) { Saw("script_error", e.GetType().Name + ": " + e.Message); }
                 finally { ExitProgram(); }
             }) { IsBackground = true };
             user.Start();
-            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(folder, "SybeTo.exe"));
+            try { AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(folder, "SybeTo.exe")); }
+            finally { mainReturned = true; }
             Saw("main_returned", "yes");
             user.Join(10000);
             lock (seen) return seen.ToArray();
@@ -195,6 +203,7 @@ namespace SybeTo.Tests
 
         void Saw(string key, object value) { lock (seen) seen.Add(key + "=" + value); }
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void Script(string scenario)
         {
             if (scenario == "first start")
@@ -267,6 +276,11 @@ namespace SybeTo.Tests
                 Call(auth, "btn_login_Click", null, EventArgs.Empty);
             });
             var main = Wait(() => OpenForms().OfType<frm_main>().FirstOrDefault(f => f.Visible && !OpenForms().OfType<frm_auth>().Any(a => a.Visible)), "the main window");
+            // The main window is up from before the login (the login is a dialog of its Load); after the login
+            // its Load goes on to show the toolbox and the user's buttons, and ends by setting the subscription
+            // timer. Hiding the login may pump messages, so a read sent now could run before that: wait for the end.
+            var started = typeof(frm_main).GetProperty("thEvents", BindingFlags.NonPublic | BindingFlags.Instance);
+            Wait(() => started.GetValue(main), "the main window's start to end");
             Saw("login", "user " + Branch.GetUserId() + " " + Branch.GetFullName());
             var buttons = On(main, () => string.Join(",", new[] { "btn_Sale", "btn_CashOpen", "btn_CashClose", "btn_XReport", "btn_Exit" }
                 .Where(n => Field<Control>(main, n)?.Visible == true)));
@@ -274,15 +288,42 @@ namespace SybeTo.Tests
             Saw("server_settings", On(main, () => string.Join(";", Setting.server_settings.OrderBy(p => p.Key).Select(p => p.Key + ":" + p.Value))));
         }
 
+        /// <summary>
+        /// Ends the program: its dialogs are cancelled, and once the main window's start is over (its Load, which
+        /// holds the login as a dialog, then its Shown) the UI thread's loop is left. Ended sooner, the exit runs in
+        /// a nested loop of that start and disposes the main window while it is being shown (under Mono an
+        /// ObjectDisposedException out of Application.Run).
+        /// </summary>
         void ExitProgram()
         {
-            foreach (var form in OpenForms().AsEnumerable().Reverse())
+            var until = DateTime.UtcNow.AddSeconds(60);
+            while (!mainReturned && DateTime.UtcNow < until)
             {
-                try { form.Invoke((Action)(() => { if (form.Modal) form.DialogResult = DialogResult.Cancel; })); } catch (Exception) { }
+                var forms = OpenForms();
+                var dialogs = forms.Where(f => f.Modal && f.Visible).ToArray();
+                foreach (var form in dialogs.AsEnumerable().Reverse())
+                {
+                    try { form.Invoke((Action)(() => { if (form.Modal) form.DialogResult = DialogResult.Cancel; })); } catch (Exception) { }
+                }
+                var main = forms.OfType<frm_main>().FirstOrDefault();
+                if (dialogs.Length == 0 && main != null && HasBeenShown(main))
+                {
+                    try { main.Invoke((Action)Application.ExitThread); } catch (Exception) { }
+                    return;
+                }
+                Thread.Sleep(100);
             }
-            var main = OpenForms().FirstOrDefault();
-            try { main?.Invoke((Action)Application.ExitThread); } catch (Exception) { }
+            if (!mainReturned)
+            {
+                Saw("exit", "the main window's start did not end");
+                try { OpenForms().FirstOrDefault()?.Invoke((Action)Application.ExitThread); } catch (Exception) { }
+            }
         }
+
+        /// <summary>Mono's Form sets shown_raised once its first show (Load, then Shown) is over.</summary>
+        static readonly FieldInfo shownRaised = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        static bool HasBeenShown(Form form) => shownRaised == null ? form.Visible && form.IsHandleCreated : (bool)shownRaised.GetValue(form);
 
         static Form[] OpenForms()
         {
