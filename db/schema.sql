@@ -611,7 +611,7 @@ CREATE TABLE doc_sales (
     doc_order_delivery_id  BIGINT DEFAULT 0 NOT NULL,
     order_id               BIGINT DEFAULT 0,
     is_return              SMALLINT DEFAULT 0 NOT NULL,
-    return_reason_id       BIGINT DEFAULT 0 NOT NULL,
+    return_reason_id       BIGINT DEFAULT 0,          /* SetIsReturnToDocSale clears it with NULL */
     price                  NUMERIC(18,2) DEFAULT 0 NOT NULL,
     total_amount           NUMERIC(18,2) DEFAULT 0 NOT NULL,
     total_discount         NUMERIC(18,2) DEFAULT 0 NOT NULL,
@@ -629,6 +629,20 @@ CREATE TABLE doc_sales (
     deleted                SMALLINT DEFAULT 0 NOT NULL
 );
 CREATE INDEX ix_doc_sales_session ON doc_sales (cash_session_uuid);
+
+
+/* the sale-status partial (PersistentRetail.5) names the sales docsales, the status
+   docsale_status_id (SaleStatus numbers) and the payments payments (payment_status_id 0 = live) */
+ALTER TABLE doc_sales
+    ADD closecheck_date    TIMESTAMP,
+    ADD is_valid           SMALLINT DEFAULT 1 NOT NULL,
+    ADD status_changed_at  TIMESTAMP,
+    ADD parkname           VARCHAR(100);
+
+CREATE VIEW docsales (uuid, docsale_status_id, closecheck_date, is_valid, status_changed_at, is_return, return_reasons_id,
+                      order_id, seller_id, parkname) AS
+    SELECT uuid, sale_status, closecheck_date, is_valid, status_changed_at, is_return, return_reason_id,
+           order_id, seller_id, parkname FROM doc_sales;
 
 CREATE VIEW retail_sales (uuid, "DATE", "VALUE", cash_session_uuid, user_id, is_return) AS
     SELECT uuid, "DATE", total_amount, cash_session_uuid, user_id, is_return FROM doc_sales;
@@ -662,6 +676,74 @@ CREATE TABLE stock_operations (
 );
 CREATE INDEX ix_stock_operations_doc ON stock_operations (document_uuid);
 
+/* the sale lines' reader (GetStockOperations_TMP) joins the line's unit and reads a "VALUE" of
+   the price type and the unit: their names */
+ALTER TABLE stock_operations ADD unit_id COMPUTED BY ((SELECT i.unit_id FROM items i WHERE i.id = stock_operations.item_id));
+ALTER TABLE price_types ADD "VALUE" COMPUTED BY (name);
+ALTER TABLE units ADD "VALUE" COMPUTED BY (name);
+/* the sale-status partial's reader of a sale's lines (stoper.storno = 0, ORDER BY stoper.order_id) */
+ALTER TABLE stock_operations ADD storno COMPUTED BY (has_storno), ADD order_id COMPUTED BY (order_);
+
+/* the sale line reader (Fill_Sale_StockOperation, on `stock_operations.*` / `stoper.*` rows) takes the
+   line's item from the same row under the item's own column names, and the line order as "ORDER" */
+ALTER TABLE stock_operations
+    ADD "ORDER"          COMPUTED BY (order_),
+    ADD country_id       COMPUTED BY ((SELECT i.country_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD country_name     COMPUTED BY ((SELECT i.country_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD producer_id      COMPUTED BY ((SELECT i.producer_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD producer_name    COMPUTED BY ((SELECT i.producer_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD brand_id         COMPUTED BY ((SELECT i.brand_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD brand_name       COMPUTED BY ((SELECT i.brand_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD size_id          COMPUTED BY ((SELECT i.size_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD size_name        COMPUTED BY ((SELECT i.size_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD color_id         COMPUTED BY ((SELECT i.color_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD color_name       COMPUTED BY ((SELECT i.color_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD department_id    COMPUTED BY ((SELECT i.department_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD department_name  COMPUTED BY ((SELECT i.department_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD unit_name        COMPUTED BY ((SELECT i.unit_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD kkm_code         COMPUTED BY ((SELECT i.kkm_code FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD "TYPE"           COMPUTED BY ((SELECT i."TYPE" FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD unit2_id         COMPUTED BY ((SELECT i.unit2_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD unit2_name       COMPUTED BY ((SELECT i.unit2_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD kkm2_code        COMPUTED BY ((SELECT i.kkm2_code FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD type2            COMPUTED BY ((SELECT i.type2 FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD tax_vat_id       COMPUTED BY ((SELECT i.tax_vat_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD "VALUE"          COMPUTED BY ((SELECT i."VALUE" FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD tax_vat_name     COMPUTED BY ((SELECT i.tax_vat_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD tax_vat_enabled  COMPUTED BY ((SELECT i.tax_vat_enabled FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD item_group_id    COMPUTED BY ((SELECT i.item_group_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD parent_id        COMPUTED BY ((SELECT i.parent_id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD item_group_name  COMPUTED BY ((SELECT i.item_group_name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD id               COMPUTED BY ((SELECT i.id FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD code             COMPUTED BY ((SELECT i.code FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD name             COMPUTED BY ((SELECT i.name FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD articul          COMPUTED BY ((SELECT i.articul FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD base_barcode     COMPUTED BY ((SELECT i.base_barcode FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD kdt              COMPUTED BY ((SELECT i.kdt FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD icps             COMPUTED BY ((SELECT i.icps FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD comission_tin    COMPUTED BY ((SELECT i.comission_tin FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD package_code     COMPUTED BY ((SELECT i.package_code FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD is_labeled       COMPUTED BY ((SELECT i.is_labeled FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD compound         COMPUTED BY ((SELECT i.compound FROM items i WHERE i.id = stock_operations.item_id)),
+    ADD has_child        COMPUTED BY ((SELECT i.has_child FROM items i WHERE i.id = stock_operations.item_id));
+
+/* the sale-status partial (PersistentRetail.5) names the lines stoper: uuid_docsale is the sale, and
+   its storno flag (set on the lines of a parked or closed sale) is a column of its own, apart from
+   has_storno (a line reversed by another line) */
+ALTER TABLE stock_operations
+    ADD stoper_storno      SMALLINT DEFAULT 0 NOT NULL,
+    ADD is_valid           SMALLINT DEFAULT 1 NOT NULL,
+    ADD status_changed_at  TIMESTAMP;
+
+/* the receipt code of the line's sale: the sale-status partial finds an original receipt's lines by it */
+ALTER TABLE stock_operations ADD document_code COMPUTED BY ((SELECT d.code FROM doc_sales d WHERE d.uuid = stock_operations.document_uuid));
+
+CREATE VIEW stoper (uuid, uuid_docsale, storno, is_valid, status_changed_at, barcode) AS
+    SELECT uuid, document_uuid, stoper_storno, is_valid, status_changed_at, barcode FROM stock_operations;
+
+/* a new sale's code (CreateSale reads the next value) */
+CREATE SEQUENCE gen_doc_sales_code;
+
 /* payments of a sale; value_type is the payment type id (as PersistentRetail.Promo writes it) */
 CREATE TABLE doc_payment (
     uuid           VARCHAR(36) NOT NULL PRIMARY KEY,
@@ -680,6 +762,9 @@ CREATE TABLE doc_payment (
     deleted        SMALLINT DEFAULT 0 NOT NULL
 );
 CREATE INDEX ix_doc_payment_doc ON doc_payment (document_uuid);
+
+CREATE VIEW payments (id, uuid_docsale, payment_status_id, "VALUE") AS
+    SELECT uuid, document_uuid, deleted, "VALUE" FROM doc_payment;
 
 CREATE TABLE doc_sale_external_promotions (
     doc_sale_uuid     VARCHAR(36) NOT NULL,
@@ -707,7 +792,7 @@ CREATE VIEW doc_sale_view AS
            d.seller_id, se.name AS seller_name, se.login AS seller_login, se.pass_md5 AS seller_password,
            se.language_code AS seller_language_code, se.can_authorize AS seller_can_authorize,
            se.active AS seller_active, se.deleted AS seller_deleted, se.last_modif AS seller_last_update,
-           d.return_reason_id, rr.name AS return_reason_name, rr.description AS return_reason_description,
+           COALESCE(d.return_reason_id, 0) AS return_reason_id, rr.name AS return_reason_name, rr.description AS return_reason_description,
            rr.enabled AS return_reason_enabled, rr.deleted AS return_reason_deleted,
            rr.last_update AS return_reason_last_update,
            d.cash_session_uuid AS "SESSION", s.code AS session_code,
@@ -773,6 +858,12 @@ CREATE TABLE promo_card_programs (
     deleted      SMALLINT DEFAULT 0 NOT NULL,
     last_update  TIMESTAMP DEFAULT CURRENT_TIMESTAMP
 );
+
+/* the promotion's name on a sale line (the sale line reader) */
+ALTER TABLE stock_operations ADD promo_name COMPUTED BY ((SELECT p.name FROM promo_card_programs p WHERE p.id = stock_operations.promo_id));
+
+/* PromoCardPrograms_GetInternal leaves out programs marked "_SEND" */
+ALTER TABLE promo_card_programs ADD "_SEND" SMALLINT DEFAULT 0;
 
 CREATE TABLE promo_card_settings (
     id           BIGINT NOT NULL PRIMARY KEY,

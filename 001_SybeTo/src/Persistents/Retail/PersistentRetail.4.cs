@@ -190,8 +190,8 @@ namespace SybeTo.Persistents.Retail
                     sql = "code = '" + EscapeSqlText(_doc_sale_code) + "'";
                 }
 
-                // LIMIT 1 means duplicate codes still return a single row.
-                String sqlDocSale = GetSqlDocSale() + " WHERE " + sql + " LIMIT 1";
+                // ROWS 1 means duplicate codes still return a single row.
+                String sqlDocSale = GetSqlDocSale() + " WHERE " + sql + " ROWS 1";
             var dt = GetDataTable(sqlDocSale);
                 if (ErrorNo > 0)
                     return null;
@@ -217,13 +217,12 @@ namespace SybeTo.Persistents.Retail
             if (String.IsNullOrWhiteSpace(session_uuid))
                 session_uuid = FrmMain.cash_session.uuid;
 
-            // The cancelled flag replaces the filter instead of adding to it. It returns only
-            // status 8 rows, not closed ones as well.
-            String sql = "sale_status < 2";
+            // Closed sales, and with the cancelled flag the cancelled ones as well.
+            String sql = "sale_status = 3";
             if (_and_canceled)
-                sql = "sale_status = 8";
+                sql = "sale_status IN (3, 6)";
 
-            var dt = GetDataTable(GetSqlDocSale() + " WHERE cash_session_uuid = '" + EscapeSqlText(session_uuid) + "' AND " + sql + " ORDER BY date DESC");
+            var dt = GetDataTable(GetSqlDocSale() + " WHERE cash_session_uuid = '" + EscapeSqlText(session_uuid) + "' AND " + sql + " ORDER BY \"DATE\" DESC");
             if (ErrorNo > 0)
                 return null;
             
@@ -243,9 +242,9 @@ namespace SybeTo.Persistents.Retail
 
         public DocSale[] Get_Delayed_Payment_DocSales()
         {
-                // Deferred-payment sales have sale_status 1 and are limited to the current
+                // Parked sales (and sales parked at payment) have sale_status 4 (5) and are limited to the current
                 // session, newest first.
-                String sql = GetSqlDocSale() + " WHERE cash_session_uuid = '" + FrmMain.cash_session.uuid + "' AND sale_status = 1 ORDER BY date DESC";
+                String sql = GetSqlDocSale() + " WHERE cash_session_uuid = '" + FrmMain.cash_session.uuid + "' AND sale_status IN (4, 5) ORDER BY \"DATE\" DESC";
                 var dt = GetDataTable(sql);
                 if (ErrorNo > 0)
                     return null;
@@ -305,11 +304,11 @@ namespace SybeTo.Persistents.Retail
                 return false;
             }
 
-            // A deferred sale is restored through sale_status, while a deferred payment is
-            // restored through sale_payment_status. Both are set to 2.
+            // A deferred sale is restored through sale_status (open again, 0), while a deferred
+            // payment is restored through sale_payment_status (set to 2).
             if (status == SaleStatus.Delayed)
             {
-                fb.SetCMD("UPDATE doc_sales SET sale_status = 2 WHERE uuid = '" + EscapeSqlText(doc_sale) + "'");
+                fb.SetCMD("UPDATE doc_sales SET sale_status = 0 WHERE uuid = '" + EscapeSqlText(doc_sale) + "'");
             }
             else if (status == SaleStatus.DelayedPayment)
 
@@ -386,7 +385,7 @@ namespace SybeTo.Persistents.Retail
                 }
                 String session_uuid = dt.Rows[0].Field<String>("uuid");
 
-                fb.SetCMD(@"SELECT uuid, sale_completed FROM doc_sales WHERE cash_session_uuid = '" + session_uuid + "'");
+                fb.SetCMD(@"SELECT uuid, sale_completed FROM doc_sales WHERE cash_session_uuid = '" + session_uuid + "' AND sale_status = 0");
                 dt = fb.GetDataTable();
                 if (fb.ErrorNumber() > 0)
                 {
@@ -395,7 +394,7 @@ namespace SybeTo.Persistents.Retail
                     fb.FinalizeSql();
                     return null;
                 }
-                // Two or more sale rows in one session is treated as an error (3005), and no new
+                // Two or more open sale rows in one session is treated as an error (3005), and no new
                 // sale is inserted.
                 if (dt.Rows.Count > 1)
                 {
@@ -404,7 +403,7 @@ namespace SybeTo.Persistents.Retail
                     return null;
                 }
 
-                // A session holds at most one sale row. An existing row with sale_completed 1 or 2
+                // A session holds at most one open sale row. An existing row with sale_completed 1 or 2
                 // is returned by uuid with ErrorNo 3006 or 3007 set, so callers must check ErrorNo
                 // even when the result is not null.
                 if (dt.Rows.Count == 1)
@@ -442,7 +441,7 @@ namespace SybeTo.Persistents.Retail
                 // LastSaleNo(). The sale starts with status 0 and all amounts at zero. When
                 // syncing is on, sync_status and modified are both set to 1, otherwise both are 0.
                 fb.SetCMD
-                    (@"INSERT INTO doc_sales (uuid, _id, _r_id, code, _app_code, cash_session_uuid, sale_id, sale_status, user_id, doc_datatype_id, date, base_on_ref_doc_id, external_Doc_id, customer_id, store_id, price, total_amount, total_discount, total_sale_amount, total_round, last_update, sync_status, modified) VALUES ('" + new_uuid + "', -1, NULL, '" + fb.GetGenerator() + "', " + PersistentSync.GetCode() + ", '" + session_uuid + "', " + (Setting.cash_settings.LastSaleNo()) + ", 0, " + FrmMain.user.id + ", " + (Int64)DocType.POS + ", 'NOW', 0, 0, 0, " + FrmMain.cash_settings.pos_store.id + ", 0, 0, 0, 0, 0, CURRENT_TIMESTAMP, " + (Setting.data_sync_status.sync == true ? 1 : 0) + ", " + (Setting.data_sync_status.sync == true ? 1 : 0) + ")"
+                    (@"INSERT INTO doc_sales (uuid, ""_ID"", ""_R_ID"", code, ""_APP_CODE"", cash_session_uuid, sale_id, sale_status, user_id, doc_datatype_id, ""DATE"", base_on_ref_doc_id, external_Doc_id, customer_id, store_id, price, total_amount, total_discount, total_sale_amount, total_round, last_update, sync_status, modified) VALUES ('" + new_uuid + "', -1, NULL, '" + fb.GetGenerator() + "', " + PersistentSync.GetCode() + ", '" + session_uuid + "', " + (Setting.cash_settings.LastSaleNo()) + ", 0, " + FrmMain.user.id + ", " + (Int64)DocType.POS + ", 'NOW', 0, 0, 0, " + FrmMain.cash_settings.pos_store.id + ", 0, 0, 0, 0, 0, CURRENT_TIMESTAMP, " + (Setting.data_sync_status.sync == true ? 1 : 0) + ", " + (Setting.data_sync_status.sync == true ? 1 : 0) + ")"
                 );
                 fb.ExecuteNonQuery();
                 if (fb.ErrorNumber() != 0)

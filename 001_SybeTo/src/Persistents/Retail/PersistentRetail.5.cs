@@ -32,7 +32,7 @@ namespace SybeTo.Persistents.Retail
 		}
 		public bool CloseSale(DocSale doc_sale)
 		{
-			bool retVal = this.execSql("update docsales set docsale_status_id=" + 0 + ",closecheck_date=current_timestamp where uuid=" + doc_sale.uuid);
+			bool retVal = this.execSql("update docsales set docsale_status_id=" + (int)SaleStatus.Closed + ",closecheck_date=current_timestamp where uuid=" + doc_sale.uuid.QuotedStr());
 			if (retVal)
 			{
 				StockOperation[] stockOperations_REF = this.GetStockOperations_REF(doc_sale.uuid, false);
@@ -45,11 +45,11 @@ namespace SybeTo.Persistents.Retail
 						string _sql = "";
 						if (doc_sale.is_return)
 						{
-							_sql = "update stoper set storno=1,is_valid=0,status_changed_at=current_timestamp,barcode='" + stockOperation.quantity.ToSQLString() + "X" + string.Format("{0}R{1}", stockOperation.item.id, PosSettings.GetDefaultStorageId());
+							_sql = "update stoper set storno=1,is_valid=0,status_changed_at=current_timestamp,barcode='" + stockOperation.quantity.ToSQLString() + "X" + string.Format("{0}R{1}", stockOperation.item.id, PosSettings.GetDefaultStorageId()) + "' where uuid=" + stockOperation.uuid.QuotedStr();
 						}
 						else
 						{
-							_sql = " update stoper set storno=1,is_valid=0,status_changed_at=current_timestamp,barcode='" + stockOperation.quantity.ToSQLString() + "X" + string.Format("{0}R{1}", stockOperation.item.id, PosSettings.GetDefaultStorageId());
+							_sql = " update stoper set storno=1,is_valid=0,status_changed_at=current_timestamp,barcode='" + stockOperation.quantity.ToSQLString() + "X" + string.Format("{0}R{1}", stockOperation.item.id, PosSettings.GetDefaultStorageId()) + "' where uuid=" + stockOperation.uuid.QuotedStr();
 						}
 						retVal = this.execSql(_sql);
 					}
@@ -76,7 +76,7 @@ namespace SybeTo.Persistents.Retail
 				}
 				else
 				{
-					session.setTransactionSqlCommand("update docsales set docsale_status_id=" + 2 + ",is_valid=0,status_changed_at=current_timestamp where uuid=" + doc_sale + " and docsale_status_id=" + 0);
+					session.setTransactionSqlCommand("update docsales set docsale_status_id=" + (int)SaleStatus.Delayed + ",is_valid=0,status_changed_at=current_timestamp where uuid=" + doc_sale.QuotedStr() + " and docsale_status_id=" + 0);
 					DataTable affectedRowsCheck_dt = session.getTransactionSqlData();
 					if (session.getErrorNo() > 0)
 					{
@@ -104,7 +104,7 @@ namespace SybeTo.Persistents.Retail
 							}
 							else
 							{
-								session.setTransactionSqlCommand("update stoper set storno=1,is_valid=0,status_changed_at=current_timestamp,barcode= barcode from stoper where uuid_docsale=" + doc_sale + " and storno=0");
+								session.setTransactionSqlCommand("update stoper set storno=1,is_valid=0,status_changed_at=current_timestamp,barcode= barcode where uuid_docsale=" + doc_sale.QuotedStr() + " and storno=0");
 								session.execTransactionSql();
 								if (session.getErrorNo() != 0)
 								{
@@ -139,18 +139,18 @@ namespace SybeTo.Persistents.Retail
 		}
 		public bool DelayPayment(string doc_sale)
 		{
-			if (this.querySql("select id from payments where uuid_docsale=" + doc_sale + " and payment_status_id=" + 0).Rows.Count > 0)
+			if (this.querySql("select id from payments where uuid_docsale=" + doc_sale.QuotedStr() + " and payment_status_id=" + 0).Rows.Count > 0)
 			{
 				this.ErrorNo = 3029;
 				return false;
 			}
-			return this.execSql("update docsales set docsale_status_id=" + 2 + " where uuid=" + doc_sale + " and docsale_status_id=" + 0);
+			return this.execSql("update docsales set docsale_status_id=" + (int)SaleStatus.DelayedPayment + " where uuid=" + doc_sale.QuotedStr() + " and docsale_status_id=" + 0);
 		}
 		public bool NoPaymnetsCheck(string doc_sale)
 		{
 			this.CheckStorage();
 			bool result;
-			if (this.querySql("select id from payments where uuid_docsale=" + doc_sale + " and payment_status_id=" + 0).Rows.Count > 0)
+			if (this.querySql("select id from payments where uuid_docsale=" + doc_sale.QuotedStr() + " and payment_status_id=" + 0).Rows.Count > 0)
 			{
 				result = false;
 			}
@@ -167,7 +167,7 @@ namespace SybeTo.Persistents.Retail
 				this.ErrorNo = 3041;
 				return false;
 			}
-			return this.execSql("update docsales set is_valid=0,docsale_status_id=" + 99 + " where uuid=" + doc_sale + " and docsale_status_id=" + 0);
+			return this.execSql("update docsales set is_valid=0,docsale_status_id=" + (int)SaleStatus.Canceled + " where uuid=" + doc_sale.QuotedStr() + " and docsale_status_id=" + 0);
 		}
 		public bool CancelDelayedSales()
 		{
@@ -319,7 +319,7 @@ namespace SybeTo.Persistents.Retail
 		}
 		public bool SetIsReturnToDocSale(string doc_sale, bool _is_return_new_value, long _return_reason_id = 0L)
 		{
-			return this.execSql("update docsales set is_return=" + Convert.ToByte(_is_return_new_value).ToString() + ",return_reasons_id=" + ((_return_reason_id > 0L) ? _return_reason_id.ToString() : "null") + " where uuid=" + doc_sale);
+			return this.execSql("update docsales set is_return=" + Convert.ToByte(_is_return_new_value).ToString() + ",return_reasons_id=" + ((_return_reason_id > 0L) ? _return_reason_id.ToString() : "null") + " where uuid=" + doc_sale.QuotedStr());
 		}
 		public bool DocSale_SetOrderId(string doc_sale, long _ordrd_id)
 		{
@@ -366,11 +366,11 @@ namespace SybeTo.Persistents.Retail
 			string where_str = "";
 			if (!searchByCode)
 			{
-				where_str = string.Format(" and stoper.id={0} ", _search_string);
+				where_str = " and stoper.document_uuid=" + _search_string.QuotedStr() + " ";
 			}
 			else
 			{
-				where_str = " and stoper.uuid=" + _search_string.QuotedStr("'", true) + " ";
+				where_str = " and stoper.document_code=" + _search_string.QuotedStr("'", true) + " ";
 			}
 			DataTable dt = this.querySql(this.StockOperations_REF_sql("") + " where stoper.storno=0 " + where_str + " order by stoper.order_id ");
 			bool flag = this.ErrorNo > 0;
@@ -403,11 +403,11 @@ namespace SybeTo.Persistents.Retail
 			string where_str = "";
 			if (!searchByCode)
 			{
-				where_str = string.Format(" and stoper.id={0} ", _search_string);
+				where_str = " and stoper.document_uuid=" + _search_string.QuotedStr() + " ";
 			}
 			else
 			{
-				where_str = " and stoper.uuid=" + _search_string.QuotedStr("'", true) + " ";
+				where_str = " and stoper.document_code=" + _search_string.QuotedStr("'", true) + " ";
 			}
 			DataTable dt = this.querySql(this.StockOperations_REF_NO_VALID_sql("") + " where 1=1 " + where_str + " order by stoper.order_id ");
 			bool flag = this.ErrorNo > 0;
@@ -449,7 +449,7 @@ namespace SybeTo.Persistents.Retail
 		}
 		public bool? HasStockOperations_TMP(string _document_uuid)
 		{
-			DataTable cnt_dt = this.querySql("select count() as cnt from stoper where stoper.uuid=" + _document_uuid);
+			DataTable cnt_dt = this.querySql("select count(*) as cnt from stoper where stoper.uuid_docsale=" + _document_uuid.QuotedStr());
 			bool flag = this.ErrorNo > 0;
 			bool? result;
 			if (flag)

@@ -101,7 +101,7 @@ namespace SybeTo.Persistents.Retail
         public bool CommitTransaction() => Commit();
         public bool RollBackTransaction() => Rollback();
         public bool FinalizeSql() => Close();
-        public long GetGenerator() => ExecuteReturningId();
+        public long GetGenerator() { SetSql("SELECT NEXT VALUE FOR gen_doc_sales_code FROM rdb$database"); DataTable t = Select(); return t != null && t.Rows.Count == 1 ? Convert.ToInt64(t.Rows[0][0]) : -1; }
     }
 
     /// <summary>

@@ -71,7 +71,7 @@ namespace SybeTo.Persistents.Retail
 
             try
             {
-                if (positions == null) positions = GetStockOperations_REF(document_uuid);
+                if (positions == null) positions = GetStockOperations_REF(document_uuid, false);
                 if (payments == null) payments = GetDocPayment_REF(document_uuid);
 
                 Cheques.PersistentCheque cheque = new Cheques.PersistentCheque();

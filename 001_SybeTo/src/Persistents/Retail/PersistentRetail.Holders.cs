@@ -88,7 +88,7 @@ namespace SybeTo.Persistents.Retail
         /// <summary>
         /// The sale document query the sale partial extends with WHERE/ORDER BY.
         /// </summary>
-        private string GetSqlDocSale() => "SELECT * FROM doc_sales";
+        private string GetSqlDocSale() => "SELECT * FROM doc_sale_view";
 
         /// <summary>
         /// The stock-operation query the sale-status partial extends with WHERE/ORDER BY; the

@@ -30,8 +30,8 @@ namespace SybeTo.Persistents.Retail
                  + " WHERE active = 1 "
                  + " and (begented <= 'now') and ((endded is null) or (endded > 'now')) "
                  + sql__type_ids
-                 + " and ifnull(deleted, 0) = 0 "
-                 + $" and ifnull(_send, 0) = {Invariables.const_rdb_bool_false} "
+                 + " and coalesce(deleted, 0) = 0 "
+                 + $" and coalesce(\"_SEND\", 0) = {Invariables.const_rdb_bool_false} "
                  + " Order by name";
 
             DataTable dt = this.RdbSqlDataGetTable(sql);

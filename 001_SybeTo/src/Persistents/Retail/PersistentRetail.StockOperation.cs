@@ -27,7 +27,7 @@ namespace SybeTo.Persistents.Retail
                 _filter_storno = " AND storno_quantity > 0 AND price - round_to <> 0 ";
             }
 
-            String qry = PrepareQuery(@"SELECT stock_operations.*, pt.value AS pt_value, u.value AS up_value, items.name AS item_name FROM stock_operations 
+            String qry = PrepareQuery(@"SELECT stock_operations.*, pt.""VALUE"" AS pt_value, u.""VALUE"" AS up_value, items.name AS item_name FROM stock_operations 
                            LEFT JOIN price_types pt ON stock_operations.price_type_id = pt.price_type_id LEFT JOIN units u ON stock_operations.unit_id = u.unit_id
                            LEFT JOIN items ON stock_operations.item_id = items.item_id")
                          + " WHERE stock_operations.document_uuid = '" + SqlEscape(_document_uuid) + "' " + _filter_storno + " ";
@@ -147,8 +147,8 @@ namespace SybeTo.Persistents.Retail
                 SessionInfo.GetUserId().ToString(),
                 "'" + SqlEscape(model.document_uuid) + "'",
                 DecimalExtension.ToSQLString(_quantity)??"",
-                "(SELECT ROUND(" + DecimalExtension.ToSQLString(currency_multiplier) + " * pt.price * (100 - " + DecimalExtension.ToSQLString(model.discount) + ") / 100, " + DecimalExtension.ToSQLString(pt.round_to) + ") FROM price_types pt" + String.Format(" LEFT JOIN items ON items.item_id = {0}", model.item_id) + String.Format(" WHERE pt.price_type_id = {0}", model.price_type_id) + ")",
-                "(SELECT ROUND(" + DecimalExtension.ToSQLString(currency_multiplier) + " * pt.price, " + DecimalExtension.ToSQLString(pt.round_to) + ") FROM price_types pt" + String.Format(" LEFT JOIN items ON items.item_id = {0}", model.item_id) + String.Format(" WHERE pt.price_type_id = {0}", model.price_type_id) + ")",
+                "(SELECT ROUND(" + DecimalExtension.ToSQLString(currency_multiplier) + " * ip.item_price * (100 - " + DecimalExtension.ToSQLString(model.discount) + ") / 100, " + DecimalExtension.ToSQLString(pt.round_to) + ") FROM price_types pt" + String.Format(" JOIN st_items_price ip ON ip.type_id = pt.price_type_id AND ip.item_id = {0}", model.item_id) + String.Format(" WHERE pt.price_type_id = {0}", model.price_type_id) + ")",
+                "(SELECT ROUND(" + DecimalExtension.ToSQLString(currency_multiplier) + " * ip.item_price, " + DecimalExtension.ToSQLString(pt.round_to) + ") FROM price_types pt" + String.Format(" JOIN st_items_price ip ON ip.type_id = pt.price_type_id AND ip.item_id = {0}", model.item_id) + String.Format(" WHERE pt.price_type_id = {0}", model.price_type_id) + ")",
                 _vat_value,
                 model.barcode.Trim().QuotedStr("'", true),
                 model.label.Trim().QuotedStr("'", true)
