@@ -167,9 +167,8 @@ namespace SybeTo.Forms
                                 }
                                 catch (Exception)
                                 {
-                                    // Unparsable input falls back to 100, so a bad entry here
-                                    // gives a full 100% sale discount instead of an error.
-                                    num3 = 100M;
+                                    // Unparsable input falls to 0, which the range check rejects.
+                                    num3 = decimal.Zero;
                                 }
                                 // Percent must lie in (0, 100]; 0, negatives and values above 100
                                 // are rejected.
@@ -193,9 +192,9 @@ namespace SybeTo.Forms
                                 }
                                 catch (Exception)
                                 {
-                                    // As with percent discount, unparsable input becomes 100%
-                                    // before the range check.
-                                    num3 = 100M;
+                                    // As with percent discount, unparsable input becomes 0 and is
+                                    // rejected by the range check.
+                                    num3 = decimal.Zero;
                                 }
                                 if (num3 <= decimal.Zero || num3 > 100M)
                                 {
@@ -212,8 +211,8 @@ namespace SybeTo.Forms
                                 }
                                 catch (Exception)
                                 {
-                                    // Unparsable input becomes 100% here as well.
-                                    num3 = 100M;
+                                    // Unparsable input becomes 0 here as well.
+                                    num3 = decimal.Zero;
                                 }
                                 if (num3 <= decimal.Zero || num3 > 100M)
                                 {
