@@ -415,13 +415,14 @@ namespace SybeTo.Tests
         {
             frm_item_quantity form = null;
             var shown = new ManualResetEventSlim();
-            var ui = new Thread(() =>
+            // The form runs on the tests' one UI thread (ProgramThread), the thread the sale screen tests use too:
+            // Mono's WinForms keeps one X connection, and a second UI thread's loop can miss its events.
+            var ui = new Thread(() => ProgramThread.Instance.Do(() =>
             {
                 form = new frm_item_quantity(ref client, item, "Item " + item);
                 form.Shown += (s, e) => shown.Set();
                 Application.Run(form);
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
+            })) { IsBackground = true };
             ui.Start();
             Assert.True(shown.Wait(30000), "form shown");
             T seen = null;
