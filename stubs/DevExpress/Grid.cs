@@ -1181,6 +1181,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!Appearance.Empty.BackColor.IsEmpty) grid.BackgroundColor = Appearance.Empty.BackColor;
                 if (ColumnPanelRowHeight > 0) grid.ColumnHeadersHeight = ColumnPanelRowHeight;
                 if (RowHeight > 0) grid.RowTemplate.Height = RowHeight;
+                else if (Appearance.Row.HasFont) grid.RowTemplate.Height = Math.Max(grid.RowTemplate.Height, Appearance.Row.Font.Height + 6); // rows fit their font
                 if (OptionsView.RowAutoHeight) grid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
                 if (OptionsView.EnableAppearanceEvenRow) grid.AlternatingRowsDefaultCellStyle.BackColor = Appearance.EvenRow.BackColor.IsEmpty ? Color.FromArgb(245, 245, 245) : Appearance.EvenRow.BackColor;
 

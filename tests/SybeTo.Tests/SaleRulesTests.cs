@@ -87,10 +87,17 @@ namespace SybeTo.Tests
         decimal Quantity(long item) => Convert.ToDecimal(db.Scalar("SELECT COALESCE(SUM(quantity), 0) FROM stock_operations WHERE document_uuid = @p0 AND item_id = @p1", sale, item));
 
         [Fact]
-        public void WeightBarcode_AddsTheItemOfItsCodeWithTheWeightInKilograms()
+        public void WeightBarcode_AddsTheItemOfItsCodeWithTheWeightInKilograms_AndTheGridShowsIt()
         {
-            OnScreen(Scan("2201003015005"));
+            string shown = null;
+            OnScreen(Scan("2201003015005"), form =>
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gridView1");
+                view.GetRowCellDisplayText(0, "quantity");             // formatted by the line's unit type (item.unit.type)
+                shown = view.GetRowCellDisplayText(0, "item.name");
+            });
             Assert.Empty(Shown);
+            Assert.Equal("Apples", shown);
             Assert.Equal(1.5m, Quantity(1003));
             Assert.Equal(27000m, Sum("item_id = 1003"));
         }

@@ -92,7 +92,7 @@ namespace SybeTo.Tests
         }
 
         [Fact]
-        public void NextSale_AfterAClosedOne_IsANewDocument()
+        public void NextSale_AfterAClosedOne_OrOneLeftOpen_IsANewDocument()
         {
             string water, choc;
             string first = SellTwoAndClose(out water, out choc);
@@ -100,6 +100,8 @@ namespace SybeTo.Tests
             Assert.NotEqual(first, second);
             Assert.Equal(0, Status(second));
             Assert.Empty(new PersistentRetail().GetStockOperations_TMP(second, false));
+            string third = NewSale();                            // the second was left open (sale screen closed)
+            Assert.NotEqual(second, third);
         }
 
         [Fact]

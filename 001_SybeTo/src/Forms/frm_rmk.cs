@@ -278,6 +278,7 @@ namespace SybeTo.Forms
         public frm_rmk(ref SignalRClient _SignalRClient, string _current_doc_sale)
         {
             InitializeComponent();
+            ApplyLocalization();
             // Records when the form was opened. The field is named for a balance update, and its
             // first value is the moment of construction, not the time of any balance read.
             UpdateTimeBalance = DateTime.Now;

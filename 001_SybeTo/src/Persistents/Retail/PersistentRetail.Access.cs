@@ -94,7 +94,8 @@ namespace SybeTo.Persistents.Retail
         public int ErrorNumber() => GetErrorCode();
         public string ErrorDescription() => GetErrorMessage();
         public new bool BeginTransaction() => Open() && base.BeginTransaction();
-        public bool SetSqlCommand() => IsConnected();
+        // CreateSale finalizes (closes) after reading an open sale and goes on to insert: the command reopens.
+        public bool SetSqlCommand() => IsConnected() || BeginTransaction();
         public void SetCMD(string sql) => SetSql(sql);
         public new int ExecuteNonQuery() => base.ExecuteNonQuery();
         public DataTable GetDataTable() => Select();
