@@ -401,7 +401,7 @@ namespace SybeTo.Tests
             var client = host.Connect();
             Refuse("/Item/ItemQuantity");
 
-            var message = ShowItemQuantity(client, 8, form => Application.OpenForms.OfType<frm_message>().FirstOrDefault(f => f.Visible) is frm_message m
+            var message = ShowItemQuantity(client, 8, form => Application.OpenForms.OfType<frm_message>().FirstOrDefault(f => f.Visible && f.Owner == form) is frm_message m
                 ? (Field(m, "memoEdit") as Control)?.Text : null);
 
             Assert.Contains("refused by the API", message);
