@@ -578,8 +578,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public int LocateByValue(string fieldName, object value)
         {
             var col = Col(fieldName);
+            // Text is matched without regard to case (the sale screen looks its line uuid up upper-cased).
             for (int h = 0; h < order.Count; h++)
-                if (ListItems.SameValue(GetRowCellValue(h, col), value)) return h;
+                if (ListItems.SameValue(GetRowCellValue(h, col), value) || (value is string t && string.Equals(GetRowCellValue(h, col) as string, t, StringComparison.OrdinalIgnoreCase))) return h;
             return GridControl.InvalidRowHandle;
         }
 

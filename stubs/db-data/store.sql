@@ -115,4 +115,7 @@ INSERT INTO payment_types (id, name, is_cash, kkm_code) VALUES (2, 'Card', 0, 1)
 
 INSERT INTO retail_return_reasons (id, name, description) VALUES (1, 'Defect', 'Item is defective');
 
+/* an external promotion (type 4: the code is checked by the central API through the hub) */
+INSERT INTO promo_card_programs (id, name, type_id, start_date) VALUES (1, 'Partner promo code', 4, '2026-01-01');
+
 COMMIT;

@@ -36,6 +36,8 @@ namespace SybeTo.Tests
             Setting.server_settings = r.GetServerSetting();
             Branch.SetCashSessionUuid(r.CashSessionOpen().Result);
             sale = new PersistentRetail().CreateSale();
+            // The screen is not shown here, and the item picture loader invokes on the window's handle.
+            Setting.cash_settings.ShowItemImage = false;
         }
 
         /// <summary>Runs the steps on one sale screen holding the test's sale, on the tests' UI thread.</summary>
