@@ -580,7 +580,10 @@ namespace DevExpress.XtraGrid.Views.Base
             var col = Col(fieldName);
             // Text is matched without regard to case (the sale screen looks its line uuid up upper-cased).
             for (int h = 0; h < order.Count; h++)
-                if (ListItems.SameValue(GetRowCellValue(h, col), value) || (value is string t && string.Equals(GetRowCellValue(h, col) as string, t, StringComparison.OrdinalIgnoreCase))) return h;
+            {
+                object v = GetRowCellValue(h, col);
+                if (ListItems.SameValue(v, value) || (value is string t && string.Equals(v as string, t, StringComparison.OrdinalIgnoreCase))) return h;
+            }
             return GridControl.InvalidRowHandle;
         }
 

@@ -387,12 +387,11 @@ namespace DevExpress.XtraEditors.Repository
         public static object Field(object row, string member)
         {
             if (row == null) return null;
-            int dot = member.IndexOf('.');
-            // A dotted field name ("item.unit.type") walks the nested objects, as the grid binds them.
-            if (dot > 0 && TypeDescriptor.GetProperties(row).Find(member, true) == null)
-                return Field(Field(row, member.Substring(0, dot)), member.Substring(dot + 1));
             var pd = TypeDescriptor.GetProperties(row).Find(member, true);
             if (pd != null) return pd.GetValue(row);
+            int dot = member.IndexOf('.');
+            // A dotted field name ("item.unit.type") walks the nested objects, as the grid binds them.
+            if (dot > 0) return Field(Field(row, member.Substring(0, dot)), member.Substring(dot + 1));
             var f = row.GetType().GetField(member);
             return f?.GetValue(row);
         }

@@ -100,7 +100,7 @@ namespace SybeTo.Tests
             Assert.NotEqual(first, second);
             Assert.Equal(0, Status(second));
             Assert.Empty(new PersistentRetail().GetStockOperations_TMP(second, false));
-            string third = NewSale();                            // the second was left open (sale screen closed)
+            string third = NewSale();                            // the second was left open (a till stopped mid-sale)
             Assert.NotEqual(second, third);
         }
 
