@@ -54,10 +54,8 @@ namespace SybeTo.Forms
             deviceManagementModel.DocOrderDeliveryInfo_ChequePath = (QW50o8JDNC.Text);
             deviceManagementModel.IsCustomerDisplayActive = (NCHxDCuMoH.Checked);
             deviceManagementModel.CustomerDisplayBaudRate = ((int)b7axfTV5qR.Value);
-            // SelectedItem is dereferenced directly, so saving requires a COM port to be selected
-            // for the customer display even when the display is inactive. The same applies to the
-            // scale port below.
-            deviceManagementModel.CustomerDisplayComPortName = (aF10YCRcRQ.SelectedItem.ToString());
+            // A port that is not picked is saved as none, as is the scale port below.
+            deviceManagementModel.CustomerDisplayComPortName = ((aF10YCRcRQ.SelectedItem != null) ? aF10YCRcRQ.SelectedItem.ToString() : "");
             deviceManagementModel.CustomerDisplayStringLength = ((int)LOt0pupwpY.Value);
             deviceManagementModel.CustomerDisplayEncoding = ((int)rRM0cATlKb.Value);
             // Prefix, suffix and wrap are stored as the comma-separated character codes typed by
@@ -74,7 +72,7 @@ namespace SybeTo.Forms
             deviceManagementModel.CustomerDisplayPaymentString1 = (gE5xOhJuBV.Text);
             deviceManagementModel.CustomerDisplayPaymentString2 = (rnyx62si9G.Text);
             deviceManagementModel.IsScaleActive = (SSM0hNTviu.Checked);
-            deviceManagementModel.ScaleComPortName = (tvB0V04qpQ.SelectedItem.ToString());
+            deviceManagementModel.ScaleComPortName = ((tvB0V04qpQ.SelectedItem != null) ? tvB0V04qpQ.SelectedItem.ToString() : "");
             // The selected index of the list is stored, not a baud value, so the order of the list
             // items is part of the saved format.
             deviceManagementModel.ScaleBaudRate = (aYH0ueouZh.SelectedIndex);
