@@ -5,14 +5,15 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GarviDex.Models.SYS;
+using GarviDex.Models.WelvobexHub;
 using Newtonsoft.Json;
 using Xunit;
 
 namespace GarviDex.Tests
 {
     /// <summary>
-    /// Job 5: the update manifests and the updater live at fixed addresses off this machine, so the check and the
-    /// app update end in their failure paths; these must report and give the buttons back.
+    /// Job 5: the update check against the update server stand-in (App.config's update_server, served by
+    /// UpdateServer while a test runs), and "update all" when the updater can't be had.
     /// </summary>
     [Collection(Bridge.Collection)]
     public class UpdateTests
@@ -22,22 +23,33 @@ namespace GarviDex.Tests
 
         bool Idle() => Bridge.Ui(() => bridge.Control<Control>("btn_check_updates").Enabled);
 
+        List<UpdateGrid> Listed => (List<UpdateGrid>)typeof(frm_main).GetField("UpdateListMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program.MainForm);
+
         [Fact]
-        public void Update_check_without_the_update_server_reports_its_errors_and_lists_nothing()
+        public void Update_check_lists_the_app_update_and_each_connected_till_with_an_older_version()
         {
-            Bridge.WaitFor(Idle, "no update check running", 120);
-            int before = bridge.Log.Length;
+            using (var server = new Ixdator.Tests.UpdateServer())
+            {
+                server.Publish("cashserver", Ixdator.Tests.UpdateServer.NewFolder(), appVersion: "010001");
+                server.Publish("pos", Ixdator.Tests.UpdateServer.NewFolder(), appVersion: "010100");
+                var (connection, hub) = Bridge.Till();
+                using (connection)
+                {
+                    Assert.True(hub.Invoke("SendStatus", new ClientInfo { id = 71, version = 10000, status = ClientStatus.IsWaiting, app = App.POS }).Wait(20000));
+                    Assert.True(hub.Invoke("SendStatus", new ClientInfo { id = 72, version = 10100, status = ClientStatus.IsWaiting, app = App.POS }).Wait(20000));
+                    Bridge.WaitFor(Idle, "no update check running", 120);
 
-            bridge.OnUi("btn_check_updates_Click", null, EventArgs.Empty);
-            Bridge.WaitFor(() => !Idle(), "check started", 10);
-            Bridge.WaitFor(Idle, "check finished", 120);
+                    bridge.OnUi("btn_check_updates_Click", null, EventArgs.Empty);
+                    Bridge.WaitFor(() => !Idle(), "check started", 10);
+                    Bridge.WaitFor(Idle, "check finished", 120);
+                }
+            }
 
-            string log = bridge.Log.Substring(Math.Min(before, bridge.Log.Length));
-            Assert.Contains("6001", log);
-            Assert.Contains("6002", log);
-            Assert.Contains("6003", log);
-            Assert.Empty((List<UpdateGrid>)typeof(frm_main).GetField("UpdateListMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program.MainForm));
-            Assert.False(Bridge.Ui(() => bridge.Control<Control>("btn_update_all").Visible));
+            var app = Listed.Single(u => u.project == UpdateProject.App);
+            Assert.Equal("1.0.0 -> 1.0.1", app.old_ver + " -> " + app.new_ver);
+            var till = Listed.Single(u => u.project == UpdateProject.Pos && (u.pos_id == 71 || u.pos_id == 72));
+            Assert.Equal("71: 1.0.0 -> 1.1.0", till.pos_id + ": " + till.old_ver + " -> " + till.new_ver);
+            Assert.Same(Listed, Bridge.Ui(() => bridge.Control<DevExpress.XtraGrid.GridControl>("gridControl2").DataSource)); // the update tab's grid
         }
 
         [Fact]

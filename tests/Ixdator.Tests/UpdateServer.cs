@@ -8,8 +8,8 @@ using System.Threading.Tasks;
 namespace Ixdator.Tests
 {
     /// <summary>
-    /// A static file server on the update_server address of App.config, laid out by
-    /// stubs/update-server/publish.py, and an install folder to update.
+    /// A static file server on the given address (else the update_server address of App.config),
+    /// laid out by stubs/update-server/publish.py, and an install folder to update.
     /// </summary>
     sealed class UpdateServer : IDisposable
     {
@@ -18,11 +18,11 @@ namespace Ixdator.Tests
         public readonly string Install = NewFolder();
         readonly HttpListener listener = new HttpListener();
 
-        public UpdateServer(bool serving = true)
+        public UpdateServer(bool serving = true, string address = null)
         {
             if (!serving)
                 return;
-            listener.Prefixes.Add(ConfigurationManager.AppSettings["update_server"]);
+            listener.Prefixes.Add(address ?? ConfigurationManager.AppSettings["update_server"]);
             listener.Start();
             Task.Run(() => Serve());
         }
@@ -41,10 +41,11 @@ namespace Ixdator.Tests
             File.WriteAllText(path, text);
         }
 
-        public void Publish(string project, string source, string version = "010000")
+        public void Publish(string project, string source, string version = "010000", string appVersion = null)
         {
             var psi = new ProcessStartInfo("python3",
-                $"\"{Path.Combine(RepoRoot, "stubs", "update-server", "publish.py")}\" \"{Root}\" {project} \"{source}\" --version {version}")
+                $"\"{Path.Combine(RepoRoot, "stubs", "update-server", "publish.py")}\" \"{Root}\" {project} \"{source}\" --version {version}"
+                + (appVersion == null ? "" : " --app-version " + appVersion))
             { UseShellExecute = false, RedirectStandardOutput = true };
             using (var p = Process.Start(psi))
             {
@@ -77,7 +78,7 @@ namespace Ixdator.Tests
 
         static string FindRepoRoot()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            var dir = new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(UpdateServer).Assembly.CodeBase).LocalPath)); // where the tests were built, not a shadow copy
             while (!Directory.Exists(Path.Combine(dir.FullName, "stubs", "update-server")))
                 dir = dir.Parent;
             return dir.FullName;

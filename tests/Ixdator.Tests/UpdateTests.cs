@@ -22,7 +22,7 @@ namespace Ixdator.Tests
             UpdateServer.Write(server.Install, "a.txt", "old a");
             UpdateServer.Write(server.Install, "same.txt", "same");
             UpdateServer.Write(server.Install, "extra.txt", "extra");
-            UpdateServer.Write(server.Install, "Bin/frontoffice_connection.stg", "settings");
+            UpdateServer.Write(server.Install, "connection.json", "settings");
             UpdateServer.Write(server.Install, "store.fdb", "database");
             UpdateServer.Write(server.Install, "LOG/update_log.txt", "log");
             UpdateServer.Write(server.Install, "Cheque/sale.json", "template");
@@ -67,8 +67,8 @@ namespace Ixdator.Tests
 
                 var files = Directory.EnumerateFiles(server.Install, "*", SearchOption.AllDirectories)
                     .Select(f => f.Substring(server.Install.Length + 1)).OrderBy(f => f, StringComparer.Ordinal).ToArray();
-                Assert.Equal(new[] { "Bin/c.txt", "Bin/frontoffice_connection.stg", "Cheque/sale.json", "Ixdator.exe", "Ixdator.exe.config",
-                    "LOG/update_log.txt", "Newtonsoft.Json.dll", "Till.exe", "a.txt", "same.txt", "started.txt", "store.fdb" }, files);
+                Assert.Equal(new[] { "Bin/c.txt", "Cheque/sale.json", "Ixdator.exe", "Ixdator.exe.config",
+                    "LOG/update_log.txt", "Newtonsoft.Json.dll", "Till.exe", "a.txt", "connection.json", "same.txt", "started.txt", "store.fdb" }, files);
                 Assert.Equal("new a", File.ReadAllText(Path.Combine(server.Install, "a.txt")));
             }
         }

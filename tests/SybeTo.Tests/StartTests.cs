@@ -80,6 +80,19 @@ namespace SybeTo.Tests
         }
 
         [Fact]
+        public void UpdateCheck_ShowsTheUpdateIcon_WhenTheUpdateServerHasANewerVersion()
+        {
+            WriteConnectionSettings();
+            till.SetDbVersion(133);
+            using (var server = new Ixdator.Tests.UpdateServer(address: Till.UpdateServer))
+            {
+                server.Publish("pos", Ixdator.Tests.UpdateServer.NewFolder(), appVersion: "010001");
+
+                Assert.Equal("shown", till.Start("update check")["update_icon"]);
+            }
+        }
+
+        [Fact]
         public void ServerSettings_AreReadFromTheDatabase()
         {
             WriteConnectionSettings();

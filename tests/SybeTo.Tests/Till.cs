@@ -27,6 +27,7 @@ namespace SybeTo.Tests
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "sybeto-tests-" + Guid.NewGuid().ToString("N"));
         public readonly string Database;
         public static readonly string DbPassword = Environment.GetEnvironmentVariable("FB_PASSWORD") ?? "masterkey"; // as db/create.sh
+        public const string UpdateServer = "http://127.0.0.1:18733/"; // the install's update_server (SybeTo.exe.config)
         readonly string connection;
 
         public Till()
@@ -35,6 +36,8 @@ namespace SybeTo.Tests
             foreach (var file in Directory.GetFiles(TestFolder))
                 File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
             Run("chmod", "777 \"" + Folder + "\""); // the Firebird server writes the database file here
+            string config = Path.Combine(Folder, "SybeTo.exe.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("key=\"update_server\" value=\"\"", "key=\"update_server\" value=\"" + UpdateServer + "\""));
             Database = Path.Combine(Folder, "store.fdb");
             Run("bash", $"\"{Path.Combine(RepoRoot(), "db", "create.sh")}\" --with-store-data \"{Database}\"",
                 "MACHINE_ID", Branch.GetMachineUID());
@@ -115,7 +118,7 @@ namespace SybeTo.Tests
                 {
                     try
                     {
-                        var domain = AppDomain.CreateDomain("SybeTo " + scenario, null, new AppDomainSetup { ApplicationBase = Folder });
+                        var domain = AppDomain.CreateDomain("SybeTo " + scenario, null, new AppDomainSetup { ApplicationBase = Folder, ConfigurationFile = Path.Combine(Folder, "SybeTo.exe.config") });
                         var agent = (Agent)domain.CreateInstanceAndUnwrap(typeof(Agent).Assembly.FullName, typeof(Agent).FullName);
                         seen = agent.Run(scenario, Folder, Database, DbPassword).Select(l => l.Split(new[] { '=' }, 2))
                             .GroupBy(p => p[0]).ToDictionary(g => g.Key, g => g.Last()[1]);
@@ -229,6 +232,14 @@ namespace SybeTo.Tests
             else if (scenario == "started")
             {
                 Login();
+            }
+            else if (scenario == "update check")
+            {
+                // The main window's update timer checks 5 s after the login and shows the update icon.
+                Login();
+                var main = OpenForms().OfType<frm_main>().First();
+                Wait(() => On(main, () => Field<Control>(main, "pb_Update").Visible) ? "" : null, "the update icon");
+                Saw("update_icon", "shown");
             }
             else if (scenario.StartsWith("version "))
             {

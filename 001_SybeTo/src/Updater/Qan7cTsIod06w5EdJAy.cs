@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Diagnostics;
 using SybeTo.Models.WelvobexHubClient;
 using SybeTo.Models.WelvobexUpdates;
+using SybeTo.Global.Settings;
 
 namespace SybeTo.Updater
 {
@@ -80,7 +81,7 @@ namespace SybeTo.Updater
                 WebClient client = new WebClient();
                 string downloadFilePath = System.String.Empty + "https://updates.example/public/restart-revospos.exe";
                 string filePathToDownload1 = Environment.CurrentDirectory + System.String.Empty + "\\restartTortenixPOS.exe";
-                client.DownloadFile(downloadFilePath, filePathToDownload1);
+                client.DownloadFile(Setting.UpdateServerUrl(downloadFilePath), filePathToDownload1);
                 return true;
             }
             catch (System.Exception e)
@@ -116,7 +117,7 @@ namespace SybeTo.Updater
             {
                 WebClient client = new WebClient();
                 string uri = System.String.Empty + "https://updates.example/public/welvobex-pos-update.json";
-                string json = client.DownloadString(uri);
+                string json = client.DownloadString(Setting.UpdateServerUrl(uri));
 
                 if (System.String.IsNullOrWhiteSpace(json))
                     return null;

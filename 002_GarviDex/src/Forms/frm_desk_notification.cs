@@ -3,6 +3,7 @@ using GarviDex.Models;
 using GarviDex.Models.SYS;
 using GarviDex.Persistents.DB;
 using GarviDex.Persistents.DbUpdater;
+using GarviDex.Global.Settings;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -65,7 +66,7 @@ namespace GarviDex.Forms
             {
                 WebClient webClient = new WebClient();
                 string url = $"https://updates.example/api2/downloads/GarviDexUpdate.json";
-                string jsonRes = await webClient.DownloadStringTaskAsync(url);
+                string jsonRes = await webClient.DownloadStringTaskAsync(Setting.UpdateServerUrl(url));
                 if (string.IsNullOrWhiteSpace(jsonRes))
                     return;
                 WelvobexUpdate welvobexUpdate = Newtonsoft.Json.JsonConvert.DeserializeObject<WelvobexUpdate>(jsonRes);
@@ -142,7 +143,7 @@ namespace GarviDex.Forms
             {
                 System.Net.WebClient webClient = new System.Net.WebClient();
                 string url = $"https://updates.example/api/get_file?filename=" + zenvalin_path+ "&company_GUID={company_guid}";
-                webClient.DownloadFile(url, zenvalin_path);
+                webClient.DownloadFile(Setting.UpdateServerUrl(url), zenvalin_path);
                 return true;
             }
             catch (Exception ex)

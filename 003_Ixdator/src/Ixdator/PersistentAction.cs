@@ -96,11 +96,11 @@ namespace Ixdator
                     new ProjectObjectModel{ object_path = "\\" + path, object_type = ProjectObjectType.File },
                     new ProjectObjectModel{ object_path = "\\" + path + ".config", object_type = ProjectObjectType.File },
                     new ProjectObjectModel{ object_path = "\\IsUpdating.cfg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\sync_state.cfg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\Bin\\bridge_connection.stg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\Bin\\bridge_synchronization.stg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\update.stg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\Bin\\scale_sett.json", object_type = ProjectObjectType.File }
+                    new ProjectObjectModel{ object_path = "\\sync_state.json", object_type = ProjectObjectType.File },
+                    new ProjectObjectModel{ object_path = "\\settings_connection.sett", object_type = ProjectObjectType.File },
+                    new ProjectObjectModel{ object_path = "\\settings_synchronization.sett", object_type = ProjectObjectType.File },
+                    new ProjectObjectModel{ object_path = "\\upd.json", object_type = ProjectObjectType.File },
+                    new ProjectObjectModel{ object_path = "\\ScaleSett.json", object_type = ProjectObjectType.File }
                 }
             },
             new ProjectModel {
@@ -113,9 +113,9 @@ namespace Ixdator
                     new ProjectObjectModel{ object_path = "\\" + path, object_type = ProjectObjectType.File },
                     new ProjectObjectModel{ object_path = "\\" + path + ".config", object_type = ProjectObjectType.File },
                     new ProjectObjectModel{ object_path = "\\IsUpdating.cfg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\Bin\\frontoffice_connection.stg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\Bin\\frontoffice_cash_setting.stg", object_type = ProjectObjectType.File },
-                    new ProjectObjectModel{ object_path = "\\Bin\\frontoffice_device_management.stg", object_type = ProjectObjectType.File },
+                    new ProjectObjectModel{ object_path = "\\connection.json", object_type = ProjectObjectType.File },
+                    new ProjectObjectModel{ object_path = "\\cash_settings.json", object_type = ProjectObjectType.File },
+                    new ProjectObjectModel{ object_path = "\\device_management.json", object_type = ProjectObjectType.File },
                     new ProjectObjectModel{ object_path = "\\Cheque", object_type = ProjectObjectType.Folder }
                 }
             },

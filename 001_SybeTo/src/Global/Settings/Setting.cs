@@ -1,4 +1,6 @@
 using SybeTo.Models.Retail;
+using System;
+using System.Configuration;
 using SybeTo.Models.SYS;
 using System.Collections.Generic;
 using System.IO;
@@ -170,6 +172,18 @@ namespace SybeTo.Global.Settings
         {
             get { return _app_serial_number; }
             set { _app_serial_number = value; }
+        }
+
+        /// <summary>
+        /// The config's update_server setting replaces the scheme and host of an update address;
+        /// blank keeps the address as written.
+        /// </summary>
+        public static string UpdateServerUrl(string url)
+        {
+            var server = ConfigurationManager.AppSettings["update_server"];
+            if (string.IsNullOrWhiteSpace(server))
+                return url;
+            return server.TrimEnd('/') + new Uri(url).PathAndQuery;
         }
     }
 }

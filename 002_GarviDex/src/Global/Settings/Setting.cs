@@ -1,3 +1,5 @@
+using System;
+using System.Configuration;
 using DevExpress.XtraEditors;
 using GarviDex.Models;
 using GarviDex.Models.SYS;
@@ -110,6 +112,18 @@ namespace GarviDex.Global.Settings
         public static class Session
         {
             public static string ID { get => Settings.Session.ID; set => Settings.Session.ID = value; }
+        }
+
+        /// <summary>
+        /// The config's update_server setting replaces the scheme and host of an update address;
+        /// blank keeps the address as written.
+        /// </summary>
+        public static string UpdateServerUrl(string url)
+        {
+            var server = ConfigurationManager.AppSettings["update_server"];
+            if (string.IsNullOrWhiteSpace(server))
+                return url;
+            return server.TrimEnd('/') + new Uri(url).PathAndQuery;
         }
         
     }

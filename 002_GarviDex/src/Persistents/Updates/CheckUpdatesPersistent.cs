@@ -9,6 +9,7 @@ using GarviDex.Models.WelvobexHub;
 using GarviDex.Models.SYS;
 using GarviDex.Persistents.DB;
 using GarviDex.Persistents.DbUpdater;
+using GarviDex.Global.Settings;
 
 namespace GarviDex.Persistents.Updates
 {
@@ -49,7 +50,7 @@ namespace GarviDex.Persistents.Updates
             {
                 WebClient webClient = new WebClient();
                 string url = @"http://updates.example/products/welvobex/download/app.json";
-                string json = webClient.DownloadString(url);
+                string json = webClient.DownloadString(Setting.UpdateServerUrl(url));
                 if (string.IsNullOrWhiteSpace(json))
                 {
                     return;
@@ -176,7 +177,7 @@ namespace GarviDex.Persistents.Updates
                 {
                     url = @"http://updates.example/products/welvobex/download/selfpos.json";
                 }
-                string json = webClient.DownloadString(url);
+                string json = webClient.DownloadString(Setting.UpdateServerUrl(url));
                 if (string.IsNullOrWhiteSpace(json))
                 {
                     // An empty body returns null without raising OnError, while an exception

@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Net;
 using GarviDex.Models;
+using GarviDex.Global.Settings;
 
 namespace GarviDex.Persistents.Updates
 {
@@ -115,7 +116,7 @@ namespace GarviDex.Persistents.Updates
                 {
                     WebClient wc = new WebClient();
                     string url = "http://updates.example:7070/estore/afiles/_updater.exe";
-                    wc.DownloadFile(url, "_updater.exe");
+                    wc.DownloadFile(Setting.UpdateServerUrl(url), "_updater.exe");
 
                     return true;
                 }
