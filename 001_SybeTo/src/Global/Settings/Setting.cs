@@ -1,8 +1,8 @@
 using SybeTo.Models.Retail;
-using System;
-using System.Configuration;
 using SybeTo.Models.SYS;
+using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 
