@@ -432,7 +432,9 @@ namespace SybeTo.Tests
             }
             finally
             {
-                try { form.Invoke((Action)(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToArray()) if (f is frm_message) f.Close(); form.Close(); })); } catch (Exception) { }
+                // A message is closed as its OK does; the form then closes itself (each of its message paths does).
+                // Closed from inside the message's modal loop, the form's own loop would not end under Mono.
+                try { form.Invoke((Action)(() => { var messages = Application.OpenForms.OfType<frm_message>().ToArray(); foreach (var m in messages) m.Close(); if (messages.Length == 0) form.Close(); })); } catch (Exception) { }
                 ui.Join(10000);
             }
             return seen;
