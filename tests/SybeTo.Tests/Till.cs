@@ -19,7 +19,9 @@ namespace SybeTo.Tests
     /// project's output in a temp folder) with a fresh store database from db/ registered for this machine.
     /// 001 keeps its settings files beside its entry assembly, so each start runs in a new AppDomain through
     /// ExecuteAssembly (which makes SybeTo.exe the entry assembly there); a scripted user (Agent) answers its
-    /// windows from inside that domain and reports what it saw. All starts run on one STA thread, in turn.
+    /// windows from inside that domain and reports what it saw. Each start runs on a new STA thread, in turn: on
+    /// a thread that had run earlier starts, a later start now and then failed in Mono's class loader ("Recursive
+    /// type definition detected"); the domain's unload ends the program's single-instance mutex with it.
     /// </summary>
     public sealed class Till : IDisposable
     {
@@ -112,9 +114,8 @@ namespace SybeTo.Tests
             {
                 Dictionary<string, string> seen = null;
                 Exception failure = null;
-                var thread = ProgramThread.Instance;
                 string workingFolder = Environment.CurrentDirectory; // the start sets the process's working folder
-                thread.Do(() =>
+                var thread = new Thread(() =>
                 {
                     try
                     {
@@ -129,6 +130,9 @@ namespace SybeTo.Tests
                     catch (Exception e) { failure = e; }
                     finally { Environment.CurrentDirectory = workingFolder; }
                 });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                if (!thread.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("the program did not end");
                 if (failure != null) throw new InvalidOperationException("start failed: " + failure);
                 return seen;
             }
@@ -149,7 +153,7 @@ namespace SybeTo.Tests
     [CollectionDefinition(Till.Collection)]
     public class TillCollection : ICollectionFixture<Till> { }
 
-    /// <summary>One STA thread for every start: the program's single-instance mutex then stays with it.</summary>
+    /// <summary>The tests' one UI thread for the forms they show in their own domain.</summary>
     sealed class ProgramThread
     {
         public static readonly ProgramThread Instance = new ProgramThread();
@@ -255,13 +259,14 @@ namespace SybeTo.Tests
                 Saw("gate", "message with " + box.Item2 + " button(s)");
                 if (answer == DialogResult.OK && box.Item2 > 1)
                 {
-                    // Going on: the licence check's refusal is shown, then the login.
-                    var login = Wait(() => OpenForms().FirstOrDefault(f => f.Visible && (f is frm_auth || f.GetType().Name == "MessageBoxForm" || f is frm_message)), "the login", 60);
+                    // Going on: the licence check's refusal is shown, then the login. A message already answered
+                    // is still visible until its loop ends, so only unanswered ones are taken.
+                    var login = Wait(() => OpenForms().FirstOrDefault(f => f.Visible && (f is frm_auth || f.DialogResult == DialogResult.None && (f.GetType().Name == "MessageBoxForm" || f is frm_message))), "the login", 60);
                     while (!(login is frm_auth))
                     {
                         Saw("after_continue", login.GetType().Name);
                         On(login, () => login.Close());
-                        login = Wait(() => OpenForms().FirstOrDefault(f => f.Visible && (f is frm_auth || f.GetType().Name == "MessageBoxForm" || f is frm_message)), "the login", 60);
+                        login = Wait(() => OpenForms().FirstOrDefault(f => f.Visible && (f is frm_auth || f.DialogResult == DialogResult.None && (f.GetType().Name == "MessageBoxForm" || f is frm_message))), "the login", 60);
                     }
                     Saw("after_continue_login", "shown");
                 }
