@@ -261,12 +261,13 @@ namespace SybeTo.Tests
                 {
                     // Going on: the licence check's refusal is shown, then the login. A message already answered
                     // is still visible until its loop ends, so only unanswered ones are taken.
-                    var login = Wait(() => OpenForms().FirstOrDefault(f => f.Visible && (f is frm_auth || f.DialogResult == DialogResult.None && (f.GetType().Name == "MessageBoxForm" || f is frm_message))), "the login", 60);
+                    Form Next() => Wait(() => OpenForms().FirstOrDefault(f => f.Visible && (f is frm_auth || f.DialogResult == DialogResult.None && (f.GetType().Name == "MessageBoxForm" || f is frm_message))), "the login", 60);
+                    var login = Next();
                     while (!(login is frm_auth))
                     {
                         Saw("after_continue", login.GetType().Name);
                         On(login, () => login.Close());
-                        login = Wait(() => OpenForms().FirstOrDefault(f => f.Visible && (f is frm_auth || f.DialogResult == DialogResult.None && (f.GetType().Name == "MessageBoxForm" || f is frm_message))), "the login", 60);
+                        login = Next();
                     }
                     Saw("after_continue_login", "shown");
                 }
