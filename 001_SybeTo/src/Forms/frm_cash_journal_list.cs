@@ -150,7 +150,7 @@ namespace SybeTo.Forms
                 CashAmountDetails amount_details = this.persistent.GetCashAmountDetails(this.start_date, this.end_date);
 
                 // Amounts
-                this.lab_header_amount_vlaue.Text = Languages.GetValue("Start amount") + " : " + (amount_details == null ? null : amount_details.current_amount.ToString("N2"));
+                this.lab_header_amount_vlaue.Text = Languages.GetValue("Cash balance") + " : " + (amount_details == null ? null : amount_details.current_amount.ToString("N2"));
                 // If amount_details is null, each label ends with " : " and no value, because
                 // concatenating a null string adds nothing.
                 this.lab_detail_start_amount_value.Text = Languages.GetValue("Start amount") + " : " + (amount_details == null ? null : amount_details.start_amount.ToString("N2"));
