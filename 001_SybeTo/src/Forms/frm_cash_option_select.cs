@@ -49,7 +49,6 @@ namespace SybeTo.Forms
             // Placed 60 px above the bottom edge so it lands in the reserved 70 px row. With 3
             // actions it sits at y = 195, below the last button ending at 179.
             this.btnClose.Location = new Point(97, (this.Height - 60));
-            this.btnClose.Click += new System.EventHandler(this.btnSelect_Click);
             LoadLanguage();
         }
         #endregion
