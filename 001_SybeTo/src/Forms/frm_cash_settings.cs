@@ -323,10 +323,10 @@ namespace SybeTo.Forms
 
             // Only a path whose file name equals regoscs_process_name plus ".exe" is kept,
             // compared without regard to case. Anything else, including an empty box, is cleared
-            // and saved as empty. Path.GetFileName throws on characters that are invalid in a
-            // path.
+            // and saved as empty. A path holding characters that are invalid in a path is
+            // cleared as well.
             string process_name = txt_process.Text;
-            if (!Path.GetFileName(process_name).ToLower().Equals((Setting.regoscs_process_name + ".exe").ToLower()))
+            if (process_name.IndexOfAny(Path.GetInvalidPathChars()) >= 0 || !Path.GetFileName(process_name).ToLower().Equals((Setting.regoscs_process_name + ".exe").ToLower()))
             {
                 process_name = "";
                 txt_process.Text = "";
@@ -430,8 +430,8 @@ namespace SybeTo.Forms
 
         /// <summary>
         /// KeyPreview is on, so keys pressed in any child editor reach this handler. KeyData
-        /// includes modifiers, so only a bare S triggers a save, and typing S in a text box saves
-        /// the dialog.
+        /// includes modifiers, so only Ctrl+S triggers a save, and typing S in a text box does
+        /// not save the dialog.
         /// </summary>
         private void frm_cash_settings_KeyUp(object sender, KeyEventArgs e)
         {
@@ -439,7 +439,7 @@ namespace SybeTo.Forms
             {
                 btnCancel_Click(null, null);
             }
-            else if (e.KeyData == System.Windows.Forms.Keys.S)
+            else if (e.KeyData == (System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S))
             {
                 btnOk_Click(null, null);
             }
@@ -491,7 +491,7 @@ namespace SybeTo.Forms
             if (e.Button.Kind == ButtonPredefines.Ellipsis)
             {
                 string folder_path = "";
-                if (!string.IsNullOrWhiteSpace(txt_process.Text))
+                if (!string.IsNullOrWhiteSpace(txt_process.Text) && txt_process.Text.IndexOfAny(Path.GetInvalidPathChars()) < 0)
                 {
                     folder_path = Path.GetDirectoryName(txt_process.Text);
                 }
