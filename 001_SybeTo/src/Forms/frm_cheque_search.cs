@@ -131,8 +131,7 @@ namespace SybeTo.Forms
             {
                 // по кассовому чеку найдем покупателя для которого сформирован документ,
                 // далее в момент возврата добавим покупателя по умолчанию
-                if (sale.retail_card_id > 0) 
-                    retail_card_id = sale.retail_card_id;
+                retail_card_id = sale.retail_card_id > 0 ? sale.retail_card_id : 0;
                 lb_error.Text = "";
                 lb_error.Visible = false;
             }
