@@ -179,6 +179,7 @@ namespace SybeTo.Forms
 
             // The tested values are placed in the global Setting.connection for the length of the
             // test only. They are not saved to the settings file.
+            ConnectionSettingModel previousConnection = SybeTo.Global.Settings.Setting.connection;
             SybeTo.Global.Settings.Setting.connection = new ConnectionSettingModel() { local_db = localdb };
 
             this.groupControlLocalDb.Enabled = false;
@@ -198,10 +199,10 @@ namespace SybeTo.Forms
             }
 
             // The test puts a temporary connection into Setting.connection so the retail
-            // persistence can reach the entered database, and this line clears it again. A later
-            // Load or Reset then starts from null rather than from the tested values. An exception
+            // persistence can reach the entered database, and this line puts the previous
+            // connection back. An exception
             // thrown by LocalTestConnection skips this reset and leaves the group disabled.
-            SybeTo.Global.Settings.Setting.connection = null;
+            SybeTo.Global.Settings.Setting.connection = previousConnection;
             this.groupControlLocalDb.Enabled = true;
         }
 
