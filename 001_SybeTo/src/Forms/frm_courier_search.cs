@@ -12,7 +12,7 @@ namespace SybeTo.Forms
     {
         private SignalRClient _SignalRClient;
         private long _doc_order_delivery_id = 0;
-        readonly int _limit;
+        readonly int _limit = 10;
         private int _beginIndex;
         private int _currentPage;
         private int _totalData;
