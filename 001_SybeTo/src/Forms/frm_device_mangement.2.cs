@@ -53,9 +53,9 @@ namespace SybeTo.Forms
             MrE0txagGv.Text = Languages.GetValue("36c358fe9d6641a5");
             gCVhbs36tJ.Text = Languages.GetValue("9d66bacccf3146f5");
             MPA0EQYdvj.Text = Languages.GetValue("2ac70130148c4341");
-            // This caption is set to the key text itself and is not looked up in the language
-            // table, so the window shows that string no matter which language is chosen.
-            Avt0ypiO2f.Text = "f34e838764b84ac7";
+            // This caption is looked up in the language table like the others, so it follows the
+            // chosen language.
+            Avt0ypiO2f.Text = Languages.GetValue("f34e838764b84ac7");
             aKk0lTQZQs.Text = "👉" + Languages.GetValue("5894885534eb419c");
             R1q0CieZMI.Text = Languages.GetValue("4f27338dde7949b9") + "：";
             vEd0vIokSx.Text = Languages.GetValue("5e60f163164e4d5c") + "：";
@@ -90,9 +90,9 @@ namespace SybeTo.Forms
             SJT07KiMfR.Text = Languages.GetValue("bb73bbf502764ffa");
             hcM0aEgiHV.Text = "👉" + Languages.GetValue("1255274129cb4efb");
             AFBxKMBQsn.Text = Languages.GetValue("3ccf043e6533460a");
-            // Like the caption set above, this is a fixed string with no lookup, so it stays the
-            // same in every language.
-            j7h0mj6iFm.Text = "9ff9767a975d40aa";
+            // Like the caption set above, this is looked up in the language table, so it follows
+            // the chosen language.
+            j7h0mj6iFm.Text = Languages.GetValue("9ff9767a975d40aa");
             aglxFJmdaD.Text = Languages.GetValue("labelControl11") + "：";
             koSx80J17m.Text = Languages.GetValue("labelControl9") + "：";
             wXsx7RaHxY.Text = Languages.GetValue("labelControl10") + "：";
