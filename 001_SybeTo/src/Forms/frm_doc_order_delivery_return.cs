@@ -182,6 +182,9 @@ namespace SybeTo.Forms
                     }
 
                     doc_order_delivery = list[0];
+                    preliminary_details = null;
+                    btn_ok.Enabled = false;
+                    gridControl1.DataSource = null;
                     // The date is stored as a Unix timestamp and is shown as dd/MM/yyyy next to
                     // the order code.
                     lbl_order_name.Text = $"{doc_order_delivery.code} {string.Format("{0:dd/MM/yyyy}", UnixTimeStamp.ConvertFromUnixTimestamp(doc_order_delivery.date))}";
@@ -247,13 +250,14 @@ namespace SybeTo.Forms
                     this.gridView1.HideLoadingPanel();
 
                     // OK is enabled only once lines are bound. preliminary_details is set last, so
-                    // a failed search leaves the previous order's lines in place.
+                    // a failed search leaves no order lines loaded.
                     btn_ok.Enabled = (gridView1.RowCount > 0);
                     preliminary_details = details_list;
                 }
                 finally
                 {
                     CloseProgressPanel(_pr);
+                    this.Enabled = true;
                 }
 
                 // The form is re-enabled only after the finally block has closed the progress
@@ -476,6 +480,7 @@ namespace SybeTo.Forms
             finally
             {
                 CloseProgressPanel(_pr);
+                this.Enabled = true;
             }
         }
 
