@@ -63,8 +63,8 @@ namespace SybeTo.Forms
         }
 
         /// <summary>
-        /// On a load error the dialog closes from inside the constructor and then InitializeForm
-        /// still runs. On success the search bar is hidden, because this mode only browses the
+        /// On a load error the dialog closes as soon as it is shown, and InitializeForm still runs
+        /// first. On success the search bar is hidden, because this mode only browses the
         /// children of parent_id.
         /// </summary>
         private void LoadByParentId()
@@ -73,7 +73,7 @@ namespace SybeTo.Forms
             if (oPersistentRetail.ErrorNo > 0)
             {
                 XtraMessageBox.Show(new Models.Errors.Error(oPersistentRetail.ErrorNo, oPersistentRetail.ErrorDescription).ToString());
-                Close();
+                Shown += (s, e) => Close();
                 return;
             }
             mainTableLayoutPanel.Visible = false;
