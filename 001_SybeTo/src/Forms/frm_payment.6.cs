@@ -554,6 +554,9 @@ namespace SybeTo.Forms
                         {
                             var err = new Error(dc.ErrorNo, dc.ErrorDescription);
                             new frm_message("VCR•" + err, this);
+                            await vcr.SendCommandAsync(receiptModel, ucHead.head.is_return ? MethodsEnum.Receipt_Sale : MethodsEnum.Receipt_Refund);
+                            if (vcr.ErrorNo != 0)
+                                new frm_message(new Error(vcr.ErrorNo, vcr.ErrorDescription), this);
                             SetUnrestrictedItemsAfterError(idBefore);
                             BtnOkReturn();
                             return;
@@ -564,6 +567,9 @@ namespace SybeTo.Forms
                         {
                             var err = new Error(dc.ErrorNo, dc.ErrorDescription);
                             new frm_message("VCR•" + err, this);
+                            await vcr.SendCommandAsync(receiptModel, ucHead.head.is_return ? MethodsEnum.Receipt_Sale : MethodsEnum.Receipt_Refund);
+                            if (vcr.ErrorNo != 0)
+                                new frm_message(new Error(vcr.ErrorNo, vcr.ErrorDescription), this);
                             SetUnrestrictedItemsAfterError(idBefore);
                             BtnOkReturn();
                             return;
