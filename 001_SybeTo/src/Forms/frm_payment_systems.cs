@@ -132,10 +132,12 @@ namespace SybeTo.Forms
                     else
                     {
                         this.ShowError(BugTracker.IOvjMKAYsD0(-1864206246 ^ -1864316918), result.status.ToString());
+
+                        return;
                     }
 
-                    // Reached for Paid, for a successful cancel and for any other status, so the
-                    // dialog closes with OK in each case; only Paid sets result.
+                    // Reached for Paid and for a successful cancel, so the dialog closes with OK
+                    // in each case; only Paid sets result.
                     this.lbl_request_for_qr.ForeColor = Color.Green;
                     this.lbl_request_for_qr.Text = SybeTo.Global.Languages.GetValue(BugTracker.IOvjMKAYsD0(unchecked (-1260037456) - -309276540 ^ -950650202));
 
