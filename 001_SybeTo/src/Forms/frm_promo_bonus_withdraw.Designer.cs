@@ -287,7 +287,7 @@ namespace SybeTo.Forms
             this.btn_key_r3c3.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.False;
             this.btn_key_r3c3.Size = new System.Drawing.Size(64, 64);
             this.btn_key_r3c3.TabIndex = 3;
-            this.btn_key_r3c3.Text = "00";
+            this.btn_key_r3c3.Text = "9";
             // 
             // btn_key_r3c2
             // 
@@ -313,7 +313,7 @@ namespace SybeTo.Forms
             this.btn_key_r3c1.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.False;
             this.btn_key_r3c1.Size = new System.Drawing.Size(64, 64);
             this.btn_key_r3c1.TabIndex = 1;
-            this.btn_key_r3c1.Text = "0";
+            this.btn_key_r3c1.Text = "7";
             // 
             // txt_amount
             // 
