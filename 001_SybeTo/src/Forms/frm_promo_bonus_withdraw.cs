@@ -153,16 +153,16 @@ namespace SybeTo.Forms
         private void digit_button_Click(object d, EventArgs e)
         {
             SimpleButton simpleButton = (SimpleButton)d;
-            // The box still shows zero in invariant currency form, so the first digit replaces it
+            // The box still shows the initial zero, so the first digit replaces it
             // and the cursor moves past that one character.
-            if (txt_amount.Text == 0.00.ToString("c2", CultureInfo.InvariantCulture))
+            if (txt_amount.Text == "0")
             {
                 txt_amount.Text = simpleButton.Text;
                 this.SetCursorPosition(1);
                 return;
             }
             // A cursor past the last character ignores further digits instead of appending them.
-            if (this.GetCursorPosition() > txt_amount.Text.Length - 1)
+            if (this.GetCursorPosition() > txt_amount.Text.Length)
             {
                 return;
             }
@@ -206,9 +206,9 @@ namespace SybeTo.Forms
                     string text2 = this.txt_amount.Text;
                     int position = this.GetCursorPosition() - 1;
                     this.SetCursorPosition(position);
-                    // Remove with a single index drops everything from the new cursor position to
-                    // the end. For example, "123.45" with the cursor at 4 becomes "123".
-                    buttonEdit.Text = text2.Remove(position);
+                    // Remove with a count of one drops only the character before the cursor.
+                    // For example, "123.45" with the cursor at 4 becomes "12345".
+                    buttonEdit.Text = text2.Remove(position, 1);
                     return;
                 }
                 // With the cursor already at 0 nothing is removed; only the decimal flag is reset.
@@ -218,10 +218,16 @@ namespace SybeTo.Forms
             else
             {
                 // A second "." is ignored. The first one moves the cursor just past an existing
-                // point, or to 0 when the text has none (IndexOf gives -1, plus 1).
+                // point, or inserts a point at the cursor when the text has none.
                 if (text == "." && !this.GetHasDecimalPoint())
                 {
-                    this.SetCursorPosition(txt_amount.Text.IndexOf(".") + 1);
+                    int point = txt_amount.Text.IndexOf(".");
+                    if (point < 0)
+                    {
+                        point = Math.Min(this.GetCursorPosition(), txt_amount.Text.Length);
+                        txt_amount.Text = txt_amount.Text.Insert(point, ".");
+                    }
+                    this.SetCursorPosition(point + 1);
                     this.SetHasDecimalPoint(true);
                 }
                 return;
