@@ -788,7 +788,7 @@ namespace SybeTo.Forms
             this.col_sale_qty.Name = "col_sale_qty";
             this.col_sale_qty.OptionsColumn.FixedWidth = true;
             this.col_sale_qty.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "sale_qty", "{0}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "sale_qty", "{0:N0}")});
             this.col_sale_qty.Visible = true;
             // 
             // col_price
