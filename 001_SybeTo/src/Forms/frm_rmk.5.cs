@@ -187,6 +187,11 @@ namespace SybeTo.Forms
             // Here price type 0 is passed only to read has_child. AddandGetStockOperation reloads
             // the item with the document's price type.
             Models.Retail.Item _item = pp.GetItemById(_item_id, 0);
+            if (_item == null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(new Models.Errors.Error(1009, string.Format("ошибка загрузки: номенклатура: {0}", _item_id)).ToString());
+                return;
+            }
             // A composite item is not added itself. The cashier picks one of its components, and a
             // cancel shows error 3054 and adds nothing.
             if (_item.has_child)
