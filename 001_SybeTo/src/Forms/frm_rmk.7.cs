@@ -351,6 +351,7 @@ namespace SybeTo.Forms
             {
                 // Отображаем изображение.
                 picItemImage.Image = new Bitmap(new MemoryStream(image_info.file));
+                picItemImage.Show();
 
                 // Если работаем по API...
                 if (ApiDisplay() != null)
