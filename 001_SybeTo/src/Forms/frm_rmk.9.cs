@@ -77,6 +77,7 @@ namespace SybeTo.Forms
                     }
                 }
 
+                if (retail_card == null) return;
                 var promo_card_program = _persistent.PromoCardPrograms_GetById(retail_card.promo_id);
                 if (_persistent.ErrorNo > 0)
                 {
@@ -150,6 +151,7 @@ namespace SybeTo.Forms
                     }
                 }
 
+                if (retail_card == null) return;
                 var promo_card_program = _persistent.PromoCardPrograms_GetById(retail_card.promo_id);
                 if (_persistent.ErrorNo > 0)
                 {
