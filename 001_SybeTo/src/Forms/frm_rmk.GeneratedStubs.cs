@@ -635,11 +635,11 @@ namespace SybeTo.Forms
                 if (isReturn && SybeTo.Global.Settings.Setting.cash_settings.ShowReturnReason)
                 {
                     frm_return_reason_list reasonForm = new frm_return_reason_list();
-                    // Cancelling the reason list abandons the toggle before anything is saved.
+                    // Cancelling the reason list leaves the sale a normal sale.
                     if (reasonForm.ShowDialog() != DialogResult.OK)
-                        return;
-
-                    returnReasonId = reasonForm.id;
+                        isReturn = false;
+                    else
+                        returnReasonId = reasonForm.id;
                 }
             }
 
