@@ -122,6 +122,12 @@ namespace SybeTo.Forms
                     }
                     if (!string.IsNullOrWhiteSpace(mask))
                     {
+                        if (((System.Windows.Forms.Control)pK1OQrVFEm).Text.Length <= mask.LastIndexOfAny(new[] { 'C', 'W', 'Q' }))
+                        {
+                            new SybeTo.Forms.frm_item_not_found("");
+                            ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                            return;
+                        }
                         // Mask characters line up one-to-one with characters of the scanned text.
                         // The run of 'C' is the product code, followed directly by a run of 'W'
                         // (weight) or 'Q' (count). The position is not reset between runs, so the
