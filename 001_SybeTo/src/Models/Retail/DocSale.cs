@@ -62,7 +62,7 @@ namespace SybeTo.Models.Retail
             set
             {
                 if (value)
-                    is_return_name = Languages.GetValue("pos_sale_is_not_return");
+                    is_return_name = Languages.GetValue("pos_sale_is_return");
                 else
                     is_return_name = Languages.GetValue("pos_sale_is_not_return");
 
