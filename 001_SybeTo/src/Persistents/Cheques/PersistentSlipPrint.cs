@@ -45,7 +45,7 @@ namespace SybeTo.Persistents.Cheques
                 // A fresh template on every call holds a single text row whose whole text is the
                 // marker, so the page shows just the slip text in Tahoma 8.
                 this.template = new SlipPrintTemplate();
-                var new_line = new ChequeString() { alignment = 1, interval = 0, text = "", font = new Font("Tahoma", 8.0f) };
+                var new_line = new ChequeString() { alignment = 1, interval = 0, text = "#WELVOBEX#CR#", font = new Font("Tahoma", 8.0f) };
                 this.template.body = new ChequeString[] { new_line };
 
 
