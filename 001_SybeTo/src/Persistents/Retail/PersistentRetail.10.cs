@@ -151,7 +151,7 @@ namespace SybeTo.Persistents.Retail
             var id = Guid.NewGuid();
 
             conn.Sql = $@"BEGIN welvobex.retail_sessions.session_open(
-                                                              p_id => {id.ToString()},
+                                                              p_id => '{id.ToString()}',
                                                               p_pos_id => {CurrentSession.Instance.GetPosId()},
                                                               p_user_id => {CurrentSession.Instance.GetUserId()}
                                                               ); 
@@ -259,7 +259,7 @@ namespace SybeTo.Persistents.Retail
                     return null;
                 }
 
-                conn.Sql = $"BEGIN welvobex.eod_utils.do_eod({id}); END;";
+                conn.Sql = $"BEGIN welvobex.eod_utils.do_eod('{id}'); END;";
 
                 conn.DoCommand();
                 if (conn.Error_No != 0)
@@ -284,7 +284,7 @@ namespace SybeTo.Persistents.Retail
             {
                 // For a short shift the session id is checked again. Any row refuses the close
                 // with 3016 and leaves ErrorDescription as it was.
-                conn.Sql = $"BEGIN :a := welvobex.retail_utils.session_exists({id}); END;";
+                conn.Sql = $"BEGIN :a := welvobex.retail_utils.session_exists('{id}'); END;";
 
                 dt = new DataTable();
                 dt = conn.GetDataTable();
@@ -314,7 +314,7 @@ namespace SybeTo.Persistents.Retail
                 return null;
             }
 
-            conn.Sql = $"BEGIN welvobex.eod_utils.close_session({CurrentSession.Instance.GetUserId()}, {id}); END;";
+            conn.Sql = $"BEGIN welvobex.eod_utils.close_session({CurrentSession.Instance.GetUserId()}, '{id}'); END;";
 
             conn.DoCommand();
             if (conn.Error_No != 0)
