@@ -402,6 +402,7 @@ namespace SybeTo.Persistents.Retail
 			}
 			// Unlike AddPayment, ErrorNo is not checked here, so the id is returned even when the
 			// batch fails. Callers must check ErrorNo themselves.
+			prms.End();
 			lSLkYOYk7w(list);
 			return guid.ToString();
 		}
