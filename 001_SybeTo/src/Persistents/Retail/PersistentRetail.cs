@@ -330,13 +330,12 @@ END ";
                                         // later check that passes for the same rule.
                                         setting_ok *= SetChequeOperationsAndGetSettingOkResult(stock_operations, setting);
                                     }
-
-                                    // The rule is added once for every passing condition, not once
-                                    // per rule. With several passing conditions it appears several
-                                    // times and is applied that many times below.
-                                    if (setting_ok == 1)
-                                    { promotoopt_ok.Add(promosetting); }
                                 }
+
+                                // A rule with conditions is added once, and only when every
+                                // condition passes.
+                                if (setting_ok == 1 && promoToCheckOk.Any())
+                                { promotoopt_ok.Add(promosetting); }
                             }
 
                             if (promotoopt_ok.Count > 0)
@@ -496,9 +495,8 @@ END ";
 
                 if (_case_setting.data_type == Promo3_DataType.Item)
                 {
-                    // Grouping keeps only the first line per item or per group. A quantity
-                    // threshold is then compared with that single line, not with the total across
-                    // duplicate lines.
+                    // Grouping keeps one line per item or per group. A quantity threshold is then
+                    // compared with the total across all lines of that item or group.
                     _groupedby_item_or_itemgroup = _op3operation_tocheckquantity.GroupBy((it) => it.item_id).Select((it) => it.First()).ToArray();
                 }
                 else
@@ -518,7 +516,7 @@ END ";
                     if (_case_setting.data_id != groupedby_item_or_itemgroup.item_id && (groupedby_item_or_itemgroup.item_parent_id == 0 || _case_setting.data_id != groupedby_item_or_itemgroup.item_parent_id))
                         continue;
 
-                    if (_case_setting.value > groupedby_item_or_itemgroup.quantity)
+                    if (_case_setting.value > _op3operation_tocheckquantity.Where((it) => it.item_id == groupedby_item_or_itemgroup.item_id).Sum((it) => it.quantity))
                         continue;
 
                     return 1;
@@ -527,7 +525,7 @@ END ";
                 {
                     if (_case_setting.data_id != groupedby_item_or_itemgroup.item_group_id)
                         continue;
-                    if (_case_setting.value > groupedby_item_or_itemgroup.quantity)
+                    if (_case_setting.value > _op3operation_tocheckquantity.Where((it) => it.item_group_id == groupedby_item_or_itemgroup.item_group_id).Sum((it) => it.quantity))
                         continue;
 
                     return 1;
