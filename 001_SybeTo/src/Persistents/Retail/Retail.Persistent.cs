@@ -25,7 +25,7 @@ namespace SybeTo.Persistents.Retail
             // The function returns untyped records, so the AS clause gives the column types. The
             // numeric columns are then read as decimal.
             var data = GetDataTable(
-                    "SELECT * FROM cashdesk.get_stock_movements_by_payment_folder_igosk('" + EscapeSqlLiteral(_document_uuid) +
+                    "SELECT * FROM cash_desk.get_stock_movements_by_payment_folder_igosk('" + EscapeSqlLiteral(_document_uuid) +
                     "') AS (title text, count numeric, price numeric);");
 
             // A positive ErrorNo makes this return null before any rows are read. This method does
@@ -417,7 +417,7 @@ namespace SybeTo.Persistents.Retail
                 is_ended_date = row.Field<bool>("is_ended_date"),
                 not_started_time = row.Field<bool>("not_started_time"),
                 is_ended_time = row.Field<bool>("is_ended_time"),
-                is_program_week_day = row.Field<bool>("is_program_week_day")
+                is_program_week_day = row.Field<bool?>("is_program_week_day") ?? false
             };
 
             // The checks run in this order and the first one that fails returns null. All use code
