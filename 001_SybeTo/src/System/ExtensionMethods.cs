@@ -69,7 +69,7 @@ namespace System
             var culture = new System.Globalization.NumberFormatInfo();
             // The text is built in the current culture, then its decimal separator becomes '.' and
             // its group separator is removed.
-            return aDec.ToString().Trim(new char[] { '(', ')', ' ' }).Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
+            return aDec.ToString().Trim(new char[] { '(', ')', ' ' }).Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".");
         }
     }
     public static class UnixTimeStamp
