@@ -373,7 +373,7 @@ namespace SybeTo
             lbl_processing.Location = new Point(pnl_toolBox.Location.X, (pnl_toolBox.Location.Y + pnl_toolBox.Size.Height));
         }
 
-        private async void frm_main_FormClosing(object sender, FormClosingEventArgs e)
+        private void frm_main_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is cancelled while Alt is held, which blocks closing the window with Alt+F4.
             if (Control.ModifierKeys == Keys.Alt || Control.ModifierKeys == Keys.F4)
@@ -394,7 +394,7 @@ namespace SybeTo
             {
                 // The session is closed before sync starts, so the closed session is included in
                 // the sync.
-                await db.CashSessionClose();
+                Task.Run(async () => await db.CashSessionClose()).GetAwaiter().GetResult();
 
                 new TcpSyncPersistent(ref signalRClient).StartSync();
             }
@@ -852,6 +852,7 @@ namespace SybeTo
             if (updater.ErrorNo() > 0)
             {
                 var er = new Models.Errors.Error(updater.ErrorNo(), updater.ErrorDescription()).ToString();
+                UnLockGUI();
                 new frm_message(StringTable.Get(unchecked(-2007298399 - 1374859754) ^ 912808193) + er, this);
             }
         }
