@@ -9,12 +9,12 @@ namespace renriDex
     static class PrintLayoutHelper
     {
         /// <summary>
-        /// Scales d by e and divides by 24.8, rounding to the nearest pixel; for example, d = 24.8
+        /// Scales d by e and divides by 25.4, rounding to the nearest pixel; for example, d = 25.4
         /// at e = 203 gives 203.
         /// </summary>
         public static int MillimetersToPixels(float d, float e)
         {
-            return (int) System.Math.Round(d / 24.8 * e);
+            return (int) System.Math.Round(d / 25.4 * e);
         }
         /// <summary>
         /// Uses 72 points per inch, so e is in dots per inch; for example, 12 points at 96 gives 16
@@ -82,12 +82,14 @@ namespace renriDex
                 // still gets padded.
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1079754424 ^ -1079675208), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                SizeF objSizeF = graphicsObj.MeasureString(value, font);
+                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
+                SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-190242972 ^ -190248658));
-                    objSizeF = graphicsObj.MeasureString(value, font);
+                    objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
+                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -98,12 +100,14 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(2117225506 ^ 2117303262), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                SizeF objSizeF = graphicsObj.MeasureString(value, font);
+                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
+                SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(1568150702 - 2100543571) ^ -532321197));
-                    objSizeF = graphicsObj.MeasureString(value, font);
+                    objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
+                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -114,12 +118,14 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-1750338783 + -188753607) ^ -1939147692), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                SizeF objSizeF = graphicsObj.MeasureString(value, font);
+                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
+                SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1159272377 ^ -1159212963));
-                    objSizeF = graphicsObj.MeasureString(value, font);
+                    objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
+                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -130,12 +136,14 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(196146255 >> 2 ^ 49087795), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                SizeF objSizeF = graphicsObj.MeasureString(value, font);
+                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
+                SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(2117225506 ^ 2117240574));
-                    objSizeF = graphicsObj.MeasureString(value, font);
+                    objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
+                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -146,12 +154,14 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-124620027 ^ 262131949 ^ -150168636), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                SizeF objSizeF = graphicsObj.MeasureString(value, font);
+                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
+                SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-1277299663 + -877014821) ^ 2140601652));
-                    objSizeF = graphicsObj.MeasureString(value, font);
+                    objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
+                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
