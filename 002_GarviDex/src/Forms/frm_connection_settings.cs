@@ -31,7 +31,8 @@ namespace GarviDex.Forms
         {
             // A null connection means nothing has been loaded yet in this process. The file is
             // then read and made the global connection, so the rest of the program sees it. When a
-            // connection already exists, its fields are copied in unchecked and must not be null.
+            // connection already exists, its fields are copied in; a missing API or database block
+            // is skipped.
             if (Setting.GetConnection() == null)
             {
                 // A modal instance never loads the file itself and leaves the fields at their
@@ -81,20 +82,26 @@ namespace GarviDex.Forms
             else
             {
                 var api = Setting.GetConnection().api;
-                this.edit_api_base_url.Text = api.base_url;
-                this.edit_api_login.Text = api._login;
-                this.edit_api_token.Text = api.token;
-                this.edit_api_user_name.Text = api.user_name;
-                this.edit_api_password.Text = api.password;
-                this.edit_spin_api_timeout.EditValue = api.timeout;
+                if (api != null)
+                {
+                    this.edit_api_base_url.Text = api.base_url;
+                    this.edit_api_login.Text = api._login;
+                    this.edit_api_token.Text = api.token;
+                    this.edit_api_user_name.Text = api.user_name;
+                    this.edit_api_password.Text = api.password;
+                    this.edit_spin_api_timeout.EditValue = api.timeout;
+                }
 
                 var local_db = Setting.GetConnection().local_db;
-                this.edit_local_data_source.Text = local_db.data_source;
-                this.edit_local_port.EditValue = local_db.port;
-                this.edit_btn_local_database.Text = local_db.database;
-                this.edit_local_user_id.Text = local_db.user_id;
-                this.edit_local_password.Text = local_db.password;
-                this.edit_spin_local_timeout.EditValue = local_db.connection_timeout;
+                if (local_db != null)
+                {
+                    this.edit_local_data_source.Text = local_db.data_source;
+                    this.edit_local_port.EditValue = local_db.port;
+                    this.edit_btn_local_database.Text = local_db.database;
+                    this.edit_local_user_id.Text = local_db.user_id;
+                    this.edit_local_password.Text = local_db.password;
+                    this.edit_spin_local_timeout.EditValue = local_db.connection_timeout;
+                }
             }
         }
 
@@ -221,6 +228,8 @@ namespace GarviDex.Forms
                 // installed for the call.
                 Setting.SetConnection(newSetting);
             }
+            else
+                return;
 
             group_local_settings.Enabled = false;
 
