@@ -6,6 +6,7 @@ using GarviDex.Persistents.Api;
 using GarviDex.Persistents.ExternalPromo;
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using static GarviDex.Persistents.Api.PersistentAction;
 
 namespace GarviDex.Persistents.Promo
@@ -34,15 +35,14 @@ namespace GarviDex.Persistents.Promo
 
         public void TryFinishPromoWaitings()
         {
-            // CancelPromoPayment is async void, so it runs only up to its first await before
-            // Enrollment starts. The two passes can overlap, OnFinish can fire before
-            // cancellations complete, and exceptions after that await are not seen by this caller.
+            // CancelPromoPayment completes before Enrollment starts, so the two passes do not
+            // overlap and its exceptions reach this caller.
             CancelPromoPayment();
             Enrollment();
             OnFinish?.Invoke();
         }
 
-        private async void CancelPromoPayment()
+        private void CancelPromoPayment()
         {
             ClearErrorInfo();
 
@@ -69,7 +69,7 @@ namespace GarviDex.Persistents.Promo
                 };
                 var req = JsonConvert.SerializeObject(model);
 
-                var res = await persistent.ActCashReq(req);
+                var res = Task.Run(async () => await persistent.ActCashReq(req)).GetAwaiter().GetResult();
 
                 if (persistent.ErrorNo > 0)
                 {
