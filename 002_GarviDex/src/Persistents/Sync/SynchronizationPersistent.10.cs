@@ -153,6 +153,13 @@ namespace GarviDex.Persistents.Sync
 
             if (start_date < 1)
             {
+                if (!DBConnection.CommitTransact())
+                {
+                    ErrorNo = DBConnection.ErrorNo;
+                    ErrorDescription = DBConnection.ErrorDescription;
+                    DBConnection.RollBackTransact();
+                }
+                DBConnection.CloseConnection();
                 return;
             }
 
@@ -338,6 +345,13 @@ namespace GarviDex.Persistents.Sync
 
             if (start_date < 1)
             {
+                if (!DBConnection.CommitTransact())
+                {
+                    ErrorNo = DBConnection.ErrorNo;
+                    ErrorDescription = DBConnection.ErrorDescription;
+                    DBConnection.RollBackTransact();
+                }
+                DBConnection.CloseConnection();
                 return;
             }
 
@@ -483,6 +497,13 @@ namespace GarviDex.Persistents.Sync
 
             if (start_date < 1)
             {
+                if (!DBConnection.CommitTransact())
+                {
+                    ErrorNo = DBConnection.ErrorNo;
+                    ErrorDescription = DBConnection.ErrorDescription;
+                    DBConnection.RollBackTransact();
+                }
+                DBConnection.CloseConnection();
                 return;
             }
 
