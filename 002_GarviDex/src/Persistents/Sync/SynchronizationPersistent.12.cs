@@ -135,7 +135,16 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1)
+            {
+                if (!dBConnection.CommitTransact())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                }
+                dBConnection.CloseConnection(72);
                 return;
+            }
            
             dBConnection.SQL = "UPDATE SYNCPROCESS SET " + string.Format("STATUS = {0}", 1) + " , LAST_UPDATE = '" + start_date.ConvertFromUnixTimestampLocal() + "'" + string.Format(" WHERE ID = {0}", 13);
 
@@ -278,7 +287,16 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1)
-                return;            
+            {
+                if (!dBConnection.CommitTransact())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                }
+                dBConnection.CloseConnection(128);
+                return;
+            }
 
             dBConnection.SQL = "UPDATE SYNCPROCESS SET " + string.Format("STATUS = {0}", 1) + " , LAST_UPDATE = '" + start_date.ConvertFromUnixTimestampLocal() + "'" + string.Format(" WHERE ID = {0}", 6);
 
@@ -426,7 +444,16 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1)
+            {
+                if (!dBConnection.CommitTransact())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                }
+                dBConnection.CloseConnection();
                 return;
+            }
            
             dBConnection.SQL = $@"UPDATE SYNCPROCESS SET START_DATE = {start_date} , LAST_UPDATE = '{start_date.ConvertFromUnixTimestampLocal()}' WHERE YEAR = {syncProcesses[0].year} AND SID = {syncProcesses[0].sid} AND CASH_DESK_NO = {syncProcesses[0].cash_desk_no} AND CID = {syncProcesses[0].cid}";
 
