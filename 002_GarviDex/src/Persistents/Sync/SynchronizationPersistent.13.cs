@@ -171,7 +171,19 @@ namespace GarviDex.Persistents.Sync
 
             // When start_date is below 1, no status or date is written for this run.
             if (start_date < 1)
+            {
+                if (!conn.CommitTransact())
+                {
+                    ErrorNo = conn.ErrorNo;
+                    ErrorDescription = conn.ErrorDescription;
+                    conn.RollBackTransact();
+                    conn.CloseConnection(231);
+                    return;
+                }
+
+                conn.CloseConnection(232);
                 return;
+            }
 
             // Status 1 and the new DATE are written in the same transaction as the upserts. The
             // sync date therefore advances only if all rows commit together.
@@ -313,7 +325,19 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1)
+            {
+                if (!conn.CommitTransact())
+                {
+                    ErrorNo = conn.ErrorNo;
+                    ErrorDescription = conn.ErrorDescription;
+                    conn.RollBackTransact();
+                    conn.CloseConnection(239);
+                    return;
+                }
+
+                conn.CloseConnection(240);
                 return;
+            }
 
             // The status and date advance only together with the settings upserts in one commit.
             conn.SQL = "UPDATE SYNC_PROCESSES SET " + string.Format("STATUS = {0}", 1) + ", DATE = '" + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) + "'" + string.Format(" WHERE ID = {0}", 33);
