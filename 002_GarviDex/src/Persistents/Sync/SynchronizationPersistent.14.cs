@@ -126,6 +126,15 @@ namespace GarviDex.Persistents.Sync
             }
             if (start_date < 1)
             {
+                if (dBConnection.CommitTransact() == false)
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                    dBConnection.CloseConnection(199);
+                    return;
+                }
+                dBConnection.CloseConnection(200);
                 return;
             }
             dBConnection.SQL = @"UPDATE OR INSERT INTO TSYS$SYNC_PROCESS (START_DATE, LAST_READ, LAST_UPDATE, ERR_CODE, ERR_DESC, PKEY) 
@@ -254,6 +263,15 @@ namespace GarviDex.Persistents.Sync
             }
             if (start_date < 1)
             {
+                if (dBConnection.CommitTransact() == false)
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                    dBConnection.CloseConnection(191);
+                    return;
+                }
+                dBConnection.CloseConnection(192);
                 return;
             }
             dBConnection.SQL = @"UPDATE OR INSERT INTO TSYS$SYNC_PROCESS (START_DATE, LAST_READ, LAST_UPDATE, ERR_CODE, ERR_DESC, PKEY) 
