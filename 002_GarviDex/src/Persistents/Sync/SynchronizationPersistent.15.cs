@@ -357,6 +357,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = "Cash server id не указан!";
+                        dBConnection.CloseConnection(280);
                         return;
                     }
                     RetailOperationSyncAdd parRetailOperationAdd = new RetailOperationSyncAdd() { cash_server_id = GarviDex.Global.Settings.Setting.cash_server_id, data = ro.ToArray() };
@@ -374,6 +375,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = exc.Message;
+                        dBConnection.CloseConnection(280);
                         return;
                     }
 
