@@ -91,7 +91,7 @@ namespace GarviDex.Persistents.Sync
                         conn.CloseConnection(146);
                         return;
                     }
-                    conn.SQL = $"DELETE FROM sync_events WHERE id_sync_process = {2} AND {9}";
+                    conn.SQL = $"DELETE FROM sync_events WHERE id_sync_process = {2} AND id_sync_process_event = {9}";
                     if (!conn.Execute())
                     {
                         ErrorNo = conn.ErrorNo;
@@ -114,6 +114,13 @@ namespace GarviDex.Persistents.Sync
             }
             if (start_date <= 0)
             {
+                if (!conn.CommitTransact())
+                {
+                    ErrorNo = conn.ErrorNo;
+                    ErrorDescription = conn.ErrorDescription;
+                    conn.RollBackTransact();
+                }
+                conn.CloseConnection(152);
                 return;
             }
             conn.SQL = $"INSERT INTO sync_events (id_sync_process, date, id_sync_process_event) VALUES (" +
@@ -215,7 +222,7 @@ namespace GarviDex.Persistents.Sync
                         conn.CloseConnection(114);
                         return;
                     }
-                    conn.SQL = $"DELETE FROM sync_events WHERE id_sync_process = {2} AND {5}";
+                    conn.SQL = $"DELETE FROM sync_events WHERE id_sync_process = {2} AND id_sync_process_event = {5}";
                     if (!conn.Execute())
                     {
                         ErrorNo = conn.ErrorNo;
@@ -238,6 +245,13 @@ namespace GarviDex.Persistents.Sync
             }
             if (start_date <= 0)
             {
+                if (!conn.CommitTransact())
+                {
+                    ErrorNo = conn.ErrorNo;
+                    ErrorDescription = conn.ErrorDescription;
+                    conn.RollBackTransact();
+                }
+                conn.CloseConnection(120);
                 return;
             }
             conn.SQL = $"INSERT INTO sync_events (id_sync_process, date, id_sync_process_event) VALUES (" +
@@ -339,7 +353,7 @@ namespace GarviDex.Persistents.Sync
                         conn.CloseConnection(26);
                         return;
                     }
-                    conn.SQL = $"DELETE FROM sync_events WHERE id_sync_process = {2} AND {31}";
+                    conn.SQL = $"DELETE FROM sync_events WHERE id_sync_process = {2} AND id_sync_process_event = {31}";
                     if (!conn.Execute())
                     {
                         ErrorNo = conn.ErrorNo;
@@ -362,6 +376,13 @@ namespace GarviDex.Persistents.Sync
             }
             if (start_date <= 0)
             {
+                if (!conn.CommitTransact())
+                {
+                    ErrorNo = conn.ErrorNo;
+                    ErrorDescription = conn.ErrorDescription;
+                    conn.RollBackTransact();
+                }
+                conn.CloseConnection(32);
                 return;
             }
             conn.SQL = $"INSERT INTO sync_events (id_sync_process, date, id_sync_process_event) VALUES (" +
