@@ -55,6 +55,7 @@ namespace GarviDex.Persistents.Sync
                 {
                     ErrorNo = 2001;
                     ErrorDescription = $"{sync_pers.ErrorNo} - {sync_pers.ErrorDescription}";
+                    conn.CloseConnection();
                     return;
                 }
 
@@ -63,6 +64,10 @@ namespace GarviDex.Persistents.Sync
                 {
                     offset = single_result.next_offset;
                     var count = single_result.total;
+                }
+                else
+                {
+                    break;
                 }
 
                 foreach (var item in item_array)
@@ -140,7 +145,10 @@ namespace GarviDex.Persistents.Sync
             } while (true);
 
             if (start_date <= 0)
+            {
+                conn.CloseConnection();
                 return;
+            }
 
             if (!conn.StartTransact())
             {
@@ -150,7 +158,7 @@ namespace GarviDex.Persistents.Sync
                 return;
             }
 
-            conn.SQL = "UPDATE sync_sqles SET " + string.Format("status_id = {0}", 1) + ", finish_date = FROM_UNIXTIME(" + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) +
+            conn.SQL = "UPDATE sync_sqles SET " + string.Format("status_id = {0}", 1) + ", finish_date = FROM_UNIXTIME(" + start_date +
                 ")" + string.Format(" WHERE id = {0}", 25);
             if (!conn.Execute())
             {
@@ -282,8 +290,17 @@ namespace GarviDex.Persistents.Sync
 
             }
             if (start_date <= 0)
+            {
+                if (!conn.CommitTransact())
+                {
+                    ErrorNo = conn.ErrorNo;
+                    ErrorDescription = conn.ErrorDescription;
+                    conn.RollBackTransact();
+                }
+                conn.CloseConnection();
                 return;
-            conn.SQL = "UPDATE sync_sqles SET " + string.Format("status_id = {0}", 1) + ", finish_date = FROM_UNIXTIME(" + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) +
+            }
+            conn.SQL = "UPDATE sync_sqles SET " + string.Format("status_id = {0}", 1) + ", finish_date = FROM_UNIXTIME(" + start_date +
                 ")" + string.Format(" WHERE id = {0}", 8);
             if (!conn.Execute())
             {
@@ -371,16 +388,16 @@ namespace GarviDex.Persistents.Sync
                     var col_val = new List<string>()
                     {
                         item.id.ToString(),
-                        item.name.Trim().QuotedStr()??"",
-                        item.abbr.Trim().QuotedStr()??"",
-                        item.address_full.Trim().QuotedStr()??"",
-                        item.bulstat.Trim().QuotedStr()??"",
+                        (item.name ?? "").Trim().QuotedStr()??"",
+                        (item.abbr ?? "").Trim().QuotedStr()??"",
+                        (item.address_full ?? "").Trim().QuotedStr()??"",
+                        (item.bulstat ?? "").Trim().QuotedStr()??"",
                         item.bulstat_type_id.ToString().QuotedStr()??"",
-                        item.phone_1.Trim().QuotedStr()??"",
-                        item.phone_2.Trim().QuotedStr()??"",
-                        item.eik.Trim().QuotedStr()??"",
+                        (item.phone_1 ?? "").Trim().QuotedStr()??"",
+                        (item.phone_2 ?? "").Trim().QuotedStr()??"",
+                        (item.eik ?? "").Trim().QuotedStr()??"",
                         Convert.ToInt32(item.deleted).ToString(),
-                        UnixTimeStamp.ConvertFromUnixTimestampLocal(item.last_update).ToString(),
+                        "'" + UnixTimeStamp.ConvertFromUnixTimestampLocal(item.last_update).ToString() + "'",
                     };
                     conn.SQL = "REPLACE INTO user (" + String.Join(",", col_name) + ") VALUES (" + String.Join(",", col_val) + ")";
                     if (!conn.Execute())
@@ -396,7 +413,7 @@ namespace GarviDex.Persistents.Sync
                             conn.CloseConnection();
                             return;
                         }
-                        conn.SQL = "INSERT INTO user (" + String.Join(",", col_name) + ") VALUES (" + String.Join(",", col_val) + ")";
+                        conn.SQL = "UPDATE sync_sqles SET status_id = 2 WHERE id = " + Global.ConstantSystem.Sync.synchro_user;
                         if (!conn.Execute())
                         {
                             ErrorNo = conn.ErrorNo;
@@ -420,8 +437,17 @@ namespace GarviDex.Persistents.Sync
                     }
                 }
                 if (sync_sqles[0].start_date <= 0)
+                {
+                    if (!conn.CommitTransact())
+                    {
+                        ErrorNo = conn.ErrorNo;
+                        ErrorDescription = conn.ErrorDescription;
+                        conn.RollBackTransact();
+                    }
+                    conn.CloseConnection();
                     return;
-                conn.SQL = "UPDATE sync_sqles SET finish_date = FROM_UNIXTIME(" + UnixTimeStamp.ConvertFromUnixTimestampLocal(sync_sqles[0].start_date) +
+                }
+                conn.SQL = "UPDATE sync_sqles SET finish_date = FROM_UNIXTIME(" + sync_sqles[0].start_date +
                     "), status_id = 1 WHERE id = " + Global.ConstantSystem.Sync.synchro_user;
                 if (!conn.Execute())
                 {
