@@ -119,12 +119,12 @@ namespace GarviDex.Persistents.Sync
                 List<String> values = new List<String>
                 {
                     userSync.id.ToString(),
-                    $"{((userSync.name.Trim().QuotedStr("'")) ?? "")}",
+                    $"{((userSync.name?.Trim() ?? "").QuotedStr("'"))}",
                     $"{(String.IsNullOrWhiteSpace(userSync.login) ? "".QuotedStr("'") : userSync.login.Trim().QuotedStr("'")) ?? ""}",
-                    $"{(userSync.password.Trim().QuotedStr("'")) ?? ""}",
+                    $"{((userSync.password?.Trim() ?? "").QuotedStr("'"))}",
                     $"{Convert.ToInt32(userSync.can_authorize)}",
                     $"{Convert.ToInt32(userSync.active)}",
-                    $"{(userSync.language_code.Trim().QuotedStr("'")) ?? ""}",
+                    $"{((userSync.language_code?.Trim() ?? "").QuotedStr("'"))}",
                     $"{Convert.ToInt32(userSync.deleted)}",
                     $"'{UnixTimeStamp.ConvertFromUnixTimestampLocal(userSync.last_update).ToString()}'",
                 };
@@ -178,6 +178,14 @@ namespace GarviDex.Persistents.Sync
                     dBConnection.RollBackTransact();
                     dBConnection.CloseConnection(55);
                     return;
+                }
+                dBConnection.CloseConnection(56);
+            }
+            else {
+                if (!dBConnection.CommitTransact()) {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
                 }
                 dBConnection.CloseConnection(56);
             }
@@ -296,6 +304,16 @@ namespace GarviDex.Persistents.Sync
                     dBConnection.RollBackTransact();
                     dBConnection.CloseConnection(63);
                     return;
+                }
+                dBConnection.CloseConnection(64);
+            }
+            else
+            {
+                if (!dBConnection.CommitTransact())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
                 }
                 dBConnection.CloseConnection(64);
             }
