@@ -176,7 +176,16 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1)
+            {
+                if (!c.CommitTransact())
+                {
+                    ErrorNo = c.ErrorNo;
+                    ErrorDescription = c.ErrorDescription;
+                    c.RollBackTransact();
+                }
+                c.CloseConnection();
                 return;
+            }
 
             c.SQL = Constants.of + string.Format(Constants.update_next_start, (int)UnsyncType.Synced)
                          + Constants.set_parse + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) + Constants.v
@@ -359,7 +368,16 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1)
+            {
+                if (!c.CommitTransact())
+                {
+                    ErrorNo = c.ErrorNo;
+                    ErrorDescription = c.ErrorDescription;
+                    c.RollBackTransact();
+                }
+                c.CloseConnection();
                 return;
+            }
 
             c.SQL = Constants.of + string.Format(Constants.update_next_start, (int)UnsyncType.Synced)
                          + Constants.set_parse + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) + Constants.v
