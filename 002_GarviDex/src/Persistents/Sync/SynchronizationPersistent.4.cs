@@ -102,6 +102,12 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1) {
+                if (!connection.CommitTransact()) {
+                    ErrorNo          = connection.ErrorNo;
+                    ErrorDescription = connection.ErrorDescription;
+                    connection.RollBackTransact();
+                }
+                connection.CloseConnection(96);
                 return;
             }
 
@@ -222,6 +228,12 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1) {
+                if (!connection.CommitTransact()) {
+                    ErrorNo          = connection.ErrorNo;
+                    ErrorDescription = connection.ErrorDescription;
+                    connection.RollBackTransact();
+                }
+                connection.CloseConnection(136);
                 return;
             }
 
@@ -343,6 +355,12 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1) {
+                if (!connection.CommitTransact()) {
+                    ErrorNo          = connection.ErrorNo;
+                    ErrorDescription = connection.ErrorDescription;
+                    connection.RollBackTransact();
+                }
+                connection.CloseConnection(72);
                 return;
             }
 
@@ -492,6 +510,11 @@ namespace GarviDex.Persistents.Sync
                     connection.CloseConnection((int)ConnectionSource.DepartmentSync);
                     return;
                 }
+            }
+            else if (!connection.CommitTransact()) {
+                ErrorNo          = connection.ErrorNo;
+                ErrorDescription = connection.ErrorDescription;
+                connection.RollBackTransact();
             }
 
             connection.CloseConnection((int)ConnectionSource.DepartmentSync);
