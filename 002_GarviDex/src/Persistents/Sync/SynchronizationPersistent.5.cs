@@ -109,7 +109,16 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (syncProcess[0].start_date < 1)
+            {
+                if (!dbc.CommitTransact())
+                {
+                    ErrorNo = dbc.ErrorNo;
+                    ErrorDescription = dbc.ErrorDescription;
+                    dbc.RollBackTransact();
+                }
+                dbc.CloseConnection();
                 return;
+            }
 
             dbc.SQL = $"UPDATE `sync_process` SET status = {1}, `date` = '{syncProcess[0].start_date.ConvertFromUnixTimestampLocal()}' WHERE `id` = {4}";
             if (!dbc.Execute())
@@ -181,6 +190,16 @@ namespace GarviDex.Persistents.Sync
                     return;
                 }
 
+                dBConnection.SQL = $"DELETE FROM rg_doc_cash_session_sync";
+                if (!dBConnection.Execute())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                    dBConnection.CloseConnection();
+                    return;
+                }
+
                 dBConnection.SQL = $"INSERT INTO rg_doc_cash_session_sync (id,uuid,code,operating_cash_id,start_date,start_user,start_amount,closed,close_amount,debit,credit,close_user,close_date,checksum,date_ins,date_upd) " +
                     $"SELECT rs.id,rs.uuid,rs.code,rs.operating_cash_id,rs.start_date,rs.start_user,rs.start_amount,rs.closed,rs.close_amount,rs.debit,rs.credit,rs.close_user,rs.close_date,rs.checksum,rs.date_ins,rs.date_upd FROM `rg_doc_cash_session` rs WHERE rs.`checksum` IS NOT NULL AND rs.`checksum` <> 0 LIMIT 3000";
                 if (!dBConnection.Execute())
@@ -239,6 +258,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = "Не определен код розничного магазина";
+                        dBConnection.CloseConnection();
                         return;
                     }
 
@@ -257,6 +277,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = ex.Message;
+                        dBConnection.CloseConnection();
                         return;
                     }
 
@@ -311,7 +332,7 @@ namespace GarviDex.Persistents.Sync
                             dBConnection.CloseConnection();
                             return;
                         }
-                        dBConnection.SQL = $"DELETE FROM rg_doc_cash_session WHERE uuid IN ({string.Join(",", uuids.ToArray())})";
+                        dBConnection.SQL = $"DELETE FROM rg_doc_cash_session_sync WHERE uuid IN ({string.Join(",", uuids.ToArray())})";
                         if (!dBConnection.Execute())
                         {
                             ErrorNo = dBConnection.ErrorNo;
@@ -419,6 +440,16 @@ namespace GarviDex.Persistents.Sync
                     return;
                 }
 
+                dBConnection.SQL = $"DELETE FROM rg_doc_retail_payment_sync";
+                if (!dBConnection.Execute())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                    dBConnection.CloseConnection();
+                    return;
+                }
+
                 dBConnection.SQL = $"INSERT INTO rg_doc_retail_payment_sync SELECT rs.* FROM `rg_doc_retail_payment` rs WHERE rs.`checksum` IS NOT NULL AND rs.`checksum` <> 0 LIMIT 3000";
                 if (!dBConnection.Execute())
                 {
@@ -481,6 +512,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = "Не определен код розничного магазина";
+                        dBConnection.CloseConnection();
                         return;
                     }
 
@@ -499,6 +531,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = ex.Message;
+                        dBConnection.CloseConnection();
                         return;
                     }
 
@@ -553,7 +586,7 @@ namespace GarviDex.Persistents.Sync
                             dBConnection.CloseConnection();
                             return;
                         }
-                        dBConnection.SQL = $"DELETE FROM rg_doc_retail_payment WHERE uuid IN ({string.Join(",", uuids.ToArray())})";
+                        dBConnection.SQL = $"DELETE FROM rg_doc_retail_payment_sync WHERE uuid IN ({string.Join(",", uuids.ToArray())})";
                         if (!dBConnection.Execute())
                         {
                             ErrorNo = dBConnection.ErrorNo;
@@ -570,6 +603,9 @@ namespace GarviDex.Persistents.Sync
                             dBConnection.CloseConnection();
                             return;
                         }
+
+                        syncRes = false;
+                        break;
                     }
 
                     exists = true;
