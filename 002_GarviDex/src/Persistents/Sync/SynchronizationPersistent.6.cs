@@ -117,6 +117,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = "Не правильний ідентифікатор каси";
+                        db.CloseConnection();
                         return;
                     }
 
@@ -138,6 +139,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = e.Message;
+                        db.CloseConnection(266);
                         return;
                     }
 
@@ -384,6 +386,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = "Не правильний ідентифікатор каси";
+                        db.CloseConnection();
                         return;
                     }
 
@@ -404,6 +407,7 @@ namespace GarviDex.Persistents.Sync
                     {
                         ErrorNo = 3000;
                         ErrorDescription = e.Message;
+                        db.CloseConnection(294);
                         return;
                     }
 
