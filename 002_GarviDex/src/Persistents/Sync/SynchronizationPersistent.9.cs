@@ -163,6 +163,12 @@ WHERE SYNCHRONIZATION_PROCESS.FUNCTION_ID = {(int)Api.Models.SyncProcessFunction
                     return;
                 }
             }
+            else if (!dbi.CommitTransact())
+            {
+                this.ErrorNo = dbi.ErrorNo;
+                this.ErrorDescription = dbi.ErrorDescription;
+                dbi.RollBackTransact();
+            }
 
             dbi.CloseConnection((int)Api.Models.ErrorCode.SyncItemGroupPersistentError + 10);
         }
@@ -449,7 +455,7 @@ WHERE SYNCHRONIZATION_PROCESS.FUNCTION_ID = {(int)Api.Models.SyncProcessFunction
                 };
                 var conditions = new List<string>
                 {
-                    itemGroup.id.ToString(),
+                    "ITEM_ID",
                 };
                 dbi.SQL = $@"UPDATE OR INSERT INTO ITEM_EXTENDED ({string.Join(", ", names)}) 
 		VALUES ({string.Join(", ", values)})" + $@" MATCHING ({string.Join(", ", conditions)});";
@@ -521,6 +527,12 @@ WHERE SYNCHRONIZATION_PROCESS.FUNCTION_ID = {(int)Api.Models.SyncProcessFunction
                     dbi.CloseConnection((int)Api.Models.ErrorCode.SyncItemLastCostPersistentError + 9);
                     return;
                 }
+            }
+            else if (!dbi.CommitTransact())
+            {
+                this.ErrorNo = dbi.ErrorNo;
+                this.ErrorDescription = dbi.ErrorDescription;
+                dbi.RollBackTransact();
             }
 
             dbi.CloseConnection((int)Api.Models.ErrorCode.SyncItemLastCostPersistentError + 10);
