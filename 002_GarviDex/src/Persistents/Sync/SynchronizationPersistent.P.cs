@@ -109,12 +109,22 @@ namespace GarviDex.Persistents.Sync {
         }
       }
 
-      if (start_date < 1)
+      if (start_date < 1) {
+        if (!_connection.CommitTransact()) {
+          ErrorNo          = _connection.ErrorNo;
+          ErrorDescription = _connection.ErrorDescription;
+          _connection.RollBackTransact();
+          _connection.CloseConnection(207);
+          return;
+        }
+
+        _connection.CloseConnection(208);
         return;
+      }
 
       _connection.SQL = $"{RetailCardGroupSyncDAO.DP}{Chars.SP}{RetailCardGroupSyncDAO.A} = {(int) ESyncDateType.UTC}, " +
                         $"{RetailCardGroupSyncDAO.B} = " +
-                        $"{start_date.ConvertFromUnixTimestampLocal()}{Chars.SP}" +
+                        $"'{start_date.ConvertFromUnixTimestampLocal()}'{Chars.SP}" +
                         $"{RetailCardGroupSyncDAO.CS}{Chars.SP}{LocalDbPersistentDAO.A}" +
                         $"{Chars.EQ}{(int) SyncProcessData.retail_card_group}";
       if (!_connection.Execute()) {
@@ -246,12 +256,22 @@ namespace GarviDex.Persistents.Sync {
         }
       }
 
-      if (start_date < 1)
+      if (start_date < 1) {
+        if (!_connection.CommitTransact()) {
+          ErrorNo          = _connection.ErrorNo;
+          ErrorDescription = _connection.ErrorDescription;
+          _connection.RollBackTransact();
+          _connection.CloseConnection(215);
+          return;
+        }
+
+        _connection.CloseConnection(216);
         return;
+      }
 
       _connection.SQL = $"{RetailCardSyncDAO.DP}{Chars.SP}{RetailCardSyncDAO.A} = {(int) ESyncDateType.UTC}, " +
                         $"{RetailCardSyncDAO.B} = " +
-                        $"{start_date.ConvertFromUnixTimestampLocal()}{Chars.SP}" +
+                        $"'{start_date.ConvertFromUnixTimestampLocal()}'{Chars.SP}" +
                         $"{RetailCardSyncDAO.CS}{Chars.SP}{LocalDbPersistentDAO.A}" +
                         $"{Chars.EQ}{(int) SyncProcessData.retail_card}";
 
@@ -373,13 +393,23 @@ namespace GarviDex.Persistents.Sync {
         }
       }
 
-      if (start_date < 1)
+      if (start_date < 1) {
+        if (!_connection.CommitTransact()) {
+          ErrorNo          = _connection.ErrorNo;
+          ErrorDescription = _connection.ErrorDescription;
+          _connection.RollBackTransact();
+          _connection.CloseConnection(247);
+          return;
+        }
+
+        _connection.CloseConnection(248);
         return;
+      }
 
       _connection.SQL = $"{Promo_ProgramStockSyncDAO.DP}{Chars.SP}{Promo_ProgramStockSyncDAO.A} = " +
                         $"{(int) ESyncDateType.UTC}, " +
                         $"{Promo_ProgramStockSyncDAO.B} = " +
-                        $"{start_date.ConvertFromUnixTimestampLocal()}{Chars.SP}" +
+                        $"'{start_date.ConvertFromUnixTimestampLocal()}'{Chars.SP}" +
                         $"{Promo_ProgramStockSyncDAO.CS}{Chars.SP}{LocalDbPersistentDAO.A}" +
                         $"{Chars.EQ}{(int) SyncProcessData.promo_programstock}";
       if (!_connection.Execute()) {
