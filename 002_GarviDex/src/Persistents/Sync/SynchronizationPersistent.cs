@@ -261,7 +261,12 @@ namespace GarviDex.Persistents.Sync
             conn.AddParameter("id_language_translation",
                 (await conn.GetValueAsync("select max(_id) as max_id from _language_translation", "max_id") as long? ??
                  0).ToString());
-            // The DataSet is read here without an Execute after the parameter was set.
+            // The query runs once the parameter is set, then the DataSet is read.
+            if (!await conn.ExecuteAsync())
+            {
+                conn.CloseConnection();
+                return;
+            }
             var dataUser = conn.DataSet.Tables[0];
  
             if (dataUser.Rows.Count == 0)
@@ -283,7 +288,7 @@ namespace GarviDex.Persistents.Sync
                 newConn.CreateConnection();
                 // Every row is forced to _first_lang_id = 2 before it is written back.
                 row["_first_lang_id"] = 2;
-                conn.SQL = $"select * from _language_translation where _language_translation._id = {newConn.AddParameter("_id", row["_id"].ToString())}";
+                conn.SQL = $"select * from _language_translation where _language_translation._id = {conn.AddParameter("_id", row["_id"].ToString())}";
  
                 if (! await conn.ExecuteAsync())
                 {
@@ -1369,8 +1374,8 @@ namespace GarviDex.Persistents.Sync
  
             conn.CreateConnection();
  
-            // Only rows with _reserved = 0 are read, but DeleteAllTable removes every row, so
-            // reserved promo stock rows are not written back.
+            // Only rows with _reserved = 0 are read, deleted and written back; reserved promo
+            // stock rows stay as they are.
             conn.SQL = @"select * from t_promo_program_stock where t_promo_program_stock._reserved = 0";
  
             if (!await conn.ExecuteAsync())
@@ -1387,7 +1392,8 @@ namespace GarviDex.Persistents.Sync
                 return;
             }
  
-            conn.DeleteAllTable("t_promo_program_stock");
+            conn.SQL = "delete from t_promo_program_stock where t_promo_program_stock._reserved = 0";
+            await conn.ExecuteAsync();
             conn.ClearParameter();
  
             foreach (DataRow row in dataUser.Rows)
@@ -1508,10 +1514,11 @@ values ({conn.AddParameter("end_date", "null")}) returning _id";
                     var newConn = new DBConnection();
                     newConn.CreateConnection();
  
-                    // After the fiscal service accepts, the local table is wiped on a second
+                    // After the fiscal service accepts, the unreserved rows are deleted on a second
                     // connection and refilled from the rows read earlier. The delete and reinsert
                     // run outside conn's transaction, so rolling back conn cannot restore them.
-                    newConn.DeleteAllTable(tableName);
+                    newConn.SQL = $"delete from {tableName} where {tableName}._reserved = 0";
+                    await newConn.ExecuteAsync();
  
                     if (conn.DataSet.Tables[0].Rows.Count > 0)
                     {
@@ -1600,9 +1607,10 @@ values ({conn.AddParameter("end_date", "null")}) returning _id";
                     var newConn = new DBConnection();
                     newConn.CreateConnection();
  
-                    // Same wipe-and-refill as the cash session path: every t_retailsale row is
-                    // deleted and only the state-12 rows read above are written back.
-                    newConn.DeleteAllTable(tableName);
+                    // Same delete-and-refill as the cash session path: only the state-12 rows are
+                    // deleted and the state-12 rows read above are written back.
+                    newConn.SQL = $"delete from {tableName} where {tableName}._state = 12";
+                    await newConn.ExecuteAsync();
  
                     if (conn.DataSet.Tables[0].Rows.Count > 0)
                     {
@@ -1666,16 +1674,15 @@ values ({conn.AddParameter("end_date", "null")}) returning _id";
             }
             var row = conn.DataSet.Tables[0].ToJSON();
             // The spec query binds @_id from the JSON built out of the sale rows, so the totals
-            // come from the lines of that sale. The connection is disposed right after, yet conn
-            // is still used further down for rollback, the _reserved update and the commit.
+            // come from the lines of that sale. The connection stays open, as conn is still used
+            // further down for rollback, the _reserved update and the commit.
             var getrows = await conn.GetCommand("select sp.total_sum_disc,sp.total_sum_disc_2,sp2.is_weight from t_retailsale_spec as sp left join r_item as sp2 on sp2._id = sp._item_id where sp._master_id = @_id", row);
-            await conn.DisposeAsync();
             // Weight-flag branch: if no spec row has is_weight true, the summed discounts are
             // divided by 100, otherwise by 1000. Example: total_sum_disc 1500 plus
             // total_sum_disc_2 500 gives 2000, so 20 without weighted lines and 2 with one.
-            // SingleOrDefaultAsync expects at most one weighted row; a second matching row makes
-            // it throw rather than pick a divisor.
-            var totalSumDisc = await getrows.SingleOrDefaultAsync(_ => _.Field<bool>("is_weight") == true) == null
+            // FirstOrDefaultAsync only checks whether any weighted row exists; a null flag counts
+            // as not weighted.
+            var totalSumDisc = await getrows.FirstOrDefaultAsync(_ => _.Field<bool?>("is_weight") == true) == null
                 ? (await getrows.SumAsync(_ => _.Field<long?>("total_sum_disc") ?? 0) + await getrows.SumAsync(_ => _.Field<long?>("total_sum_disc_2") ?? 0)) / (long?) 100
                 : (await getrows.SumAsync(_ => _.Field<long?>("total_sum_disc") ?? 0) + await getrows.SumAsync(_ => _.Field<long?>("total_sum_disc_2") ?? 0)) / (long?) 1000;
  
