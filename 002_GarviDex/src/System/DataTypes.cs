@@ -85,7 +85,7 @@ namespace System
             // The current culture's decimal separator becomes "." and its group separator is
             // removed, so the text does not depend on locale. Parentheses and spaces are trimmed
             // from the ends.
-            return aDec.ToString().Trim('(', ')', ' ').Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
+            return aDec.ToString().Trim('(', ')', ' ').Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".");
         }
         public static string ToSQLString(this Decimal? aDec)
         {
