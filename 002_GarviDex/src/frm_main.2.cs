@@ -296,8 +296,13 @@ namespace GarviDex
         private void edit_timespan_sync_interval_EditValueChanged(object sender, EventArgs e)
         {
             // The cast to int limits the interval to about 24.8 days of milliseconds. A zero
-            // interval makes Timer.Interval throw.
-            timer_sync_interval.Interval = (int)edit_timespan_sync_interval.TimeSpan.TotalMilliseconds;
+            // interval is not applied, since Timer.Interval would throw.
+            var interval = (int)edit_timespan_sync_interval.TimeSpan.TotalMilliseconds;
+            if (interval <= 0)
+            {
+                return;
+            }
+            timer_sync_interval.Interval = interval;
             Settings.Setting.synchronization.SyncInterval = timer_sync_interval.Interval;
             IOwithEncrypt<SyncSettingModel>.Write(Settings.Setting.synchronization, Settings.Setting.path_synchronization);
         }
@@ -370,6 +375,11 @@ namespace GarviDex
                 if(checkUpdThread != null)
                 {
                     checkUpdThread.Abort();
+                    if (isCheckingUpdates)
+                    {
+                        btn_check_updates.Enabled = true;
+                        gridView2.HideLoadingPanel();
+                    }
                 }
                 isCheckingUpdates = false;
             }
@@ -629,7 +639,8 @@ namespace GarviDex
                     // ожидание остановки процесса синхронизации
                     while (Sync_IsRunning)
                     {
-                        
+                        Application.DoEvents();
+                        Thread.Sleep(10);
                     }                   
 
                     session_life_timer.Stop();
