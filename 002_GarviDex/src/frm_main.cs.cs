@@ -239,6 +239,7 @@ namespace GarviDex
             if (!success)
                 Program.MainForm.AddMessage("backup not supported(Free Version)");
 
+            dbconn1.CloseConnection(325);
             is_backup_process = false;
         }
 
