@@ -262,6 +262,11 @@ namespace SybeTo.Forms
         {
             PersistentRetail persist = new PersistentRetail();
             var item = persist.GetItemById(id);
+            if (item == null)
+            {
+                XtraMessageBox.Show(new Error(1009, string.Format("ошибка загрузки: номенклатура: {0}", id)).ToString());
+                return;
+            }
             // An item that has children cannot be sold directly; the cashier must choose one
             // child, and cancelling aborts the add with a message.
             if (item.has_child)
