@@ -140,6 +140,12 @@ namespace GarviDex.Persistents.Sync
                 }
 
             }
+            else if (!dbc.CommitTransact())
+            {
+                ErrorNo = dbc.ErrorNo;
+                ErrorDescription = dbc.ErrorDescription;
+                dbc.RollBackTransact();
+            }
             dbc.CloseConnection();
         }
 
