@@ -199,6 +199,16 @@ namespace GarviDex.Persistents.Sync
                 }
                 dBConnection.CloseConnection(88);
             }
+            else
+            {
+                if (!dBConnection.CommitTransact())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
+                }
+                dBConnection.CloseConnection(88);
+            }
 
             #endregion
         }
@@ -340,6 +350,16 @@ namespace GarviDex.Persistents.Sync
                     dBConnection.RollBackTransact();
                     dBConnection.CloseConnection(79);
                     return;
+                }
+                dBConnection.CloseConnection(80);
+            }
+            else
+            {
+                if (!dBConnection.CommitTransact())
+                {
+                    ErrorNo = dBConnection.ErrorNo;
+                    ErrorDescription = dBConnection.ErrorDescription;
+                    dBConnection.RollBackTransact();
                 }
                 dBConnection.CloseConnection(80);
             }
