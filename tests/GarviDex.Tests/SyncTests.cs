@@ -52,6 +52,18 @@ namespace GarviDex.Tests
         }
 
         [Fact]
+        public void Decimals_for_sync_sql_have_a_point_and_no_group_separator_in_any_culture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE"); // 1.234,5
+                Assert.Equal("1234.5", 1234.5m.ToSQLString());
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void Auto_sync_switch_and_interval_are_saved_and_the_timer_runs_the_sync()
         {
             var (connection, hub) = Bridge.Till();

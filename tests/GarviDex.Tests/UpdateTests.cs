@@ -69,5 +69,31 @@ namespace GarviDex.Tests
             Assert.True(Bridge.Ui(() => bridge.Control<Control>("btn_sync").Enabled));
             Assert.False(File.Exists(Path.Combine(bridge.Folder, "_updater.exe")));
         }
+
+        [Fact]
+        public void Update_all_while_a_sync_runs_waits_for_the_sync_and_goes_on()
+        {
+            Bridge.WaitFor(Idle, "no update check running", 120);
+            int Reported() => bridge.Log.Split(new[] { "7001" }, StringSplitOptions.None).Length;
+            int before = Reported();
+            var list = new List<UpdateGrid> { new UpdateGrid { name = "app", project = UpdateProject.App, old_ver = "1.0.0", new_ver = "1.0.1", status = UpdateStatus.Wait } };
+            typeof(frm_main).GetField("UpdateListMain", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Program.MainForm, list);
+            dynamic toggle = bridge.Control<object>("toggle_switch_auto_sync");
+            try
+            {
+                Bridge.Ui(() => { toggle.IsOn = true; return 0; });
+                // Queued together: the sync that the button starts still runs when the update stops it.
+                bridge.OnUiLater("btn_sync_Click", null, EventArgs.Empty);
+                bridge.OnUiLater("btn_update_all_Click", null, EventArgs.Empty);
+                var updated = System.Threading.Tasks.Task.Run(() => Bridge.WaitFor(() => Reported() > before, "update went on after the sync", 60));
+                Assert.True(updated.Wait(TimeSpan.FromSeconds(90)), "the window answers again"); // a failed WaitFor throws here
+            }
+            finally
+            {
+                Program.MainForm.BeginInvoke((Action)(() => toggle.IsOn = false)); // a UI thread still waiting would block Invoke
+                Bridge.WaitFor(() => !Program.MainForm.Sync_IsRunning, "sync finished");
+            }
+            Assert.True(Idle());
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using SybeTo.Models.Retail;
+using SybeTo.Persistents.Cheques;
 using SybeTo.Persistents.Retail;
 using Xunit;
 
@@ -46,6 +47,13 @@ namespace SybeTo.Tests
             Assert.Contains("Change given: 20.00", text);
             Assert.Contains("Cash in: 40.00", text);
             Assert.Contains("Cash out: 15.00", text);
+        }
+
+        [Fact]
+        public void CardPaymentSlip_PrintsTheSlipText()
+        {
+            // PrintedText throws when no printed page holds the text.
+            CashDeskDatabase.PrintedText(() => new PersistentSlipPrint("SLIP 4711 APPROVED").Print(), "SLIP 4711 APPROVED");
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SybeTo.Forms;
 using SybeTo.Global;
@@ -118,6 +120,62 @@ namespace SybeTo.Tests
             OnScreen(Scan("4600000009999"));
             Assert.NotEmpty(Shown);
             Assert.Equal(0m, Sum("1 = 1"));
+        }
+
+        [Fact]
+        public void InputThatFindsNothing_ShowsAMessageAndAddsNothing()
+        {
+            Task card = null;
+            DialogResult children = DialogResult.None;
+            OnScreen(Scan("2201003"),                                                       // shorter than the weight mask
+                form => form.Public_AddandGetStockOperation(999999),                      // no such item
+                form => card = (Task)typeof(frm_rmk).GetMethod("GetRetailCard", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { 0L, "", true }),                          // the card entry with an empty box
+                form =>
+                {
+                    SignalRClient client = null;                                           // an item whose children fail to load
+                    using (var search = new frm_item_search(ref client, null, null, false, 0, 1001)) children = search.ShowDialog(form);
+                });
+            Assert.True(Shown.Count >= 3);
+            Assert.Equal(0m, Sum("1 = 1"));
+            Assert.Equal(TaskStatus.RanToCompletion, card.Status);
+            Assert.Equal(DialogResult.Cancel, children);
+        }
+
+        [Fact]
+        public void BonusWithdrawalKeypad_TypesDigitsAPointAndBackspace()
+        {
+            decimal taken = 0;
+            ProgramThread.Instance.Do(() =>
+            {
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                try
+                {
+                    using (var form = new frm_promo_bonus_withdraw(100m))
+                    {
+                        foreach (string key in new[] { "btn_key_r3c1", "btn_key_r3c3", "btn_key_r2c2", "btn_backspace", "btn_dot", "btn_key_r2c2" }) // 7 9 5 < . 5
+                            Call(form, key.StartsWith("btn_key") ? "digit_button_Click" : "function_button_Click", Field(form, key), EventArgs.Empty);
+                        Call(form, "Confirm");
+                        taken = form.value_;
+                    }
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            });
+            Assert.Equal(79.5m, taken);
+        }
+
+        [Fact]
+        public void DecimalsForSql_HaveAPointAndNoGroupSeparatorInAnyCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE"); // 1.234,5
+                var toSql = typeof(frm_rmk).Assembly.GetType("System.DecimalExtension").GetMethod("ToSQLString", new[] { typeof(decimal) }); // 002 has one of the same name
+                Assert.Equal("1234.5", toSql.Invoke(null, new object[] { 1234.5m }));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
