@@ -365,7 +365,7 @@ namespace SybeTo.Tests
             Answer("/PaymentSystems/Cancel", "{\"id\":\"ps-1\",\"status\":" + (int)PaymentSystem_Status.Canceled + ",\"system_status\":0}");
             int since = host.Api.Requests.Count;
 
-            // frm_payment.4's payment_system_cancel (its file is not in the build yet): the same request.
+            // frm_payment.BonusEnrollment's payment_system_cancel: the same request.
             var resp = Done(client.ApiRequest(new TcpApiRequest
             {
                 controller = ApiController.PaymentSystems,

@@ -34,13 +34,13 @@ namespace SybeTo.Tests
         static string NewSale()
         {
             var r = new PersistentRetail();
-            string sale = r.CreateSale();                        // frm_rmk.6 / .8: a new receipt
+            string sale = r.CreateSale();                        // frm_rmk.Menus / .Checkout: a new receipt
             Assert.Equal(0, r.ErrorNo);
             Assert.False(string.IsNullOrEmpty(sale));
             return sale;
         }
 
-        /// <summary>As frm_rmkBox finds the item (by barcode or by code) and frm_rmk.5 adds the line.</summary>
+        /// <summary>As frm_rmkBox finds the item (by barcode or by code) and frm_rmk.SaleRows adds the line.</summary>
         static string Sell(string sale, string input, SearchCriteria criteria, decimal quantity = 0)
         {
             var r = new PersistentRetail();
@@ -66,7 +66,7 @@ namespace SybeTo.Tests
             var r = new PersistentRetail();
             DocSale doc = r.GetDocSale(sale);                                                      // frm_payment's sale
             Assert.NotNull(doc);
-            Assert.True(r.CloseSale(doc));                                                         // frm_payment.6
+            Assert.True(r.CloseSale(doc));                                                         // frm_payment.ConfirmSale
             Assert.Equal(0, r.ErrorNo);
             return sale;
         }
@@ -113,7 +113,7 @@ namespace SybeTo.Tests
 
             var r = new PersistentRetail();
             Assert.True(r.EditStockOpr_Discount_Percent(sale, 10, true, 0));                        // frm_rmkBox receipt discount
-            StockOperation[] lines = r.GetStockOperations_TMP(sale, false);                        // frm_rmk.5's grid rows
+            StockOperation[] lines = r.GetStockOperations_TMP(sale, false);                        // frm_rmk.SaleRows's grid rows
             Assert.Equal(0, r.ErrorNo);
             Assert.Equal(2, lines.Length);
             StockOperation w = lines.Single(l => l.uuid == water);
@@ -143,7 +143,7 @@ namespace SybeTo.Tests
         {
             string sale = NewSale();
             Sell(sale, "4600000000017", SearchCriteria.ByBarcode);
-            Assert.True(new PersistentRetail().CancelSale(sale));                                  // frm_rmk.4 / .6
+            Assert.True(new PersistentRetail().CancelSale(sale));                                  // frm_rmk.InputAndRow / .Menus
             Assert.Equal((int)SaleStatus.Canceled, Status(sale));
 
             string paid = NewSale();
@@ -162,7 +162,7 @@ namespace SybeTo.Tests
             Sell(sale, "1002", SearchCriteria.ByCode);
 
             var r = new PersistentRetail();
-            Assert.True(r.DelaySale(sale));                                                        // frm_rmk.6 park
+            Assert.True(r.DelaySale(sale));                                                        // frm_rmk.Menus park
             Assert.Equal(0, r.ErrorNo);
             Assert.Equal((int)SaleStatus.Delayed, Status(sale));
             string next = NewSale();                                                               // the till goes on with a new receipt

@@ -2,11 +2,11 @@ namespace SybeTo.Forms
 {
     /// <summary>
     /// The designer of the device settings form, with the controls its partials use. Fields carry the
-    /// readable names of frm_device_mangement.3.cs; controls frm_device_mangement.cs declares itself
+    /// readable names of frm_device_mangement.PrepareAndValidate.cs; controls frm_device_mangement.cs declares itself
     /// (xtraTabControl1/2, cbx_port, cbxLedDisplayCOM, lkpPaymentType1-3, lkpScaleModel, components) are
-    /// created here under those names; the other names of each control (.2, .4, .5) forward to it in
+    /// created here under those names; the other names of each control (.Language, .SaveAndDeviceChecks, .VcrInfo) forward to it in
     /// frm_device_mangement.Names.cs. The other generic fields declared in frm_device_mangement.cs are
-    /// used by no code and are not created. Dispose is in frm_device_mangement.4.cs.
+    /// used by no code and are not created. Dispose is in frm_device_mangement.SaveAndDeviceChecks.cs.
     /// </summary>
     partial class frm_device_mangement
     {

@@ -6,10 +6,10 @@ namespace SybeTo.Forms
 {
     /// <summary>
     /// The partials of the device settings form name its controls and some methods under several
-    /// names: frm_device_mangement.cs (generic designer names), .3 (readable names, the fields of
-    /// the designer) and .2/.4 (obfuscated names). Each control is one field; every other name of
-    /// it forwards here, one line each. The .4 names are joined by the DeviceManagementModel
-    /// property each one is saved to, which .3 fills from the same property.
+    /// names: frm_device_mangement.cs (generic designer names), .PrepareAndValidate (readable names, the fields of
+    /// the designer) and .Language/.SaveAndDeviceChecks (obfuscated names). Each control is one field; every other name of
+    /// it forwards here, one line each. The .SaveAndDeviceChecks names are joined by the DeviceManagementModel
+    /// property each one is saved to, which .PrepareAndValidate fills from the same property.
     /// </summary>
     public partial class frm_device_mangement : XtraForm
     {
@@ -89,7 +89,7 @@ namespace SybeTo.Forms
 
         private System.ComponentModel.IContainer Omfx5AbYAp => components;
 
-        // Captions InitializeLanguage (.2) sets under names no other partial uses. Which control
+        // Captions InitializeLanguage (.Language) sets under names no other partial uses. Which control
         // each names is not known (their caption keys' texts are not in the repository) and
         // InitializeLanguage is called nowhere, so each is a label of its own, not placed on the form.
         private readonly LabelControl A1J0zYGTEe = new LabelControl(), AFBxKMBQsn = new LabelControl(), Avt0ypiO2f = new LabelControl(), BOi0eup9T6 = new LabelControl(), C8VhtyGGsO = new LabelControl(), Cwj0203n0a = new LabelControl();

@@ -8,7 +8,7 @@ namespace SybeTo.Persistents.Retail
     /// <summary>
     /// The data-access names the PersistentRetail partials were written against. Each comes down
     /// to the local Firebird database (PosDatabase.LocalDatabase) through DbGetLocal, DbExecLocal
-    /// and DbExecLocalBulk of PersistentRetail.3, in one line each.
+    /// and DbExecLocalBulk of PersistentRetail.LocalDb, in one line each.
     /// </summary>
     public partial class PersistentRetail
     {
@@ -71,7 +71,7 @@ namespace SybeTo.Persistents.Retail
     }
 
     /// <summary>
-    /// The local database under the connection names of the cash-operation partial (.8).
+    /// The local database under the connection names of the cash-operation partial (.CashAndFastItems).
     /// </summary>
     class Persistent : PosDatabase.LocalDatabase
     {
@@ -86,7 +86,7 @@ namespace SybeTo.Persistents.Retail
     }
 
     /// <summary>
-    /// The local database under the connection names of the sale-document partial (.4); the
+    /// The local database under the connection names of the sale-document partial (.SaleDocument); the
     /// transaction opens the connection.
     /// </summary>
     class PersistentFireBird : PosDatabase.LocalDatabase
@@ -106,7 +106,7 @@ namespace SybeTo.Persistents.Retail
     }
 
     /// <summary>
-    /// The local database under the connection names of the payment and storno partial (.6).
+    /// The local database under the connection names of the payment and storno partial (.PaymentAndStorno).
     /// </summary>
     class Prms : PosDatabase.LocalDatabase
     {
@@ -122,7 +122,7 @@ namespace SybeTo.Persistents.Retail
     }
 
     /// <summary>
-    /// The local database under the connection names of the sale-status partial (.5).
+    /// The local database under the connection names of the sale-status partial (.SaleStatus).
     /// </summary>
     class TransactionSession : PosDatabase.LocalDatabase
     {
@@ -156,7 +156,7 @@ namespace SybeTo.Persistents.Retail
     }
 
     /// <summary>
-    /// The connection names of the Oracle partial (.10). Its PL/SQL stays as given and runs
+    /// The connection names of the Oracle partial (.Session). Its PL/SQL stays as given and runs
     /// against the same local connection, where it cannot succeed on Firebird.
     /// </summary>
     class OracleConn : PosDatabase.LocalDatabase
