@@ -85,7 +85,7 @@ CREATE TABLE sync_process (
 /* LocalDbPersistent.Get filters sync_process by id_table: the same number as table_id */
 ALTER TABLE sync_process ADD id_table COMPUTED BY (table_id);
 
-/* the sync partials' other names for the sync state rows (.13 SYNC_PROCESSES, .15 sync_jobs) */
+/* the sync partials' other names for the sync state rows (.PromoCards SYNC_PROCESSES, .ReturnReasonsAndOperations sync_jobs) */
 CREATE VIEW sync_processes (id, status, "DATE") AS
     SELECT table_id, status, datetimecr FROM sync_process;
 
@@ -264,7 +264,7 @@ CREATE TABLE colors (
     last_update  TIMESTAMP DEFAULT CURRENT_TIMESTAMP
 );
 
-/* 002 .16 syncs size_chart */
+/* 002 .TaxVatAndSizeChart syncs size_chart */
 CREATE TABLE size_chart (
     id                BIGINT NOT NULL PRIMARY KEY,
     name              VARCHAR(200) NOT NULL,
@@ -280,7 +280,7 @@ CREATE TABLE item_groups (
     last_update  TIMESTAMP DEFAULT CURRENT_TIMESTAMP
 );
 
-/* 002 .9 syncs ITEM_GROUP */
+/* 002 .ItemGroupsAndImages syncs ITEM_GROUP */
 CREATE VIEW item_group (id, parent_id, name, is_deleted, last_update) AS
     SELECT id, parent_id, name, is_deleted, last_update FROM item_groups;
 
@@ -319,7 +319,7 @@ CREATE TABLE items (
     last_update    TIMESTAMP DEFAULT CURRENT_TIMESTAMP NOT NULL
 );
 
-/* 002 .8 syncs ITEM with these names */
+/* 002 .ItemsAndQuantities syncs ITEM with these names */
 CREATE VIEW item (id, code, barcode, name, artifical, unit_id, unit2_id, kdt, vat_id, size_id, color_id, brand_id,
                   producer_id, country_id, department_id, group_id, delete_mark, deleted, last_update, item_type, icps,
                   labeled, commission_inn, pack_code, compound, parent_id, has_child) AS
@@ -375,11 +375,11 @@ CREATE TABLE item_prices (
     PRIMARY KEY (item_id, price_type_id, valid_from)
 );
 
-/* 002 .10 syncs item_price (item_id, price_type_id, value, createdate) */
+/* 002 .PricesAndLanguage syncs item_price (item_id, price_type_id, value, createdate) */
 CREATE VIEW item_price (item_id, price_type_id, "VALUE", createdate) AS
     SELECT item_id, price_type_id, price, last_update FROM item_prices;
 
-/* 002 .10 syncs item_last_cost */
+/* 002 .PricesAndLanguage syncs item_last_cost */
 CREATE TABLE item_last_cost (
     item_id     BIGINT NOT NULL PRIMARY KEY,
     "VALUE"     NUMERIC(18,2) DEFAULT 0 NOT NULL,
@@ -398,7 +398,7 @@ CREATE TABLE item_images (
     last_update  TIMESTAMP DEFAULT CURRENT_TIMESTAMP NOT NULL
 );
 
-/* 002 .9 syncs ITEM_IMAGE */
+/* 002 .ItemGroupsAndImages syncs ITEM_IMAGE */
 CREATE VIEW item_image (id, item_id, height, width, size, is_deleted, last_update, url) AS
     SELECT id, item_id, height, width, size, is_deleted, last_update, url FROM item_images;
 
@@ -411,7 +411,7 @@ CREATE TABLE items_quantities (
     PRIMARY KEY (item_id, warehouse_id)
 );
 
-/* 002 .8 syncs ITEM_CURRENT_QUANTITY (stock = warehouse) */
+/* 002 .ItemsAndQuantities syncs ITEM_CURRENT_QUANTITY (stock = warehouse) */
 CREATE VIEW item_current_quantity (item_id, stock_id, quantity, last_update) AS
     SELECT item_id, warehouse_id, quantity, last_update FROM items_quantities;
 
@@ -462,11 +462,11 @@ CREATE TABLE promo_program_stock (
     PRIMARY KEY (program_id, stock_id)
 );
 
-/* 002 .15 syncs retail_return_reason */
+/* 002 .ReturnReasonsAndOperations syncs retail_return_reason */
 CREATE VIEW retail_return_reason (id, name, description, enabled, deleted, last_update) AS
     SELECT id, name, description, enabled, deleted, last_update FROM retail_return_reasons;
 
-/* configuration parameters from the central server (002 .15) */
+/* configuration parameters from the central server (002 .ReturnReasonsAndOperations) */
 CREATE TABLE setting_configuration (
     config_id        BIGINT NOT NULL PRIMARY KEY,
     parameter_name   VARCHAR(200) NOT NULL,
@@ -631,7 +631,7 @@ CREATE TABLE doc_sales (
 CREATE INDEX ix_doc_sales_session ON doc_sales (cash_session_uuid);
 
 
-/* the sale-status partial (PersistentRetail.5) names the sales docsales, the status
+/* the sale-status partial (PersistentRetail.SaleStatus) names the sales docsales, the status
    docsale_status_id (SaleStatus numbers) and the payments payments (payment_status_id 0 = live) */
 ALTER TABLE doc_sales
     ADD closecheck_date    TIMESTAMP,
@@ -727,7 +727,7 @@ ALTER TABLE stock_operations
     ADD compound         COMPUTED BY ((SELECT i.compound FROM items i WHERE i.id = stock_operations.item_id)),
     ADD has_child        COMPUTED BY ((SELECT i.has_child FROM items i WHERE i.id = stock_operations.item_id));
 
-/* the sale-status partial (PersistentRetail.5) names the lines stoper: uuid_docsale is the sale, and
+/* the sale-status partial (PersistentRetail.SaleStatus) names the lines stoper: uuid_docsale is the sale, and
    its storno flag (set on the lines of a parked or closed sale) is a column of its own, apart from
    has_storno (a line reversed by another line) */
 ALTER TABLE stock_operations
@@ -838,7 +838,7 @@ CREATE TABLE promo_oprs (
     changed              TIMESTAMP DEFAULT CURRENT_TIMESTAMP
 );
 
-/* loyalty programs: 002 .13 writes these names, 001 reads subtype/begented/endded/program */
+/* loyalty programs: 002 .PromoCards writes these names, 001 reads subtype/begented/endded/program */
 CREATE TABLE promo_card_programs (
     id           BIGINT NOT NULL PRIMARY KEY,
     name         VARCHAR(300) NOT NULL,

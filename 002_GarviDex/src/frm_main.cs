@@ -500,7 +500,7 @@ namespace GarviDex
             this.ProlongSession();
         }
 
-#if REPEAT_NOT_BUILT // ProlongSession stands fuller in frm_main.3.cs (retry, then ConnectToApi); that copy is built
+#if REPEAT_NOT_BUILT // ProlongSession stands fuller in frm_main.SessionAndSync.cs (retry, then ConnectToApi); that copy is built
         /// <summary>
         /// The prolong result is not used. A failed prolong only shows up on later API calls.
         /// </summary>

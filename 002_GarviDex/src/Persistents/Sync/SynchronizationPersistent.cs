@@ -175,7 +175,7 @@ namespace GarviDex.Persistents.Sync
             await ItemImage();
         }
  
-#if REPEAT_NOT_BUILT // FirmSettings stands fuller in SynchronizationPersistent.7.cs (API download); that copy is built
+#if REPEAT_NOT_BUILT // FirmSettings stands fuller in SynchronizationPersistent.FirmSettings.cs (API download); that copy is built
         private async Task FirmSettings()
         {
             var conn = new DBConnection();
@@ -433,7 +433,7 @@ namespace GarviDex.Persistents.Sync
             conn.CloseConnection();
         }
  
-#if REPEAT_NOT_BUILT // PriceType stands fuller in SynchronizationPersistent.12.cs; that copy is built
+#if REPEAT_NOT_BUILT // PriceType stands fuller in SynchronizationPersistent.PriceTypeAndProducer.cs; that copy is built
         private async Task PriceType()
         {
             var conn = new DBConnection();
@@ -687,7 +687,7 @@ namespace GarviDex.Persistents.Sync
             conn.CloseConnection();
         }
  
-#if REPEAT_NOT_BUILT // Producer stands fuller in SynchronizationPersistent.12.cs; that copy is built
+#if REPEAT_NOT_BUILT // Producer stands fuller in SynchronizationPersistent.PriceTypeAndProducer.cs; that copy is built
         private async Task Producer()
         {
             var conn = new DBConnection();
@@ -1297,7 +1297,7 @@ namespace GarviDex.Persistents.Sync
             conn.CloseConnection();
         }
  
-#if REPEAT_NOT_BUILT // PromoCardProgram stands fuller in SynchronizationPersistent.12.cs; that copy is built
+#if REPEAT_NOT_BUILT // PromoCardProgram stands fuller in SynchronizationPersistent.PriceTypeAndProducer.cs; that copy is built
         private async Task PromoCardProgram()
         {
             var conn = new DBConnection();
@@ -1810,7 +1810,7 @@ values ({conn.AddParameter("end_date", "null")}) returning _id";
             conn.CloseConnection();
         }
  
-#if REPEAT_NOT_BUILT // DocRetailPayment stands fuller in SynchronizationPersistent.5.cs; that copy is built
+#if REPEAT_NOT_BUILT // DocRetailPayment stands fuller in SynchronizationPersistent.DepartmentsAndCashDocs.cs; that copy is built
         private async Task DocRetailPayment()
         {
             var conn = new DBConnection();

@@ -3,21 +3,21 @@ using System;
 namespace GarviDex.Persistents.Sync
 {
     /// <summary>
-    /// Parameters of one download step (SynchronizationPersistent.10); the steps read none of them yet.
+    /// Parameters of one download step (SynchronizationPersistent.PricesAndLanguage); the steps read none of them yet.
     /// </summary>
     internal class SynchronizationParams
     {
     }
 
     /// <summary>
-    /// Base of the persistents that work one functional area of the sync (SynchronizationPersistent.7).
+    /// Base of the persistents that work one functional area of the sync (SynchronizationPersistent.FirmSettings).
     /// </summary>
     internal abstract class FuncAreaPersistent
     {
     }
 
     /// <summary>
-    /// A persistent that keeps its last error in ErrorNo/ErrorDescription (SynchronizationPersistent.7).
+    /// A persistent that keeps its last error in ErrorNo/ErrorDescription (SynchronizationPersistent.FirmSettings).
     /// </summary>
     internal interface IPersistentError
     {
@@ -25,7 +25,7 @@ namespace GarviDex.Persistents.Sync
 
     internal partial class SynchronizationPersistent
     {
-        // The same three observers under the other names that SynchronizationPersistent.2 calls.
+        // The same three observers under the other names that SynchronizationPersistent.SyncPass calls.
         private OnErrorContainer gw => OnError;
         private OnMessageContainer gx => ShowMessage;
         private OnFinishContainer gy => OnFinish;

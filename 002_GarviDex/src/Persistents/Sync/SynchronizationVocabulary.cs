@@ -1,4 +1,4 @@
-// The constant holders, codes and helpers the sync partials (SynchronizationPersistent.3-.18, .P)
+// The constant holders, codes and helpers the sync partials (SynchronizationPersistent.*.cs)
 // were written against. They are written here from their callers: API addresses in the shape of
 // the other sync calls ("sync/..."), table and column names of the rows the partials write, and
 // SQL fragments that make up the statements those partials build. The SQL the partials give
@@ -15,7 +15,7 @@ using System.Threading.Tasks;
 namespace GarviDex.Persistents.Sync
 {
     /// <summary>
-    /// Pieces of the statements SynchronizationPersistent.3 and .16 build.
+    /// Pieces of the statements SynchronizationPersistent.BarcodeAndBrand and .TaxVatAndSizeChart build.
     /// </summary>
     internal static class Constants
     {
@@ -144,7 +144,7 @@ namespace GarviDex.Persistents.Sync
         Departmentsynchronization = 4
     }
 
-    /// <summary>Statement heads and column names of the retail card group rows (SynchronizationPersistent.P).</summary>
+    /// <summary>Statement heads and column names of the retail card group rows (SynchronizationPersistent.RetailCards).</summary>
     internal static class RetailCardGroupSyncDAO
     {
         public const string CU = "UPDATE OR INSERT INTO retail_card_group ";
@@ -158,7 +158,7 @@ namespace GarviDex.Persistents.Sync
         public const string C = "updated_at";
     }
 
-    /// <summary>Statement heads and column names of the retail card rows (SynchronizationPersistent.P).</summary>
+    /// <summary>Statement heads and column names of the retail card rows (SynchronizationPersistent.RetailCards).</summary>
     internal static class RetailCardSyncDAO
     {
         public const string CU = "UPDATE OR INSERT INTO retail_card ";
@@ -177,7 +177,7 @@ namespace GarviDex.Persistents.Sync
         public const string Y = "updated_at";
     }
 
-    /// <summary>Statement heads and column names of the promo program stock rows (SynchronizationPersistent.P).</summary>
+    /// <summary>Statement heads and column names of the promo program stock rows (SynchronizationPersistent.RetailCards).</summary>
     internal static class Promo_ProgramStockSyncDAO
     {
         public const string CU = "UPDATE OR INSERT INTO promo_program_stock ";
@@ -191,7 +191,7 @@ namespace GarviDex.Persistents.Sync
         public const string B = "datetimecr";
     }
 
-    /// <summary>The sync_process statement head and columns (SynchronizationPersistent.P).</summary>
+    /// <summary>The sync_process statement head and columns (SynchronizationPersistent.RetailCards).</summary>
     internal static class LocalDbPersistentDAO
     {
         public const string DY = "UPDATE sync_process SET";
@@ -305,7 +305,7 @@ namespace GarviDex
 
 namespace GarviDex.Global
 {
-    /// <summary>API addresses of the user, unit and translation downloads (SynchronizationPersistent.17).</summary>
+    /// <summary>API addresses of the user, unit and translation downloads (SynchronizationPersistent.TranslationsAndUnits).</summary>
     internal static class Tables
     {
         public const string translation = "sync/translation";
@@ -336,7 +336,7 @@ namespace GarviDex.Global
 
 namespace GarviDex.Persistents.Api.Models
 {
-    /// <summary>Error numbers of the sync steps of SynchronizationPersistent.9 (each step adds its own offset).</summary>
+    /// <summary>Error numbers of the sync steps of SynchronizationPersistent.ItemGroupsAndImages (each step adds its own offset).</summary>
     internal enum ErrorCode
     {
         NoError = 0,
@@ -345,7 +345,7 @@ namespace GarviDex.Persistents.Api.Models
         SyncItemLastCostPersistentError = 8300
     }
 
-    /// <summary>Sync table ids of the steps of SynchronizationPersistent.9.</summary>
+    /// <summary>Sync table ids of the steps of SynchronizationPersistent.ItemGroupsAndImages.</summary>
     internal enum SyncProcessFunction
     {
         SyncItemGroup = 11,

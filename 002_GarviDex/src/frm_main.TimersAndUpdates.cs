@@ -325,7 +325,7 @@ namespace GarviDex
             }
         }
 
-#if REPEAT_NOT_BUILT // SyncIncome_AfterSyncing stands whole in frm_main.3.cs; that copy is built
+#if REPEAT_NOT_BUILT // SyncIncome_AfterSyncing stands whole in frm_main.SessionAndSync.cs; that copy is built
         private void SyncIncome_AfterSyncing()
         {
             Action action = () =>
