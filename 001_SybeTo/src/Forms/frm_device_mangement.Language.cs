@@ -29,7 +29,7 @@ namespace SybeTo.Forms
             jy3xn6hKMO.Text = Languages.GetValue("9f0f1c62e7824b43") + "：";
             // The pointing-hand marker goes in front of the translated text, so it shows up
             // whatever the language.
-            NCHxDCuMoH.Text = "👉" + Languages.GetValue("5894885534eb419c");
+            rch_customer_display.Text = "👉" + Languages.GetValue("5894885534eb419c");
             N4v0WlU12h.Text = Languages.GetValue("a21dbc8482ca47b4") + "：";
             vwY0UVg7xY.Text = Languages.GetValue("c494ccda68b142a6") + "：";
             qvD0g4gZVn.Text = Languages.GetValue("bc8fcf2ab1814e1a") + "：";
@@ -56,39 +56,39 @@ namespace SybeTo.Forms
             // This caption is looked up in the language table like the others, so it follows the
             // chosen language.
             Avt0ypiO2f.Text = Languages.GetValue("f34e838764b84ac7");
-            aKk0lTQZQs.Text = "👉" + Languages.GetValue("5894885534eb419c");
+            rch_arcus2.Text = "👉" + Languages.GetValue("5894885534eb419c");
             R1q0CieZMI.Text = Languages.GetValue("4f27338dde7949b9") + "：";
             vEd0vIokSx.Text = Languages.GetValue("5e60f163164e4d5c") + "：";
             eru0QjY6NT.Text = Languages.GetValue("8e944c48f0c94a18") + "：";
             Y6Y08SnBus.Text = Languages.GetValue("967d1f5a2c5b4728") + "：";
-            SSM0hNTviu.Text = "👉" + Languages.GetValue("5894885534eb419c");
-            NmDhXYf3eV.Text = Languages.GetValue("4fa93f1e5807441b") + "：";
-            RFXh5b0UXA.Text = Languages.GetValue("1ba1861dcc5a421d") + "：";
+            rch_scale.Text = "👉" + Languages.GetValue("5894885534eb419c");
+            rch_vcr_acquiring_ingenico.Text = Languages.GetValue("4fa93f1e5807441b") + "：";
+            rch_vcr_acquiring_pax.Text = Languages.GetValue("1ba1861dcc5a421d") + "：";
             FschpIMLVE.Text = Languages.GetValue("4fa93f1e5807441b") + "：";
-            y4xhinqTS0.Text = Languages.GetValue("1ba1861dcc5a421d") + "：";
+            lb_vck_acquiring_pax.Text = Languages.GetValue("1ba1861dcc5a421d") + "：";
             // The three choices go in as a fixed sequence, so any code that reads the chosen index
             // depends on this order.
-            VbD0DBrFCU.Properties.Items.Add(Languages.GetValue("17881f446203480c"));
-            VbD0DBrFCU.Properties.Items.Add(Languages.GetValue("20d71f56f7d44fb8"));
-            VbD0DBrFCU.Properties.Items.Add(Languages.GetValue("69c66b01d8b942d0"));
+            cb_vcr_test.Properties.Items.Add(Languages.GetValue("17881f446203480c"));
+            cb_vcr_test.Properties.Items.Add(Languages.GetValue("20d71f56f7d44fb8"));
+            cb_vcr_test.Properties.Items.Add(Languages.GetValue("69c66b01d8b942d0"));
             HoT00nejDE.Text = Languages.GetValue("10e425f714b84915");
-            ciy0x0F5To.Text = Languages.GetValue("5894885534eb419c") + "：";
+            rch_session_open_close_z_report.Text = Languages.GetValue("5894885534eb419c") + "：";
             xXghja8oSu.Text = Languages.GetValue("fce95ec03eee4d74");
             // Some keys here are control names rather than generated keys, so the language table
             // needs entries under those names for these captions.
             C8VhtyGGsO.Text = Languages.GetValue("lblVersion") + "：";
             qQpxQOo0Zi.Text = Languages.GetValue("simpleButton1");
-            uEDx2gFnSv.Text = "👉" + Languages.GetValue("6f88c8bfe0b5407a");
-            P7q0PE2TCt.Text = Languages.GetValue("9c9617c8033d422f") + "：";
+            rch_printer.Text = "👉" + Languages.GetValue("6f88c8bfe0b5407a");
+            rch_vcr.Text = Languages.GetValue("9c9617c8033d422f") + "：";
             BOi0eup9T6.Text = Languages.GetValue("1e2b690347834216") + "：";
             JouxrTZOce.Text = Languages.GetValue("644baf221c394861") + "：";
             // The "?? """ keeps the caption an empty string if the lookup gives back null. Most
             // other lines don't guard against null, and a null there shows up differently
             // depending on the control.
-            r5103qqZWE.Text = Languages.GetValue("43c49e6fdc6c4a08") ?? "";
-            vYA0Jhm3hO.Text = Languages.GetValue("58cf96ec97074dfa") ?? "";
+            btnArcus2Ping.Text = Languages.GetValue("43c49e6fdc6c4a08") ?? "";
+            btnArcus2Menu.Text = Languages.GetValue("58cf96ec97074dfa") ?? "";
             SJT07KiMfR.Text = Languages.GetValue("bb73bbf502764ffa");
-            hcM0aEgiHV.Text = "👉" + Languages.GetValue("1255274129cb4efb");
+            rch_second_display.Text = "👉" + Languages.GetValue("1255274129cb4efb");
             AFBxKMBQsn.Text = Languages.GetValue("3ccf043e6533460a");
             // Like the caption set above, this is looked up in the language table, so it follows
             // the chosen language.
@@ -99,7 +99,7 @@ namespace SybeTo.Forms
             HW4hM97vwN.Text = Languages.GetValue("xtraTabPage31");
             A1J0zYGTEe.Text = Languages.GetValue("labelControl127") ?? "";
             wkihReJTGX.Text = Languages.GetValue("lblSystemTime") + "：";
-            Cwq0O0DLTX.Text = Languages.GetValue("simpleButton8") ?? "";
+            btnScaleGetWeight.Text = Languages.GetValue("simpleButton8") ?? "";
         }
     }
 }

@@ -27,82 +27,82 @@ namespace SybeTo.Forms
         {
             // Both checks must pass before anything is read or written. Either one returning false
             // cancels the save without a message from this method.
-            if (!t3t3udNJAG())
+            if (!CheckControlValidateValueBeforeSave())
             {
                 return;
             }
-            if (!orS3vdRQaN())
+            if (!CheckControlValidatePath())
             {
                 return;
             }
-            string vcrPath = xhLhdL5gu3.Text.Trim();
+            string vcrPath = txt_vcr_path.Text.Trim();
             // Only a file whose name matches the configured VCR process name plus the fixed
             // extension is kept, compared case-insensitively. Any other path, including an empty
             // one, is cleared in both the saved model and the text box.
             if (Path.GetFileName(vcrPath).ToLower() != (Setting.regosvcr_process_name + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1081455996 ^ 1081400326)).ToLower())
             {
                 vcrPath = "";
-                xhLhdL5gu3.Text = "";
+                txt_vcr_path.Text = "";
             }
             DeviceManagementModel deviceManagementModel = new DeviceManagementModel();
-            deviceManagementModel.IsPrinterActive = (uEDx2gFnSv.Checked);
-            deviceManagementModel.PrinterName = ((VUDxoLXguq.SelectedItem != null) ? VUDxoLXguq.SelectedItem.ToString() : "");
-            deviceManagementModel.SaleChequePath = (yhPxJosGKY.Text);
-            deviceManagementModel.CashInOutChequePath = (Ih7xhn5TSw.Text);
-            deviceManagementModel.OpenSessionReportChequePath = (uGyxxcBQ5o.Text);
-            deviceManagementModel.CloseSessionReportChequePath = (VD4x9N1cy7.Text);
-            deviceManagementModel.DocOrderDeliveryInfo_ChequePath = (QW50o8JDNC.Text);
-            deviceManagementModel.IsCustomerDisplayActive = (NCHxDCuMoH.Checked);
-            deviceManagementModel.CustomerDisplayBaudRate = ((int)b7axfTV5qR.Value);
+            deviceManagementModel.IsPrinterActive = (rch_printer.Checked);
+            deviceManagementModel.PrinterName = ((cb_printer.SelectedItem != null) ? cb_printer.SelectedItem.ToString() : "");
+            deviceManagementModel.SaleChequePath = (txt_sale_cheque_path.Text);
+            deviceManagementModel.CashInOutChequePath = (txt_cash_movement_cheque_path.Text);
+            deviceManagementModel.OpenSessionReportChequePath = (txt_open_session_cheque_path.Text);
+            deviceManagementModel.CloseSessionReportChequePath = (txt_close_session_cheque_path.Text);
+            deviceManagementModel.DocOrderDeliveryInfo_ChequePath = (txt_delivery_cheque_path.Text);
+            deviceManagementModel.IsCustomerDisplayActive = (rch_customer_display.Checked);
+            deviceManagementModel.CustomerDisplayBaudRate = ((int)spi_customer_display_port_baud_rate.Value);
             // A port that is not picked is saved as none, as is the scale port below.
-            deviceManagementModel.CustomerDisplayComPortName = ((aF10YCRcRQ.SelectedItem != null) ? aF10YCRcRQ.SelectedItem.ToString() : "");
-            deviceManagementModel.CustomerDisplayStringLength = ((int)LOt0pupwpY.Value);
-            deviceManagementModel.CustomerDisplayEncoding = ((int)rRM0cATlKb.Value);
+            deviceManagementModel.CustomerDisplayComPortName = ((cb_customer_display_port_name.SelectedItem != null) ? cb_customer_display_port_name.SelectedItem.ToString() : "");
+            deviceManagementModel.CustomerDisplayStringLength = ((int)spi_customer_display_port_letter_length.Value);
+            deviceManagementModel.CustomerDisplayEncoding = ((int)spi_customer_display_port_encoding.Value);
             // Prefix, suffix and wrap are stored as the comma-separated character codes typed by
             // the user, not as characters. They are converted only when sending, as in the display
             // test below.
-            deviceManagementModel.CustomerDisplayPrefix = (EeJxqky4up.Text.Trim());
-            deviceManagementModel.CustomerDisplaySuffix = (kh5xlMamuf.Text.Trim());
-            deviceManagementModel.CustomerDisplayWrap = (ybt0MetxwR.Text.Trim());
+            deviceManagementModel.CustomerDisplayPrefix = (txt_customer_display_port_prefix.Text.Trim());
+            deviceManagementModel.CustomerDisplaySuffix = (txt_customer_display_port_suffix.Text.Trim());
+            deviceManagementModel.CustomerDisplayWrap = (txt_customer_display_port_wrap.Text.Trim());
             deviceManagementModel.CustomerDisplayMask = (L1H01R99RM.Text);
-            deviceManagementModel.CustomerDisplayWellcomeString1 = (ktH0joi9Lh.Text);
-            deviceManagementModel.CustomerDisplayWellcomeString2 = (Y6FxzVvdib.Text);
-            deviceManagementModel.CustomerDisplaySaleString1 = (gB00kSM0QS.Text);
-            deviceManagementModel.CustomerDisplaySaleString2 = (q490Reedox.Text);
-            deviceManagementModel.CustomerDisplayPaymentString1 = (gE5xOhJuBV.Text);
-            deviceManagementModel.CustomerDisplayPaymentString2 = (rnyx62si9G.Text);
-            deviceManagementModel.IsScaleActive = (SSM0hNTviu.Checked);
-            deviceManagementModel.ScaleComPortName = ((tvB0V04qpQ.SelectedItem != null) ? tvB0V04qpQ.SelectedItem.ToString() : "");
+            deviceManagementModel.CustomerDisplayWellcomeString1 = (txt_customer_display_port_welcome_string_1.Text);
+            deviceManagementModel.CustomerDisplayWellcomeString2 = (txt_customer_display_port_welcome_string_2.Text);
+            deviceManagementModel.CustomerDisplaySaleString1 = (txt_customer_display_port_sale_string_1.Text);
+            deviceManagementModel.CustomerDisplaySaleString2 = (txt_customer_display_port_sale_string_2.Text);
+            deviceManagementModel.CustomerDisplayPaymentString1 = (txt_customer_display_port_payment_string_1.Text);
+            deviceManagementModel.CustomerDisplayPaymentString2 = (txt_customer_display_port_payment_string_2.Text);
+            deviceManagementModel.IsScaleActive = (rch_scale.Checked);
+            deviceManagementModel.ScaleComPortName = ((cb_scale_port.SelectedItem != null) ? cb_scale_port.SelectedItem.ToString() : "");
             // The selected index of the list is stored, not a baud value, so the order of the list
             // items is part of the saved format.
-            deviceManagementModel.ScaleBaudRate = (aYH0ueouZh.SelectedIndex);
-            deviceManagementModel.ScalePassword = (NHA0B6P6ne.Text.Trim());
+            deviceManagementModel.ScaleBaudRate = (cb_scale_baud_rate.SelectedIndex);
+            deviceManagementModel.ScalePassword = (txt_scale_password.Text.Trim());
             // The cast accepts null, so an unselected scale model is saved as no value rather than
             // as zero.
-            deviceManagementModel.ScaleModel = (int?)bGo0H2ZKSH.EditValue;
-            deviceManagementModel.IsVCRActive = (P7q0PE2TCt.Checked);
-            deviceManagementModel.IsSessionOpenCloseZReport = (ciy0x0F5To.Checked);
-            deviceManagementModel.VCREndpoint = (i7c0NF59FP.Text);
-            deviceManagementModel.VCRLogin = (YwU0Z1p5am.Text);
-            deviceManagementModel.VCRPassword = (QDq0Gqek1V.Text);
-            deviceManagementModel.VCRTest = (VbD0DBrFCU.SelectedIndex);
+            deviceManagementModel.ScaleModel = (int?)cb_scale_model.EditValue;
+            deviceManagementModel.IsVCRActive = (rch_vcr.Checked);
+            deviceManagementModel.IsSessionOpenCloseZReport = (rch_session_open_close_z_report.Checked);
+            deviceManagementModel.VCREndpoint = (txt_vcr_endpoint.Text);
+            deviceManagementModel.VCRLogin = (txt_vcr_login.Text);
+            deviceManagementModel.VCRPassword = (txt_vcr_password.Text);
+            deviceManagementModel.VCRTest = (cb_vcr_test.SelectedIndex);
             deviceManagementModel.VCRPath = (vcrPath);
-            deviceManagementModel.VCRAcquiringIngenicoEnabled = (NmDhXYf3eV.Checked);
-            deviceManagementModel.VCRAcquiringPAXEnabled = (RFXh5b0UXA.Checked);
-            deviceManagementModel.IsSecondDisplayActive = (hcM0aEgiHV.Checked);
-            deviceManagementModel.SecondDisplayAdvFilePath = (uTZhWOxmPG.Text);
-            deviceManagementModel.SecondDisplayAdvWidthInPercent = (int)l4DhAtdPZM.Value;
-            deviceManagementModel.IsArcus2Active = (aKk0lTQZQs.Checked);
+            deviceManagementModel.VCRAcquiringIngenicoEnabled = (rch_vcr_acquiring_ingenico.Checked);
+            deviceManagementModel.VCRAcquiringPAXEnabled = (rch_vcr_acquiring_pax.Checked);
+            deviceManagementModel.IsSecondDisplayActive = (rch_second_display.Checked);
+            deviceManagementModel.SecondDisplayAdvFilePath = (txt_second_display_adv_file_path.Text);
+            deviceManagementModel.SecondDisplayAdvWidthInPercent = (int)spi_second_display_adv_width.Value;
+            deviceManagementModel.IsArcus2Active = (rch_arcus2.Checked);
             deviceManagementModel.Arcus2DllPath = (HIR0KBDUA3.Text);
             // A payment type lookup with no selection is stored as 0. When a value is set, it must
             // be a boxed long, or the unboxing cast throws.
-            if (MQfhTeeFD2.EditValue == null)
+            if (lk_vcr_acquiring_ingenico_payment_type.EditValue == null)
             {
                 deviceManagementModel.VCRAcquiringIngenicoPaymentTypeId = 0;
             }
             else
             {
-                deviceManagementModel.VCRAcquiringIngenicoPaymentTypeId = (long)MQfhTeeFD2.EditValue;
+                deviceManagementModel.VCRAcquiringIngenicoPaymentTypeId = (long)lk_vcr_acquiring_ingenico_payment_type.EditValue;
             }
             if (csrhcEIIOt.EditValue == null)
             {
@@ -112,22 +112,22 @@ namespace SybeTo.Forms
             {
                 deviceManagementModel.VCRAcquiringPAXPaymentTypeId = (long)csrhcEIIOt.EditValue;
             }
-            if (GW00IvJVgc.EditValue == null)
+            if (lk_arcus2_payment_type_list.EditValue == null)
             {
                 deviceManagementModel.Arcus2PaymentTypeId = 0;
             }
             else
             {
-                deviceManagementModel.Arcus2PaymentTypeId = (long)GW00IvJVgc.EditValue;
+                deviceManagementModel.Arcus2PaymentTypeId = (long)lk_arcus2_payment_type_list.EditValue;
             }
             // Only the system device name of the chosen screen is stored. The list shows a
             // composed label, so the screen is found again by rebuilding that label for each
             // attached screen. If no screen matches, for example because the monitor was
             // unplugged, SecondDisplaySystemName stays unset.
-            if (zNU0fo6L5Q.SelectedIndex != -1)
+            if (cb_second_display_port.SelectedIndex != -1)
             {
-                string selectedScreen = (string)zNU0fo6L5Q.Properties.Items[zNU0fo6L5Q.SelectedIndex];
-                foreach (Screen screen in eUXxp30T2P())
+                string selectedScreen = (string)cb_second_display_port.Properties.Items[cb_second_display_port.SelectedIndex];
+                foreach (Screen screen in GetScreens())
                 {
                     if ((ScreenInterrogatory.DeviceFriendlyName(screen) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(456861951 ^ 456835731) + screen.DeviceName + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-124620027 ^ 262131949 ^ -150102066)) == selectedScreen)
                     {
@@ -152,16 +152,16 @@ namespace SybeTo.Forms
         {
             using (SerialPort serialPort = new SerialPort())
             {
-                serialPort.PortName = (aF10YCRcRQ.SelectedItem.ToString());
-                serialPort.BaudRate = ((int)b7axfTV5qR.Value);
+                serialPort.PortName = (cb_customer_display_port_name.SelectedItem.ToString());
+                serialPort.BaudRate = ((int)spi_customer_display_port_baud_rate.Value);
                 string prefix = "";
                 // Each code list is parsed as decimal character codes separated by commas. For
                 // example, "27,64" gives ESC followed by '@'. A blank entry or a non-number throws
                 // a FormatException, and a value outside 0–65535 throws an OverflowException. This
                 // handler does not catch either one.
-                if (!string.IsNullOrWhiteSpace(EeJxqky4up.Text))
+                if (!string.IsNullOrWhiteSpace(txt_customer_display_port_prefix.Text))
                 {
-                    string[] prefixCodes = EeJxqky4up.Text.Split(new char[]
+                    string[] prefixCodes = txt_customer_display_port_prefix.Text.Split(new char[]
                     {
                     ','
                     });
@@ -171,9 +171,9 @@ namespace SybeTo.Forms
                     }
                 }
                 string suffix = "";
-                if (!string.IsNullOrWhiteSpace(kh5xlMamuf.Text))
+                if (!string.IsNullOrWhiteSpace(txt_customer_display_port_suffix.Text))
                 {
-                    string[] suffixCodes = kh5xlMamuf.Text.Split(new char[]
+                    string[] suffixCodes = txt_customer_display_port_suffix.Text.Split(new char[]
                     {
                     ','
                     });
@@ -183,9 +183,9 @@ namespace SybeTo.Forms
                     }
                 }
                 string wrap = "";
-                if (!string.IsNullOrWhiteSpace(ybt0MetxwR.Text))
+                if (!string.IsNullOrWhiteSpace(txt_customer_display_port_wrap.Text))
                 {
-                    string[] wrapCodes = ybt0MetxwR.Text.Split(new char[]
+                    string[] wrapCodes = txt_customer_display_port_wrap.Text.Split(new char[]
                     {
                     ','
                     });
@@ -200,7 +200,7 @@ namespace SybeTo.Forms
                 // The encoding field holds a Windows code page number, and GetEncoding throws if
                 // that code page is unknown. Characters that the code page cannot represent are
                 // replaced during encoding.
-                byte[] bytes = Encoding.GetEncoding((int)rRM0cATlKb.Value).GetBytes(prefix + Vx8xBclwtg.Text + wrap + Vx8xBclwtg.Text + suffix);
+                byte[] bytes = Encoding.GetEncoding((int)spi_customer_display_port_encoding.Value).GetBytes(prefix + txt_customer_display_test.Text + wrap + txt_customer_display_test.Text + suffix);
                 serialPort.Write(bytes, 0, bytes.Length);
                 serialPort.Close();
             }
@@ -222,18 +222,18 @@ namespace SybeTo.Forms
         /// </summary>
         private void chkArcus2Active_CheckedChanged(object d, EventArgs e)
         {
-            if (aKk0lTQZQs.Checked)
+            if (rch_arcus2.Checked)
             {
                 HIR0KBDUA3.Enabled = true;
-                r5103qqZWE.Enabled = true;
-                vYA0Jhm3hO.Enabled = true;
-                GW00IvJVgc.Enabled = true;
+                btnArcus2Ping.Enabled = true;
+                btnArcus2Menu.Enabled = true;
+                lk_arcus2_payment_type_list.Enabled = true;
                 return;
             }
             HIR0KBDUA3.Enabled = false;
-            r5103qqZWE.Enabled = false;
-            vYA0Jhm3hO.Enabled = false;
-            GW00IvJVgc.Enabled = false;
+            btnArcus2Ping.Enabled = false;
+            btnArcus2Menu.Enabled = false;
+            lk_arcus2_payment_type_list.Enabled = false;
         }
         /// <summary>
         /// The ping uses the Arcus DLL path from the saved settings, not the one currently in the
@@ -300,18 +300,18 @@ namespace SybeTo.Forms
         }
         private void chkScaleActive_CheckedChanged(object d, EventArgs e)
         {
-            if (SSM0hNTviu.Checked)
+            if (rch_scale.Checked)
             {
-                Cwq0O0DLTX.Enabled = true;
-                l840rUQSru.Enabled = true;
-                y7t0wMO18G.Enabled = true;
-                pr50n1Bi01.Enabled = true;
+                btnScaleGetWeight.Enabled = true;
+                txt_scale_weight.Enabled = true;
+                btnScaleSetZero.Enabled = true;
+                btnScaleSetTare.Enabled = true;
                 return;
             }
-            Cwq0O0DLTX.Enabled = false;
-            l840rUQSru.Enabled = false;
-            y7t0wMO18G.Enabled = false;
-            pr50n1Bi01.Enabled = false;
+            btnScaleGetWeight.Enabled = false;
+            txt_scale_weight.Enabled = false;
+            btnScaleSetZero.Enabled = false;
+            btnScaleSetTare.Enabled = false;
         }
         /// <summary>
         /// ScalePersistent is created without form values, so the test uses the saved scale
@@ -326,7 +326,7 @@ namespace SybeTo.Forms
             // 3008 along with the code and its description.
             if (scalePersistent.resultCode == 0)
             {
-                l840rUQSru.Text = (weight.ToString());
+                txt_scale_weight.Text = (weight.ToString());
             }
             else
             {
@@ -369,9 +369,9 @@ namespace SybeTo.Forms
             {
                 string initialDirectory = "";
                 // With an empty path, the dialog opens in its default folder.
-                if (!string.IsNullOrWhiteSpace(xhLhdL5gu3.Text))
+                if (!string.IsNullOrWhiteSpace(txt_vcr_path.Text))
                 {
-                    initialDirectory = Path.GetDirectoryName(xhLhdL5gu3.Text);
+                    initialDirectory = Path.GetDirectoryName(txt_vcr_path.Text);
                 }
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 openFileDialog.Filter = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-881894809 ^ -881938175) + Setting.regosvcr_process_name + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(593429644 - 675774182) ^ -82383652);
@@ -391,9 +391,9 @@ namespace SybeTo.Forms
             if (e.Button.Kind == ButtonPredefines.Ellipsis)
             {
                 string initialDirectory = "";
-                if (!string.IsNullOrWhiteSpace(uTZhWOxmPG.Text))
+                if (!string.IsNullOrWhiteSpace(txt_second_display_adv_file_path.Text))
                 {
-                    initialDirectory = Path.GetDirectoryName(uTZhWOxmPG.Text);
+                    initialDirectory = Path.GetDirectoryName(txt_second_display_adv_file_path.Text);
                 }
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 openFileDialog.Filter = Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1888896202 << 6 ^ -630249984)) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(758675675 + 475303490) ^ 1233972415) + Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(142615867 ^ 142723379)) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(100972027 ^ 101013971);
@@ -410,16 +410,16 @@ namespace SybeTo.Forms
         }
         private void chkIngenicoEnabled_CheckedChanged(object d, EventArgs e)
         {
-            if (NmDhXYf3eV.Checked)
+            if (rch_vcr_acquiring_ingenico.Checked)
             {
-                MQfhTeeFD2.Enabled = true;
+                lk_vcr_acquiring_ingenico_payment_type.Enabled = true;
                 return;
             }
-            MQfhTeeFD2.Enabled = false;
+            lk_vcr_acquiring_ingenico_payment_type.Enabled = false;
         }
         private void chkPaxEnabled_CheckedChanged(object d, EventArgs e)
         {
-            if (RFXh5b0UXA.Checked)
+            if (rch_vcr_acquiring_pax.Checked)
             {
                 csrhcEIIOt.Enabled = true;
                 return;
@@ -431,9 +431,9 @@ namespace SybeTo.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (Omfx5AbYAp != null))
+            if (disposing && (components != null))
             {
-                Omfx5AbYAp.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

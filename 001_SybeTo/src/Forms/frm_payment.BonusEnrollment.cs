@@ -35,7 +35,7 @@ namespace SybeTo.Forms
         /// </summary>
         private async Task<sbyte> promo_net_bonus_enrollment()
         {
-            kgbFf9AHesZ09C1Hghe promoBonusPersistens = new kgbFf9AHesZ09C1Hghe(ref pwIBumAUGJ, ref TLyBB7ZIyd);
+            kgbFf9AHesZ09C1Hghe promoBonusPersistens = new kgbFf9AHesZ09C1Hghe(ref persistentRetail, ref apiClient);
 
             decimal paymentAmount = NZ5CwebYUA();
 
@@ -49,11 +49,11 @@ namespace SybeTo.Forms
 
             PromoBonusCreateEnrollment modelBonus = new PromoBonusCreateEnrollment
             {
-                document_uuid = eKWBGCM0Hk().uuid,
-                card_id = eKWBGCM0Hk().retail_card_id,
-                promo_id = eKWBGCM0Hk().retail_card_promo_program.id,
+                document_uuid = getActiveDocSale().uuid,
+                card_id = getActiveDocSale().retail_card_id,
+                promo_id = getActiveDocSale().retail_card_promo_program.id,
                 amount = paymentAmount,
-                is_return = eKWBGCM0Hk().is_return
+                is_return = getActiveDocSale().is_return
             };
 
             // This local copy is written on every path that reaches the server call, so the
@@ -64,7 +64,7 @@ namespace SybeTo.Forms
                 card_id = modelBonus.card_id,
                 promo_id = modelBonus.promo_id,
                 amount = modelBonus.amount,
-                is_return = eKWBGCM0Hk().is_return
+                is_return = getActiveDocSale().is_return
             };
 
 
@@ -74,11 +74,11 @@ namespace SybeTo.Forms
             // local row is stored without a server uuid and the method returns 0.
             if (!string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
             {
-                bool status0 = pwIBumAUGJ.CreateEnrollment_PromoBonus(modelBonusLocal);
+                bool status0 = persistentRetail.CreateEnrollment_PromoBonus(modelBonusLocal);
 
-                if (pwIBumAUGJ.ErrorNo > 0)
+                if (persistentRetail.ErrorNo > 0)
                 {
-                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
                     return -1;
                 }
 
@@ -95,11 +95,11 @@ namespace SybeTo.Forms
             // the row is stored locally only.
             if (string.IsNullOrWhiteSpace(insert_uuid.new_uuid))
             {
-                bool status0 = pwIBumAUGJ.CreateEnrollment_PromoBonus(modelBonusLocal);
+                bool status0 = persistentRetail.CreateEnrollment_PromoBonus(modelBonusLocal);
 
-                if (pwIBumAUGJ.ErrorNo > 0)
+                if (persistentRetail.ErrorNo > 0)
                 {
-                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
                     return -1;
                 }
 
@@ -115,13 +115,13 @@ namespace SybeTo.Forms
             // The local row is written with the server uuid before the confirm call, so that a
             // later rollback or confirmation can find it by that uuid.
             modelBonusLocal._api_bonus_opr_uuid = insert_uuid.new_uuid;
-            bool status = pwIBumAUGJ.CreateEnrollment_PromoBonus(modelBonusLocal);
+            bool status = persistentRetail.CreateEnrollment_PromoBonus(modelBonusLocal);
 
             // ErrorNo is checked before the returned flag, so a database error shows its own
             // message rather than the generic one.
-            if (pwIBumAUGJ.ErrorNo > 0)
+            if (persistentRetail.ErrorNo > 0)
             {
-                new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
                 return -1;
             }
 
@@ -144,11 +144,11 @@ namespace SybeTo.Forms
             // rather than -1, because the local data stays consistent with the server.
             if (!string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
             {
-                var result = pwIBumAUGJ.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
+                var result = persistentRetail.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
 
-                if (pwIBumAUGJ.ErrorNo > 0)
+                if (persistentRetail.ErrorNo > 0)
                 {
-                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
                     return -1;
                 }
 
@@ -164,11 +164,11 @@ namespace SybeTo.Forms
             // A null result is treated as a failed confirm.
             if (update == null)
             {
-                bool result = pwIBumAUGJ.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
+                bool result = persistentRetail.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
 
-                if (pwIBumAUGJ.ErrorNo > 0)
+                if (persistentRetail.ErrorNo > 0)
                 {
-                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
                     return -1;
                 }
 
@@ -185,11 +185,11 @@ namespace SybeTo.Forms
             // the local row is rolled back as above.
             if (update.row_affected <= 0)
             {
-                bool result = pwIBumAUGJ.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
+                bool result = persistentRetail.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
 
-                if (pwIBumAUGJ.ErrorNo > 0)
+                if (persistentRetail.ErrorNo > 0)
                 {
-                    new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                    new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
                     return -1;
                 }
 
@@ -204,11 +204,11 @@ namespace SybeTo.Forms
 
             // Marks the local row as performed only after the server confirmed it, so the two
             // stores agree.
-            bool is_ok = pwIBumAUGJ.PerformEnrollment_PromoBonus(insert_uuid.new_uuid);
+            bool is_ok = persistentRetail.PerformEnrollment_PromoBonus(insert_uuid.new_uuid);
 
-            if (pwIBumAUGJ.ErrorNo > 0)
+            if (persistentRetail.ErrorNo > 0)
             {
-                new frm_message(new Error(pwIBumAUGJ.ErrorNo, pwIBumAUGJ.ErrorDescription), this);
+                new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
                 return -1;
             }
 
@@ -220,7 +220,7 @@ namespace SybeTo.Forms
 
             //поновлення залишку балів бонусної програми
 
-            PromoBonusesRemainder bonuses_remainder = await promoBonusPersistens.xRCArSGSRi(eKWBGCM0Hk().retail_card_id, eKWBGCM0Hk().retail_card_promo_program.id);
+            PromoBonusesRemainder bonuses_remainder = await promoBonusPersistens.xRCArSGSRi(getActiveDocSale().retail_card_id, getActiveDocSale().retail_card_promo_program.id);
 
             // The cached balance is refreshed only when the lookup had no error and returned data;
             // otherwise the old balance stays, and the method still returns 1.
@@ -228,7 +228,7 @@ namespace SybeTo.Forms
             {
                 if (bonuses_remainder != null)
                 {
-                    eKWBGCM0Hk().promo_new_balance = bonuses_remainder.value;
+                    getActiveDocSale().promo_new_balance = bonuses_remainder.value;
                 }
             }
 
@@ -237,27 +237,27 @@ namespace SybeTo.Forms
 
         private void ShowPayments(DocPaymentTMP[] cloneOfPayments, string focusedCode)
         {
-            IEqubAYeTG.BeginUpdate();
+            gridControlDocPayment.BeginUpdate();
             try
             {
-                IEqubAYeTG.DataSource = cloneOfPayments;
+                gridControlDocPayment.DataSource = cloneOfPayments;
             }
             finally
             {
-                IEqubAYeTG.EndUpdate();
+                gridControlDocPayment.EndUpdate();
             }
 
             // The buttons that act on a payment row are enabled only while the grid has at least
             // one row.
-            CRhuveGE5L.Enabled = TVhuux06g5.Enabled = deEuHxrhe8.Enabled = dVuuMxmaYC.RowCount > 0;
+            btnStorno.Enabled = btnUp.Enabled = btnDown.Enabled = gridViewPayments.RowCount > 0;
 
             if (!string.IsNullOrWhiteSpace(focusedCode))
             {
                 // The search value is upper-cased, so the codes stored in that column are expected
                 // to be upper case.
-                dVuuMxmaYC.FocusedRowHandle = dVuuMxmaYC.LocateByValue(qpiuTcZEIQ.FieldName, focusedCode.ToUpper());
-                dVuuMxmaYC.ClearSelection();
-                dVuuMxmaYC.SelectRow(dVuuMxmaYC.FocusedRowHandle);
+                gridViewPayments.FocusedRowHandle = gridViewPayments.LocateByValue(colPaymentUuid.FieldName, focusedCode.ToUpper());
+                gridViewPayments.ClearSelection();
+                gridViewPayments.SelectRow(gridViewPayments.FocusedRowHandle);
             }
 
             decimal paymentsSum = 0.00m;
@@ -270,35 +270,35 @@ namespace SybeTo.Forms
 
             qQMBqDhum4(paymentsSum);
 
-            N70unIIx3S.Value = v3vBlkA50H();
-            dtKHWoCt6b.Text = v3vBlkA50H().ToString("C");
+            txtReceivedCash.Value = GetPaidAmount();
+            lblPaid.Text = GetPaidAmount().ToString("C");
 
             // The first button stays enabled while the paid total differs from PaymentAmount,
             // whether it is under or over; the second needs the total to reach at least
             // PaymentAmount.
-            kn9uPy0VRw.Enabled = v3vBlkA50H() != PaymentAmount;
-            yHXuFm3Tvu.Enabled = v3vBlkA50H() >= PaymentAmount;
+            btnPay.Enabled = GetPaidAmount() != PaymentAmount;
+            btnOk.Enabled = GetPaidAmount() >= PaymentAmount;
 
-            if (kn9uPy0VRw.Enabled)
+            if (btnPay.Enabled)
             {
-                VLvuwDO6I8.Focus();
-                this.ActiveControl = VLvuwDO6I8;
+                spinPaymentValue.Focus();
+                this.ActiveControl = spinPaymentValue;
             }
 
-            VLvuwDO6I8.Text = "";
+            spinPaymentValue.Text = "";
 
-            string docTypeName = dVuuMxmaYC.GetFocusedRowCellDisplayText(vRDuiaZtdy);
+            string docTypeName = gridViewPayments.GetFocusedRowCellDisplayText(vRDuiaZtdy);
             // With no focused row the cell value is null, so it falls back to zero before the
             // cast.
-            decimal paymentAmountCash = (decimal)(dVuuMxmaYC.GetFocusedRowCellValue(nMou5NDEEs) ?? 0.00m);
+            decimal paymentAmountCash = (decimal)(gridViewPayments.GetFocusedRowCellValue(nMou5NDEEs) ?? 0.00m);
 
             if (!string.IsNullOrWhiteSpace(focusedCode))
             {
-                Qx5CDlirLy(docTypeName, paymentAmountCash);
+                SendDataToCustomerDisplay(docTypeName, paymentAmountCash);
             }
             else
             {
-                Qx5CDlirLy("", 0.00m);
+                SendDataToCustomerDisplay("", 0.00m);
             }
         }
 
@@ -319,7 +319,7 @@ namespace SybeTo.Forms
                 model = model
             };
 
-            TCPResult resp = await TLyBB7ZIyd.ApiRequest(model_);
+            TCPResult resp = await apiClient.ApiRequest(model_);
 
             if (!resp.ok)
             {
@@ -351,7 +351,7 @@ namespace SybeTo.Forms
             // for the caller to report.
             if (payment_system.status != PaymentSystem_Status.Canceled)
             {
-                this.tN4Bs8JwSD(true);
+                this.SetPaymentLock(true);
 
                 this.ErrorNo = 3042;
                 return false;
@@ -359,7 +359,7 @@ namespace SybeTo.Forms
 
             if (payment_system.status == PaymentSystem_Status.Canceled)
             {
-                this.tN4Bs8JwSD(false);
+                this.SetPaymentLock(false);
             }
 
             return true;

@@ -20,14 +20,12 @@ namespace SybeTo.Forms
     public partial class frm_payment : XtraForm
     {
         // The retail persistence the caller passed in.
-        private ref PersistentRetail pwIBumAUGJ => ref iOCP;
         private ref PersistentRetail persistentRetail => ref iOCP;
         private ref PersistentRetail persistent_retail => ref iOCP;
         private ref PersistentRetail documentPayment => ref iOCP;
         private ref PersistentRetail dc => ref iOCP;
 
         // The hub client.
-        private ref SignalRClient TLyBB7ZIyd => ref iSignalRClient;
         private ref SignalRClient apiClient => ref iSignalRClient;
         private ref SignalRClient apiConnection => ref iSignalRClient;
         private ref SignalRClient promoContext => ref iSignalRClient;
@@ -36,7 +34,6 @@ namespace SybeTo.Forms
         private DocSale doc => docSale;
         private DocSale getActiveDocSale() => docSale;
         private DocSale CurrentDocument() => docSale;
-        private DocSale eKWBGCM0Hk() => docSale;
         private frm_payment ucHead => this;
         private DocSale head => docSale;
         private DocPaymentTMP[] payments => docPaymentTMPs;
@@ -45,35 +42,24 @@ namespace SybeTo.Forms
         private PromoCardSetting2[] GetRetailCardPromoSettings() => promoCardSetting2s;
 
         // The amount, received and change editors.
-        private SpinEdit VLvuwDO6I8 => dtxtPay;
         private SpinEdit spinPaymentValue => dtxtPay;
         private SpinEdit spin_payment_value => dtxtPay;
         private CalcEdit spinChangeValue => calcChange;
         private CalcEdit cal_price_rest => calcChange;
         private CalcEdit txtReceivedCash => calcReceived;
-        private CalcEdit N70unIIx3S => calcReceived;
-        private LabelControl dtKHWoCt6b => lblPaid;
         private CheckEdit chkIsVCREnabled => chkOpenVCR;
 
         // Buttons.
         private SimpleButton btnOk => btnOK;
-        private SimpleButton yHXuFm3Tvu => btnOK;
         private SimpleButton btnComplete => btnOK;
-        private SimpleButton kn9uPy0VRw => btnPay;
-        private SimpleButton CRhuveGE5L => btnStorno;
-        private SimpleButton TVhuux06g5 => btnUp;
-        private SimpleButton deEuHxrhe8 => btnDown;
         private SimpleButton simpleButton1 => btnCancel;
 
         // The payments grid, its view and columns.
-        private GridControl IEqubAYeTG => gridControlDocPayment;
-        private GridView dVuuMxmaYC => gridViewDocPayment;
         private GridView gridViewPayments => gridViewDocPayment;
         private GridView grid_view => gridViewDocPayment;
         private GridView dvPayments => gridViewDocPayment;
         private GridColumn vRDuiaZtdy => gridColumn2;
         private GridColumn nMou5NDEEs => gridColumn3;
-        private GridColumn qpiuTcZEIQ => gridColumn4;
         private GridColumn colPaymentUuid => gridColumn4;
         private GridColumn foguprdurN => gridColumn5;
         private GridColumn colPaymentTypeId => gridColumn6;
@@ -88,10 +74,8 @@ namespace SybeTo.Forms
 
         // The sum already paid, the confirm button and the form's flags.
         private void qQMBqDhum4(decimal paymentsSum) => _total_allreadypaid = paymentsSum;
-        private decimal v3vBlkA50H() => _total_allreadypaid;
         private decimal GetPaidAmount() => _total_allreadypaid;
         private decimal CalcSumPayment() => _total_allreadypaid;
-        private void Qx5CDlirLy(string payment_name, decimal _pay_value) => SendDataToCustomerDisplay(payment_name, _pay_value);
         private void BtnOkReturn() => Enable_PayBTN();
         private void CloseIsOK(bool value) => okClick = value;
         private void SetProcessing(bool value) => IsPayment = value;
@@ -101,7 +85,6 @@ namespace SybeTo.Forms
         private bool paymentLocked;
         private void SetPaymentLock(bool value) => paymentLocked = value;
         private bool IsPaymentLocked() => paymentLocked;
-        private void tN4Bs8JwSD(bool value) => SetPaymentLock(value);
 
         /// <summary>Escape closes the form without a payment.</summary>
         private void btnClose_Click(object sender, EventArgs e)

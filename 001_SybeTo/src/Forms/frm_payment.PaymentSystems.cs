@@ -40,9 +40,9 @@ namespace SybeTo.Forms
         /// </summary>
         void btnCancelSale_Click(object sender, EventArgs e)
         {
-            if (!this.pwIBumAUGJ.CheckPermission(PersistentRetail.PermissionEnum.doc_sale_status_cancel_sale))
+            if (!this.persistentRetail.CheckPermission(PersistentRetail.PermissionEnum.doc_sale_status_cancel_sale))
             {
-                new frm_message(new Error(this.pwIBumAUGJ.ErrorNo, this.pwIBumAUGJ.ErrorDescription), this);
+                new frm_message(new Error(this.persistentRetail.ErrorNo, this.persistentRetail.ErrorDescription), this);
                 return;
             }
             var frm = new frm_message_yes_no(Global.Languages.GetValue("BSCSM0EAFO9IWZT"));
@@ -66,7 +66,7 @@ namespace SybeTo.Forms
                     // still held.
                     if (this.doc.external_promo_data.promo_id != 0 && this.doc.external_promo_data.satus == 1 && !string.IsNullOrEmpty(this.doc.external_promo_data.opr_id)) // перед аннулированием чека если был одобрен пром код то отправляем запрос на возврат ему баллов
                     {
-                        ExternalPromoServerDBWorker.ExternalPromoCheck check = new ExternalPromoServerDBWorker.ExternalPromoCheck(ref this.pwIBumAUGJ, ref this.TLyBB7ZIyd);
+                        ExternalPromoServerDBWorker.ExternalPromoCheck check = new ExternalPromoServerDBWorker.ExternalPromoCheck(ref this.persistentRetail, ref this.apiClient);
                         check.external_promo_refund_promo_balance(this.doc.external_promo_data.promo_id, this.doc.external_promo_data.opr_id);
                         if (check.get_error_no() != 0)
                         {
@@ -76,10 +76,10 @@ namespace SybeTo.Forms
                     }
                     // CancelSale's return value alone is not trusted. A nonzero ErrorNo shows a
                     // message and leaves the form open even when the call returned true.
-                    success2 = this.pwIBumAUGJ.CancelSale(this.doc.uuid);
-                    if (this.pwIBumAUGJ.ErrorNo > 0)
+                    success2 = this.persistentRetail.CancelSale(this.doc.uuid);
+                    if (this.persistentRetail.ErrorNo > 0)
                     {
-                        new frm_message(new Error(this.pwIBumAUGJ.ErrorNo, this.pwIBumAUGJ.ErrorDescription), this);
+                        new frm_message(new Error(this.persistentRetail.ErrorNo, this.persistentRetail.ErrorDescription), this);
                         return;
                     }
                     if (success2)
@@ -156,7 +156,7 @@ namespace SybeTo.Forms
                     btnRemove_Click(sender, new EventArgs());
                     // Focus goes back to the amount editor after each keyboard action so the
                     // cashier can keep typing the amount.
-                    this.VLvuwDO6I8.Focus();
+                    this.spinPaymentValue.Focus();
                     return;
                 }
                 if (e.KeyCode == Keys.F9)
@@ -167,13 +167,13 @@ namespace SybeTo.Forms
                 if (e.KeyCode == Keys.Down)
                 {
                     btnDown_Click(sender, new EventArgs());
-                    this.VLvuwDO6I8.Focus();
+                    this.spinPaymentValue.Focus();
                     return;
                 }
                 if (e.KeyCode == Keys.Up)
                 {
                     btnUp_Click(sender, new EventArgs());
-                    this.VLvuwDO6I8.Focus();
+                    this.spinPaymentValue.Focus();
                     return;
                 }
                 // F1..F7 map to payment indexes 1..7. An index with no payment type returns null
@@ -197,7 +197,7 @@ namespace SybeTo.Forms
                         return;
                     }
                     addPayment(payment_type);
-                    this.VLvuwDO6I8.Focus();
+                    this.spinPaymentValue.Focus();
                     return;
                 }
             }
@@ -292,7 +292,7 @@ namespace SybeTo.Forms
             // The grid's data source is read as the payment array. PreparePayments runs on it
             // before the sum, so each payment's type is expected to be filled in before type.id is
             // read.
-            var payments = (DocPaymentTMP[])this.IEqubAYeTG.DataSource;
+            var payments = (DocPaymentTMP[])this.gridControlDocPayment.DataSource;
             var result = 0.0M;
             if (ArrayOpr.NotNullAndHasLength(payments))
             {
@@ -582,10 +582,10 @@ namespace SybeTo.Forms
                 };
                 // The local payment is recorded with the editor's current value, not model.amount.
                 // The two must agree for the stored payment to match what the terminal charged.
-                this.pwIBumAUGJ.LocalPayAction(new LocalPay()
+                this.persistentRetail.LocalPayAction(new LocalPay()
                 {
                     document_uuid = this.doc.uuid,
-                    adding_amount = this.VLvuwDO6I8.Value,
+                    adding_amount = this.spinPaymentValue.Value,
                     payment_type_id = model.payment_type_id,
                     response_uuid = paymentSystemResponse.id
                 }, payment_system);
@@ -593,13 +593,13 @@ namespace SybeTo.Forms
             }
             else
             {
-                frm_payment_systems frm = new frm_payment_systems(model, this.VLvuwDO6I8.Value, payment_system);
+                frm_payment_systems frm = new frm_payment_systems(model, this.spinPaymentValue.Value, payment_system);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    this.pwIBumAUGJ.LocalPayAction(new LocalPay()
+                    this.persistentRetail.LocalPayAction(new LocalPay()
                     {
                         document_uuid = this.doc.uuid,
-                        adding_amount = this.VLvuwDO6I8.Value,
+                        adding_amount = this.spinPaymentValue.Value,
                         payment_type_id = model.payment_type_id,
                         response_uuid = frm.result.id
                     }, payment_system);
@@ -612,7 +612,7 @@ namespace SybeTo.Forms
         {
             // This condition can never be true, because the value cannot be both 0 and greater
             // than 0. So the method always goes on to process the payment.
-            if (!Setting.cash_settings.WithOutPayment && this.VLvuwDO6I8.Value == 0 && this.VLvuwDO6I8.Value > 0)
+            if (!Setting.cash_settings.WithOutPayment && this.spinPaymentValue.Value == 0 && this.spinPaymentValue.Value > 0)
             {
                 return false;
             }
@@ -635,7 +635,7 @@ namespace SybeTo.Forms
         {
             var results = false;
             // A zero or negative amount is rejected before the terminal is called.
-            if (VLvuwDO6I8.Value <= decimal.Zero)
+            if (spinPaymentValue.Value <= decimal.Zero)
             {
                 new frm_message(new Error(3008, "E8XIPAB1ZM2L6B03A00"), this);
                 return results;
@@ -650,7 +650,7 @@ namespace SybeTo.Forms
                 var wrapper = new ArcusWrapper(Setting.device_management.Arcus2DllPath);
                 var request = new ArcusRequest()
                 {
-                    Amount = (int)(this.VLvuwDO6I8.Value * 100),
+                    Amount = (int)(this.spinPaymentValue.Value * 100),
                 };
                 var response = new ArcusResponse();
                 var x = wrapper.CallArcusOper(ArcusWrapper.ArcusOps.Pay, request, response);
@@ -669,7 +669,7 @@ namespace SybeTo.Forms
                     {
                         this.doc.terminal_slip += response.Slip;
                     }
-                    this.pwIBumAUGJ.AddTerminalSlipToDocSale(this.doc.uuid, this.doc.terminal_slip);
+                    this.persistentRetail.AddTerminalSlipToDocSale(this.doc.uuid, this.doc.terminal_slip);
                     results = true;
                 }
                 else if (x < 0)

@@ -26,7 +26,7 @@ namespace SybeTo.Forms
         /// </summary>
         void ALsHhjfEYr()
         {
-            if (qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1) == null)
+            if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
             {
                 XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3008, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-2007298399 - 1374859754) ^ 912944887)).ToString());
                 return;
@@ -34,17 +34,17 @@ namespace SybeTo.Forms
 
             // Lines that are cancelled or are a cancellation entry cannot be discounted; the same
             // guard protects editing and cancelling a line.
-            if (Convert.ToBoolean(qQ4rFO7mYq.GetFocusedRowCellValue(rf4wDisdS1)) || qQ4rFO7mYq.GetFocusedRowCellValue(HQiOaoVmWI) != null)
+            if (Convert.ToBoolean(gridViewSale.GetFocusedRowCellValue(column_is_returned)) || gridViewSale.GetFocusedRowCellValue(column_parent_uuid) != null)
             {
                 XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
             }
 
-            string rowUuid = qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1).ToString();
+            string rowUuid = gridViewSale.GetFocusedRowCellValue(colRowKey).ToString();
 
             decimal percent;
             // Unparsable input is ignored without a message.
-            if (!decimal.TryParse(pK1OQrVFEm.Text, out percent))
+            if (!decimal.TryParse(txtInput.Text, out percent))
                 return;
 
             if (percent <= 0)
@@ -63,7 +63,7 @@ namespace SybeTo.Forms
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
 
             // On success the grid is refreshed and the same line is focused again by its uuid.
-            bool success = retail.EditStockOpr_Row_Discount_Percent(rowUuid, percent, false, kpm62r8Slh().price_type_id);
+            bool success = retail.EditStockOpr_Row_Discount_Percent(rowUuid, percent, false, CurrentSale().price_type_id);
 
             if (retail.ErrorNo > 0)
             {
@@ -83,20 +83,20 @@ namespace SybeTo.Forms
             {
                 // Nothing to discount on an empty grid; the overlay is not shown yet, and the
                 // finally block receives null.
-                if (qQ4rFO7mYq.RowCount < 1)
+                if (gridViewSale.RowCount < 1)
                     return;
 
                 overlay = eHmHXka7lU();
 
                 // A zero or negative current total would make the ratio below divide by zero, so
                 // the discount stops here.
-                if (Aus6IBfeps() <= 0)
+                if (GetSaleTotal() <= 0)
                     return;
 
-                SybeTo.Models.Retail.StockOperation[] operations = (SybeTo.Models.Retail.StockOperation[])meLrY6HOq4.DataSource;
+                SybeTo.Models.Retail.StockOperation[] operations = (SybeTo.Models.Retail.StockOperation[])Monitor_group.DataSource;
 
                 decimal amount;
-                if (!decimal.TryParse(pK1OQrVFEm.Text, out amount))
+                if (!decimal.TryParse(txtInput.Text, out amount))
                 {
                     new frm_message(new SybeTo.Models.Errors.Error(3031, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-248802700 ^ -248930084)), this);
                     return;
@@ -118,10 +118,10 @@ namespace SybeTo.Forms
                 // The receipt-wide discount raises the total by the keyed amount and scales each
                 // live line's price by the rounded ratio of new to current total. Example: current
                 // total 200, amount 50 gives new total 250 and ratio 1.25.
-                decimal newTotal = Aus6IBfeps() + amount;
+                decimal newTotal = GetSaleTotal() + amount;
                 // The ratio is rounded to two places, so the scaled lines rarely add up exactly to
                 // the new total; the difference is settled on one line below.
-                decimal ratio = Math.Round(newTotal / Aus6IBfeps(), 2);
+                decimal ratio = Math.Round(newTotal / GetSaleTotal(), 2);
 
                 decimal calculatedTotal;
 
@@ -170,7 +170,7 @@ namespace SybeTo.Forms
                     operations[maxIndex].price += correction;
                 }
 
-                string rowUuid = qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1).ToString();
+                string rowUuid = gridViewSale.GetFocusedRowCellValue(colRowKey).ToString();
 
                 SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
 
@@ -196,15 +196,15 @@ namespace SybeTo.Forms
         void nSBH9T8vrx(object sender, System.EventArgs e)
         {
             // Moves focus one row up, stopping at the first row.
-            if (qQ4rFO7mYq.FocusedRowHandle - 1 >= 0)
-                qQ4rFO7mYq.FocusedRowHandle = qQ4rFO7mYq.FocusedRowHandle - 1;
+            if (gridViewSale.FocusedRowHandle - 1 >= 0)
+                gridViewSale.FocusedRowHandle = gridViewSale.FocusedRowHandle - 1;
         }
 
         void ac6HVUGQfx(object sender, System.EventArgs e)
         {
             // Moves focus one row down, stopping at the last data row.
-            if (qQ4rFO7mYq.FocusedRowHandle + 1 < qQ4rFO7mYq.DataRowCount)
-                qQ4rFO7mYq.FocusedRowHandle = qQ4rFO7mYq.FocusedRowHandle + 1;
+            if (gridViewSale.FocusedRowHandle + 1 < gridViewSale.DataRowCount)
+                gridViewSale.FocusedRowHandle = gridViewSale.FocusedRowHandle + 1;
         }
 
         /// <summary>
@@ -222,13 +222,13 @@ namespace SybeTo.Forms
             if (!pcpvhCdmmK())
                 return;
 
-            if (qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1) == null)
+            if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
                 return;
 
-            RPR69CCrqm(SybeTo.Models.Retail.EnteringDataType.Quantity);
-            pK1OQrVFEm.Text = "";
+            makeEnterDataVariant(SybeTo.Models.Retail.EnteringDataType.Quantity);
+            txtInput.Text = "";
 
-            object unitType = qQ4rFO7mYq.GetFocusedRowCellValue(Rnaw5ZEnGF);
+            object unitType = gridViewSale.GetFocusedRowCellValue(column_unit_id);
             if (unitType == null)
                 return;
 
@@ -243,8 +243,8 @@ namespace SybeTo.Forms
                 Q5THPnOPB8(10, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-2035014935 ^ -2034888409), MaskType.RegEx);
             }
 
-            zOlrs3egUM.Text = SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(255499552)) ^ -255532074)) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1958612777 ^ 1958611877);
-            qQ4rFO7mYq.Focus();
+            lblInfo.Text = SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(255499552)) ^ -255532074)) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1958612777 ^ 1958611877);
+            gridViewSale.Focus();
         }
 
         void ITAHBvdoDs(object sender, System.EventArgs e)
@@ -264,10 +264,10 @@ namespace SybeTo.Forms
             if (!pcpvhCdmmK())
                 return;
 
-            if (qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1) == null)
+            if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
                 return;
 
-            if (Convert.ToBoolean(qQ4rFO7mYq.GetFocusedRowCellValue(rf4wDisdS1)) || qQ4rFO7mYq.GetFocusedRowCellValue(HQiOaoVmWI) != null)
+            if (Convert.ToBoolean(gridViewSale.GetFocusedRowCellValue(column_is_returned)) || gridViewSale.GetFocusedRowCellValue(column_parent_uuid) != null)
             {
                 XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
@@ -275,17 +275,17 @@ namespace SybeTo.Forms
 
             // The casts here assume the focused row holds non-null values of these types and throw
             // otherwise.
-            bool flag = (bool)qQ4rFO7mYq.GetFocusedRowCellValue(w33nmBRqVu);
-            string rowUuid = qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1).ToString();
-            decimal rowQuantity = (decimal)qQ4rFO7mYq.GetFocusedRowCellValue(G0VOKaOHOy);
+            bool flag = (bool)gridViewSale.GetFocusedRowCellValue(colIsFixedRow);
+            string rowUuid = gridViewSale.GetFocusedRowCellValue(colRowKey).ToString();
+            decimal rowQuantity = (decimal)gridViewSale.GetFocusedRowCellValue(colQuantity);
 
-            decimal rowPrice = (decimal)qQ4rFO7mYq.GetFocusedRowCellValue(brcOjWFCdR);
-            decimal rowPrice2 = (decimal)qQ4rFO7mYq.GetFocusedRowCellValue(QjZOycZa2A);
+            decimal rowPrice = (decimal)gridViewSale.GetFocusedRowCellValue(colPrice);
+            decimal rowPrice2 = (decimal)gridViewSale.GetFocusedRowCellValue(colItemPrice);
 
             // Passed to the edit dialog as the receipt total changed by the line quantity:
             // quantity times total minus total. Example: quantity 3 on a total of 40 gives 80.
-            decimal chequeAmount = rowQuantity * Aus6IBfeps() - Aus6IBfeps();
-            SybeTo.Models.Retail.UnitType unitType = (SybeTo.Models.Retail.UnitType)qQ4rFO7mYq.GetFocusedRowCellValue(Rnaw5ZEnGF);
+            decimal chequeAmount = rowQuantity * GetSaleTotal() - GetSaleTotal();
+            SybeTo.Models.Retail.UnitType unitType = (SybeTo.Models.Retail.UnitType)gridViewSale.GetFocusedRowCellValue(column_unit_id);
 
             frm_edit_row_rmk frm = new frm_edit_row_rmk(new SybeTo.Models.Retail.EditRowModel { quantity = rowQuantity,
                 price = rowPrice, price2 = rowPrice2, cheque_amount = chequeAmount, unit_type = unitType },
@@ -313,14 +313,14 @@ namespace SybeTo.Forms
 
             // Disabled while saving so the action cannot be started twice; it is re-enabled on
             // both the error and the normal path.
-            RuEOpD5JJx.Enabled = false;
+            btnEditableRowAction.Enabled = false;
 
             bool success = retail.EditStockOperation_Row(rowUuid, quantity, frm.price_, -1);
 
             if (retail.ErrorNo > 0)
             {
                 XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
-                RuEOpD5JJx.Enabled = true;
+                btnEditableRowAction.Enabled = true;
                 return;
             }
 
@@ -330,7 +330,7 @@ namespace SybeTo.Forms
                 JoFHopWnlO(rowUuid);
             }
 
-            RuEOpD5JJx.Enabled = true;
+            btnEditableRowAction.Enabled = true;
         }
 
         void AXJHHdwVW1(object sender, System.EventArgs e)
@@ -365,12 +365,12 @@ namespace SybeTo.Forms
             if (!pcpvhCdmmK())
                 return;
 
-            if (qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1) == null)
+            if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
                 return;
 
-            string rowUuid = qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1).ToString();
+            string rowUuid = gridViewSale.GetFocusedRowCellValue(colRowKey).ToString();
 
-            if (Convert.ToBoolean(qQ4rFO7mYq.GetFocusedRowCellValue(rf4wDisdS1)) || qQ4rFO7mYq.GetFocusedRowCellValue(HQiOaoVmWI) != null)
+            if (Convert.ToBoolean(gridViewSale.GetFocusedRowCellValue(column_is_returned)) || gridViewSale.GetFocusedRowCellValue(column_parent_uuid) != null)
             {
                 XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
@@ -403,7 +403,7 @@ namespace SybeTo.Forms
                 return;
 
             // Nothing to cancel when the sale has neither a card nor any rows.
-            if (kpm62r8Slh().retail_card_id < 1 && qQ4rFO7mYq.RowCount < 1)
+            if (CurrentSale().retail_card_id < 1 && gridViewSale.RowCount < 1)
                 return;
 
             frm_message_yes_no frm = new frm_message_yes_no(SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~561659693 ^ -561525624)));
@@ -417,8 +417,8 @@ namespace SybeTo.Forms
                 overlay = eHmHXka7lU();
                 bool cancelled;
 
-                if (pWc6qCg4oj() != null)
-                    foreach (SybeTo.Models.Retail.StockOperation operation in pWc6qCg4oj())
+                if (GetSaleRows() != null)
+                    foreach (SybeTo.Models.Retail.StockOperation operation in GetSaleRows())
                     {
                         // A live line with a negative price blocks cancelling the whole sale, and
                         // the first such line is reported.
@@ -429,13 +429,13 @@ namespace SybeTo.Forms
                         }
                     }
 
-                if (kpm62r8Slh().doc_order_delivery_id > 0)
+                if (CurrentSale().doc_order_delivery_id > 0)
                 {
                     // Sales tied to a delivery order get extra handling before they are cancelled.
-                    eRSvOTbE69();
+                    ReleaseOrderDelivery();
                 }
 
-                cancelled = retail.CancelSale(kpm62r8Slh().uuid);
+                cancelled = retail.CancelSale(CurrentSale().uuid);
                 if (retail.ErrorNo > 0)
                 {
                     XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -493,20 +493,20 @@ namespace SybeTo.Forms
 
             if (SybeTo.Global.Settings.Setting.cash_settings.ItemImagePosition == SybeTo.Models.Retail.ItemImagePositionEnum.Left)
             {
-                oVpwqmwEUF.Location =
-                    new System.Drawing.Point(meLrY6HOq4.Location.X, meLrY6HOq4.Height - oVpwqmwEUF.Height + meLrY6HOq4.Location.Y);
+                picItemImage.Location =
+                    new System.Drawing.Point(Monitor_group.Location.X, Monitor_group.Height - picItemImage.Height + Monitor_group.Location.Y);
             }
             else if (SybeTo.Global.Settings.Setting.cash_settings.ItemImagePosition == SybeTo.Models.Retail.ItemImagePositionEnum.Right)
             {
-                oVpwqmwEUF.Location =
-                    new System.Drawing.Point(meLrY6HOq4.Width - oVpwqmwEUF.Width + meLrY6HOq4.Location.X, meLrY6HOq4.Height - oVpwqmwEUF.Height + meLrY6HOq4.Location.Y);
+                picItemImage.Location =
+                    new System.Drawing.Point(Monitor_group.Width - picItemImage.Width + Monitor_group.Location.X, Monitor_group.Height - picItemImage.Height + Monitor_group.Location.Y);
             }
         }
 
         void K1Zvtjt2h8(object sender, System.EventArgs e)
         {
             SimpleButton button = (SimpleButton)sender;
-            pK1OQrVFEm.Text += button.Text;
+            txtInput.Text += button.Text;
         }
 
         /// <summary>
@@ -518,14 +518,14 @@ namespace SybeTo.Forms
             string key = ((SimpleButton)sender).Text;
             if (key == KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-329514042 ^ -329421172))
             {
-                pK1OQrVFEm.Text = "";
+                txtInput.Text = "";
                 return;
             }
 
             if (key == KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1636326204 ^ 1636422704))
             {
-                if (pK1OQrVFEm.Text.Length > 0)
-                    pK1OQrVFEm.Text = pK1OQrVFEm.Text.Remove(pK1OQrVFEm.Text.Length - 1);
+                if (txtInput.Text.Length > 0)
+                    txtInput.Text = txtInput.Text.Remove(txtInput.Text.Length - 1);
             }
             else if (key == KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(-1787835752)) ^ 1787935484))
             {
@@ -542,14 +542,14 @@ namespace SybeTo.Forms
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
 
-            if (!kpm62r8Slh().is_return && !(retail.CheckPermission(SybeTo.Persistents.Retail.PersistentRetail.PermissionEnum.doc_sale_set_return)))
+            if (!CurrentSale().is_return && !(retail.CheckPermission(SybeTo.Persistents.Retail.PersistentRetail.PermissionEnum.doc_sale_set_return)))
             {
                 new frm_message(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription), this);
                 return;
             }
 
 
-            bool? hasOperations = retail.HasStockOperations_TMP(kpm62r8Slh().uuid);
+            bool? hasOperations = retail.HasStockOperations_TMP(CurrentSale().uuid);
             if (retail.ErrorNo > 0)
             {
                 new frm_message(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription), this);
@@ -563,19 +563,19 @@ namespace SybeTo.Forms
                 return;
             }
 
-            string saleUuid = kpm62r8Slh().uuid;
+            string saleUuid = CurrentSale().uuid;
 
             // A sale that already has lines or a card is cancelled and replaced by a new empty one
             // before the mode changes, after the cashier confirms.
-            if (hasOperations.Value || kpm62r8Slh().retail_card_id > 0)
+            if (hasOperations.Value || CurrentSale().retail_card_id > 0)
             {
                 frm_message_ok_cancel frm = new frm_message_ok_cancel(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-768863047 >> 1 ^ -384549320));
                 if (frm.DialogResult != DialogResult.OK)
                     return;
 
-                IPwH70PBCv();
+                ReleaseOrderDelivery();
 
-                bool cancelled = retail.CancelSale(kpm62r8Slh().uuid);
+                bool cancelled = retail.CancelSale(CurrentSale().uuid);
                 if (retail.ErrorNo > 0)
                 {
                     new frm_message(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription), this);
@@ -596,7 +596,7 @@ namespace SybeTo.Forms
             long returnReasonId = 0;
 
             // True when switching into refund mode.
-            bool isReturn = !kpm62r8Slh().is_return;
+            bool isReturn = !CurrentSale().is_return;
 
             if (isReturn)
             {
@@ -607,22 +607,22 @@ namespace SybeTo.Forms
                     frm_receipt_fiscal_qr qrForm = new frm_receipt_fiscal_qr();
                     if (qrForm.ShowDialog(this) == DialogResult.OK)
                     {
-                        kpm62r8Slh().refund_info = new SybeTo.Models.Retail.RefundInfo { QRCodeURL = qrForm.QrCodeUrl };
-                        retail.SetRefundInfoToDocSale(saleUuid, kpm62r8Slh().refund_info);
+                        CurrentSale().refund_info = new SybeTo.Models.Retail.RefundInfo { QRCodeURL = qrForm.QrCodeUrl };
+                        retail.SetRefundInfoToDocSale(saleUuid, CurrentSale().refund_info);
                     }
                     else
                     {
                         frm_receipt_fiscal_data dataForm = new frm_receipt_fiscal_data();
                         if (dataForm.ShowDialog(this) == DialogResult.OK)
                         {
-                            kpm62r8Slh().refund_info = new SybeTo.Models.Retail.RefundInfo
+                            CurrentSale().refund_info = new SybeTo.Models.Retail.RefundInfo
                             {
                                 ReceiptNo = dataForm.edit_no.Value.ToString(),
                                 DateTime = dataForm.edit_date.DateTime,
                                 TerminalID = dataForm.edit_terminal_id.Text.Trim(),
                                 FiscalSign = dataForm.edit_fiscal_sign.Text.Trim()
                             };
-                            retail.SetRefundInfoToDocSale(saleUuid, kpm62r8Slh().refund_info);
+                            retail.SetRefundInfoToDocSale(saleUuid, CurrentSale().refund_info);
                         }
                         else
                         {
@@ -646,7 +646,7 @@ namespace SybeTo.Forms
             // Leaving refund mode clears any stored refund data.
             if (!isReturn)
             {
-                kpm62r8Slh().refund_info = null;
+                CurrentSale().refund_info = null;
             }
             retail.SetIsReturnToDocSale(saleUuid, isReturn, returnReasonId);
             if (retail.ErrorNo > 0)
@@ -670,7 +670,7 @@ namespace SybeTo.Forms
             }
 
 
-            ICAOMTfJqX.Enabled = kpm62r8Slh().is_return;
+            btnReturn.Enabled = CurrentSale().is_return;
             W2bHYMB1pD();
             return;
         }
@@ -696,7 +696,7 @@ namespace SybeTo.Forms
         /// </summary>
         void Tw4vMoTkME()
         {
-            Dqy6vjjnvZ(true);
+            ShowLogoutPanel(true);
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             retail.AddLogOut_ToHistory();
             fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.SQ941EWwJG(0L);
@@ -708,7 +708,7 @@ namespace SybeTo.Forms
                 return;
             }
 
-            Dqy6vjjnvZ(false);
+            ShowLogoutPanel(false);
             PF3HpxlRbC();
         }
 

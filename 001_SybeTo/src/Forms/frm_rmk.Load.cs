@@ -21,14 +21,14 @@ namespace SybeTo.Forms
             {
                 s1 = DevExpress.XtraSplashScreen.SplashScreenManager.ShowOverlayForm(this);
 
-                if (File.Exists(kksrNVL5qG))
+                if (File.Exists(gridLayoutPath))
                 {
                     // A saved layout that fails to restore is ignored and the grid keeps its
                     // designer layout.
                     try
                     {
                         //กู้ layout
-                        qQ4rFO7mYq.RestoreLayoutFromXml(kksrNVL5qG);
+                        gridViewSale.RestoreLayoutFromXml(gridLayoutPath);
                     }
                     catch (Exception) { }
 
@@ -87,12 +87,12 @@ namespace SybeTo.Forms
                     // Runs before the focused-row check below, so that check sees the grid as the
                     // session left it.
                     ReloadSession(JSPos.datas.uuid);
-                    ICAOMTfJqX.Enabled = JSPos.datas.is_return;
+                    btnReturn.Enabled = JSPos.datas.is_return;
 
 
                     // A null cell on the focused row means the grid has no current line, so the
                     // totals and payment captions are reset to zero.
-                    if (qQ4rFO7mYq.GetFocusedRowCellValue(LNgO8Hp0x1) == null)
+                    if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
                     {
                         if (JSPos.datas.retail_card_id > 0)
                         {
@@ -108,7 +108,7 @@ namespace SybeTo.Forms
                         }
                         // Each total has its own decimal setting, for example "N2" shows zero as
                         // 0.00.
-                        z3Wre6SB2A.Text = 0.ToString("N" + Setting.config.decimal_point_format_qty);
+                        lblTotal.Text = 0.ToString("N" + Setting.config.decimal_point_format_qty);
                         LY4rDGtmB4.Text = 0.ToString("N" + Setting.config.decimal_point_format_amt);
                         UW2r2ucpBS.Text = 0.ToString("N" + Setting.config.decimal_point_format_sum_amt);
 
@@ -116,10 +116,10 @@ namespace SybeTo.Forms
                         {
                             // Sends the freshly formatted zero texts so the customer display
                             // matches the cashier screen.
-                            second_screen.SetTotalData(LY4rDGtmB4.Text, UW2r2ucpBS.Text, z3Wre6SB2A.Text);
+                            second_screen.SetTotalData(LY4rDGtmB4.Text, UW2r2ucpBS.Text, lblTotal.Text);
                         }
 
-                        zOlrs3egUM.Text = Languages.GetValue("รับเงิน");
+                        lblInfo.Text = Languages.GetValue("รับเงิน");
                         BZ6wOWoqeL.Text = "";
                     }
 
@@ -133,7 +133,7 @@ namespace SybeTo.Forms
                 // Runs even when a load step throws, so the overlay never stays over the form.
                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseOverlayForm(s1);
             }
-            qQ4rFO7mYq.Focus();
+            gridViewSale.Focus();
         }
 
     }

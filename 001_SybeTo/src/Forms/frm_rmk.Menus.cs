@@ -38,7 +38,7 @@ namespace SybeTo.Forms
             if (!retail_order_delivery_editable())
                 return;
 
-            frm_item_search frm_search = new frm_item_search(ref EoXrbfWY4K, null, null, false,
+            frm_item_search frm_search = new frm_item_search(ref signalR, null, null, false,
                 Return_Doc().price_type_id, 0L);
             if (frm_search.ShowDialog() == DialogResult.OK)
             {
@@ -52,7 +52,7 @@ namespace SybeTo.Forms
                 // cancelling that choice aborts the whole scan.
                 if (item.has_child)
                 {
-                    frm_item_search childForm = new frm_item_search(ref EoXrbfWY4K, null, null, false,
+                    frm_item_search childForm = new frm_item_search(ref signalR, null, null, false,
                         0, item.id);
                     if (childForm.ShowDialog(this) != DialogResult.OK)
                     {
@@ -71,7 +71,7 @@ namespace SybeTo.Forms
                     // строки в которых идёт реализация конкретного товара этого документа
                     StockOperation[] soprs =
                         Array.FindAll(
-                            meLrY6HOq4.DataSource as StockOperation[],
+                            Monitor_group.DataSource as StockOperation[],
                             (StockOperation s) => s.item_id == item_id);
                     // A delivery order only lets the cashier raise quantities of items already in
                     // the document. An item with no matching rows is refused, and nothing is
@@ -207,10 +207,10 @@ namespace SybeTo.Forms
 
             makeEnterDataVariant(EnteringDataType.CustomerCard);
 
-            this.pK1OQrVFEm.Text = "";
-            this.zOlrs3egUM.Text =
+            this.txtInput.Text = "";
+            this.lblInfo.Text =
                 Languages.GetValue("Indtast: Kunde kort nummer") + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void MenuCustomerCardById_ItemClick(
@@ -219,13 +219,13 @@ namespace SybeTo.Forms
         )
         {
             makeEnterDataVariant(EnteringDataType.Code);
-            this.pK1OQrVFEm.Text = "";
+            this.txtInput.Text = "";
             // Cashier code entry is limited to 6 characters under a regex mask.
             init_emiEdit_mask(6, "Indtast kode cashier", MaskType.RegEx);
 
-            this.zOlrs3egUM.Text =
+            this.lblInfo.Text =
                 Languages.GetValue("Indtast: kode") + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void MenuCustomerCardById_Click(object sender, EventArgs e)
@@ -239,10 +239,10 @@ namespace SybeTo.Forms
         )
         {
             makeEnterDataVariant(EnteringDataType.Articul);
-            this.pK1OQrVFEm.Text = "";
-            this.zOlrs3egUM.Text =
+            this.txtInput.Text = "";
+            this.lblInfo.Text =
                 Languages.GetValue("Indtast: Varens nummer") + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void MenuBarcode_ItemClick(
@@ -251,12 +251,12 @@ namespace SybeTo.Forms
         )
         {
             makeEnterDataVariant(EnteringDataType.Barcode);
-            this.pK1OQrVFEm.Text = "";
-            this.zOlrs3egUM.Text =
+            this.txtInput.Text = "";
+            this.lblInfo.Text =
                 Languages.GetValue("Indtast: Stregkode") + "...";
 
             autoFillEmiEditFocus();
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void mniSaveSaleDocumentMenu_PopupOpen(object sender, EventArgs e)
@@ -270,7 +270,7 @@ namespace SybeTo.Forms
         )
         {
             // An empty receipt is never deferred.
-            if (this.qQ4rFO7mYq.RowCount < 1)
+            if (this.gridViewSale.RowCount < 1)
                 return;
 
             IOverlaySplashScreenHandle sh = null;
@@ -419,16 +419,16 @@ namespace SybeTo.Forms
                 return;
 
             // With no rows there is nothing to apply the price or discount to.
-            if (this.qQ4rFO7mYq.RowCount < 1)
+            if (this.gridViewSale.RowCount < 1)
                 return;
 
             makeEnterDataVariant(EnteringDataType.PriceDiscount);
-            this.pK1OQrVFEm.Text = "";
+            this.txtInput.Text = "";
             init_emiEdit_mask(0, "", MaskType.None);
-            this.pK1OQrVFEm.EditValue = null;
-            this.zOlrs3egUM.Text =
+            this.txtInput.EditValue = null;
+            this.lblInfo.Text =
                 Languages.GetValue("Indtast: Pris ind eller rabatten") + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void mniSetPercentDiscount_ItemClick(
@@ -452,16 +452,16 @@ namespace SybeTo.Forms
                 return;
 
             // With no rows there is nothing to discount.
-            if (this.qQ4rFO7mYq.RowCount < 1)
+            if (this.gridViewSale.RowCount < 1)
                 return;
 
             makeEnterDataVariant(EnteringDataType.PercentDiscount);
-            this.pK1OQrVFEm.Text = "";
+            this.txtInput.Text = "";
             init_emiEdit_mask(0, "", MaskType.None);
-            this.pK1OQrVFEm.EditValue = null;
-            this.zOlrs3egUM.Text =
+            this.txtInput.EditValue = null;
+            this.lblInfo.Text =
                 Languages.GetValue("Indtast: Rabatprocent") + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void mniSetRowPercentDiscount_ItemClick(
@@ -485,13 +485,13 @@ namespace SybeTo.Forms
                 return;
 
             makeEnterDataVariant(EnteringDataType.RowPercentDiscount);
-            this.pK1OQrVFEm.Text = "";
+            this.txtInput.Text = "";
             init_emiEdit_mask(0, "", MaskType.None);
-            this.pK1OQrVFEm.EditValue = null;
-            this.zOlrs3egUM.Text =
+            this.txtInput.EditValue = null;
+            this.lblInfo.Text =
                 Languages.GetValue("Indtast: Rabatprocent (hvis)")
                 + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void mniSetFormIncome_ItemClick(
@@ -524,12 +524,12 @@ namespace SybeTo.Forms
             }
 
             makeEnterDataVariant(EnteringDataType.CashIncome);
-            this.pK1OQrVFEm.Text = "";
+            this.txtInput.Text = "";
             // Cash amounts are limited to 12 characters, and no mask pattern is applied.
             init_emiEdit_mask(12, "", MaskType.None);
-            this.zOlrs3egUM.Text =
+            this.lblInfo.Text =
                 Languages.GetValue(KException.DvaFkjbvbecbacbVBcnvwecfrqcVqccqvnfxVvieviufyZ(142488)) + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void CashOutcome()
@@ -542,11 +542,11 @@ namespace SybeTo.Forms
             }
 
             makeEnterDataVariant(EnteringDataType.CashOutcome);
-            this.pK1OQrVFEm.Text = "";
+            this.txtInput.Text = "";
             init_emiEdit_mask(12, "", MaskType.None);
-            this.zOlrs3egUM.Text =
+            this.lblInfo.Text =
                 Languages.GetValue(KException.DvaFkjbvbecbacbVBcnvwecfrqcVqccqvnfxVvieviufyZ(142522)) + "...";
-            this.qQ4rFO7mYq.Focus();
+            this.gridViewSale.Focus();
         }
 
         private void OpenCashBox()
@@ -679,7 +679,7 @@ namespace SybeTo.Forms
                 // The grid's own menu is suppressed, and the form's menu is shown at the click
                 // point, converted to screen coordinates.
                 e.Allow = false;
-                NmKO98Cq5N.ShowPopup(meLrY6HOq4.PointToScreen(e.Point));
+                NmKO98Cq5N.ShowPopup(Monitor_group.PointToScreen(e.Point));
             }
         }
 
@@ -707,7 +707,7 @@ namespace SybeTo.Forms
             // Negative handles are group or special rows. They are skipped because they have no
             // data cell.
             if (e.RowHandle >= 0)
-                if (!String.IsNullOrWhiteSpace(view.GetRowCellDisplayText(e.RowHandle, HQiOaoVmWI)))
+                if (!String.IsNullOrWhiteSpace(view.GetRowCellDisplayText(e.RowHandle, column_parent_uuid)))
                 {
                     e.Appearance.BackColor = Color.LightPink;
                     e.Appearance.BackColor2 = Color.Pink;
@@ -724,7 +724,7 @@ namespace SybeTo.Forms
         )
         {
             if (
-                e.Column.FieldName == G0VOKaOHOy.FieldName
+                e.Column.FieldName == colQuantity.FieldName
                 && (Decimal)e.CellValue < 0
             )
             {
@@ -747,16 +747,16 @@ namespace SybeTo.Forms
             // Escape clears the input and returns to barcode entry instead of typing a character.
             if (e.KeyChar == (char)Keys.Escape)
             {
-                this.pK1OQrVFEm.Text = "";
+                this.txtInput.Text = "";
                 makeEnterDataVariant(EnteringDataType.Barcode);
                 return;
             }
             // A character typed while the grid has focus starts a fresh entry. The field is
             // cleared first, the typed character goes in, and the caret is moved to the end.
-            this.pK1OQrVFEm.Focus();
-            this.pK1OQrVFEm.Text = "";
-            this.pK1OQrVFEm.Text += e.KeyChar.ToString();
-            this.pK1OQrVFEm.SelectionStart = this.pK1OQrVFEm.Text.Length;
+            this.txtInput.Focus();
+            this.txtInput.Text = "";
+            this.txtInput.Text += e.KeyChar.ToString();
+            this.txtInput.SelectionStart = this.txtInput.Text.Length;
         }
 
         #endregion Подпрограммы и функции обработки действий в форме
@@ -771,7 +771,7 @@ namespace SybeTo.Forms
             CustomColumnDisplayTextEventArgs e)
         {
             DevExpress.XtraGrid.Views.Base.ColumnView view = sender as DevExpress.XtraGrid.Views.Base.ColumnView;
-            if (e.Column.FieldName == G0VOKaOHOy.FieldName)
+            if (e.Column.FieldName == colQuantity.FieldName)
             {
                 // int.MinValue is used for rows with no data-source record. Those rows keep their
                 // default text.
@@ -781,7 +781,7 @@ namespace SybeTo.Forms
                     // types not handled here keep the grid's default text.
                     UnitType unitType =
                         (UnitType)view.GetListSourceRowCellValue(e.ListSourceRowIndex
-                            , Rnaw5ZEnGF);
+                            , column_unit_id);
                     decimal qty = Convert.ToDecimal(e.Value);
                     switch (unitType)
                     {
@@ -837,12 +837,12 @@ namespace SybeTo.Forms
         private void mniSetFont_ItemClick(object sender, ItemClickEventArgs e)
         {
             FontDialog d = new FontDialog();
-            d.Font = this.qQ4rFO7mYq.Appearance.Row.Font;
+            d.Font = this.gridViewSale.Appearance.Row.Font;
 
             if (d.ShowDialog() == DialogResult.Cancel)
                 return;
 
-            this.qQ4rFO7mYq.Appearance.Row.Font = d.Font;
+            this.gridViewSale.Appearance.Row.Font = d.Font;
         }
 
         private async void timCountHelp_TimerAsync(object sender, EventArgs e)
@@ -861,7 +861,7 @@ namespace SybeTo.Forms
         {
             // This button's enabled state follows the other control's state and is updated on
             // every change.
-            JMJwfv5AAK.Enabled = ICAOMTfJqX.Enabled;
+            JMJwfv5AAK.Enabled = btnReturn.Enabled;
         }
         #endregion Подпрограммы и функции
 

@@ -53,7 +53,6 @@ namespace SybeTo.Forms
         private frm_rmk JSPos => this;
         private DocSale datas => current_docsale;
         private string gridLayoutPath => current_directory_b2b + "frm_rmk.layout.xml";
-        private string kksrNVL5qG => gridLayoutPath;
         private void SetSaleInstance(DocSale sale) { if (current_docsale != null) lastSale = current_docsale; current_docsale = sale; }
 
         /// <summary>The sale the form held before it was cleared (after its payment).</summary>
@@ -73,7 +72,6 @@ namespace SybeTo.Forms
         private void RebegingOfDay(System.DateTime time) => UpdateTimeBalance = time;
         private System.DateTime hvjrRX4G3W() => UpdateTimeBalance;
         private void SetEnteringDataType(EnteringDataType type) => EnteringDataType = type;
-        private void RPR69CCrqm(EnteringDataType type) => SetEnteringDataType(type);
         private void makeEnterDataVariant(EnteringDataType type) => SetEnteringDataType(type);
         private void OperationStart(EnteringDataType type) => SetEnteringDataType(type);
 
@@ -94,7 +92,6 @@ namespace SybeTo.Forms
 
         /// <summary>The logout panel covers the screen while the cashier is logged out.</summary>
         private void ShowLogoutPanel(bool visible) => panelControl13.Visible = visible;
-        private void Dqy6vjjnvZ(bool visible) => ShowLogoutPanel(visible);
 
         private Models.RetailCustomers.RetailCustomer_ItemPurchases[] GetLocalFavoritePurchases() => itemPurchases;
         private void ClearQuery() => textEdit1.EditValue = null;
@@ -115,7 +112,6 @@ namespace SybeTo.Forms
             if (retail.ErrorNo > 0)
                 new frm_message(new Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription), this);
         }
-        private void hTbHD3jhHP(string _uuid, decimal _add_quantity) => UpdateStockOprQuantity(_uuid, _add_quantity);
 
         /// <summary>Tells the cashier, once, when no cash session is open for the user.</summary>
         private void CheckIsHaveToShowOpenShift()
@@ -143,8 +139,6 @@ namespace SybeTo.Forms
             if (!string.IsNullOrWhiteSpace(api.ErrorMessage()))
                 new frm_message(api.ErrorMessage(), this);
         }
-        private void eRSvOTbE69() => ReleaseOrderDelivery();
-        private void IPwH70PBCv() => ReleaseOrderDelivery();
 
         private enum MessageTypeEnum { Info, Warning, Error }
 
@@ -158,13 +152,10 @@ namespace SybeTo.Forms
         private TextEdit txtInput => textEdit1;
         private TextEdit txt_input => textEdit1;
         private TextEdit txtEntered => textEdit1;
-        private TextEdit pK1OQrVFEm => textEdit1;
 
         // The receipt grid and its view.
-        private GridControl meLrY6HOq4 => gridControl1;
         private GridControl Monitor_group => gridControl1;
         private GridControl grd_rmk => gridControl1;
-        private GridView qQ4rFO7mYq => gridView1;
         private GridView gridViewSale => gridView1;
         private GridView dgrid_stock_operation_view => gridView1;
         private GridView gridView_doc => gridView1;
@@ -172,28 +163,20 @@ namespace SybeTo.Forms
         private GridView qrd_items => gridView1;
 
         // The receipt grid's columns.
-        private GridColumn LNgO8Hp0x1 => gridColumn1;
         private GridColumn colRowKey => gridColumn1;
         private GridColumn column_row_id => gridColumn1;
         private GridColumn colItemName => gridColumn3;
-        private GridColumn G0VOKaOHOy => gridColumn4;
         private GridColumn colQuantity => gridColumn4;
         private GridColumn column_qty => gridColumn4;
-        private GridColumn brcOjWFCdR => gridColumn5;
         private GridColumn colPrice => gridColumn5;
         private GridColumn colAmount => gridColumn6;
         private GridColumn colDiscount => gridColumn7;
-        private GridColumn QjZOycZa2A => gridColumn8;
         private GridColumn colItemPrice => gridColumn8;
-        private GridColumn rf4wDisdS1 => gridColumn9;
         private GridColumn column_is_returned => gridColumn9;
-        private GridColumn HQiOaoVmWI => gridColumn10;
         private GridColumn column_parent_uuid => gridColumn10;
-        private GridColumn Rnaw5ZEnGF => gridColumn11;
         private GridColumn column_unit_id => gridColumn11;
         private GridColumn colItemId => gridColumn12;
         private GridColumn colChannel => gridColumn15;
-        private GridColumn w33nmBRqVu => gridColumn22;
         private GridColumn colIsFixedRow => gridColumn22;
         private GridColumn colPackageName => gridColumn23;
         private GridColumn colNote => gridColumn14;
@@ -204,7 +187,6 @@ namespace SybeTo.Forms
         private DocSale doc_sale { get => current_docsale; set => current_docsale = value; }
         private DocSale doc { get => current_docsale; set => current_docsale = value; }
         private DocSale Sale { get => current_docsale; set => current_docsale = value; }
-        private DocSale kpm62r8Slh() => current_docsale;
         private DocSale CurrentSale() => current_docsale;
         private DocSale GetCurrentSale() => current_docsale;
         private DocSale GetCash() => current_docsale;
@@ -213,7 +195,6 @@ namespace SybeTo.Forms
         // The hub client.
         private ref SignalRClient signalR => ref _SignalRClient;
         private ref SignalRClient apiClient => ref _SignalRClient;
-        private ref SignalRClient EoXrbfWY4K => ref _SignalRClient;
         private ref SignalRClient A => ref _SignalRClient;
         private ref SignalRClient cashregisters => ref _SignalRClient;
 
@@ -225,20 +206,15 @@ namespace SybeTo.Forms
 
         // The receipt totals.
         private decimal SumDiscountAmount { get => currentSum; set => currentSum = value; }
-        private decimal Aus6IBfeps() => currentSum;
         private decimal GetSaleTotal() => currentSum;
         private StockOperation[] GetSaleRows() => so_vps;
-        private StockOperation[] pWc6qCg4oj() => so_vps;
 
         // The entry mode.
         private EnteringDataType GetEnteringDataType() => EnteringDataType;
-        private EnteringDataType Hpv6shkPBN() => EnteringDataType;
 
         // Labels.
         private LabelControl lblInfo => labelControl1;
         private LabelControl lbl_info => labelControl1;
-        private LabelControl zOlrs3egUM => labelControl1;
-        private LabelControl z3Wre6SB2A => labelControl2;
         private LabelControl lblTotal => labelControl2;
         private LabelControl txt_sumtotal => labelControl2;
         private LabelControl LY4rDGtmB4 => labelControl3;
@@ -249,7 +225,6 @@ namespace SybeTo.Forms
         private LabelControl lblRowNote => labelControl8;
         private LabelControl lblRowCalculation => labelControl9;
         private LabelControl lblDocTitle => labelControl10;
-        private LabelControl IVCrGCEdQM => labelControl10;
         private LabelControl lblPromoBalance => labelControl11;
         private LabelControl label_discount_percent => labelControl12;
         private LabelControl FnqnWWyafs => labelControl13;
@@ -276,14 +251,11 @@ namespace SybeTo.Forms
         private SimpleButton HJZOIYN5xY => simpleButton3;
         private SimpleButton TM4wFjI2AN => simpleButton4;
         private SimpleButton uKbwiKATj1 => simpleButton5;
-        private SimpleButton ICAOMTfJqX => simpleButton6;
         private SimpleButton btnReturn => simpleButton6;
         private SimpleButton JMJwfv5AAK => simpleButton7;
-        private SimpleButton yi5OPMeM1l => simpleButton8;
         private SimpleButton btn_sale => simpleButton8;
         private SimpleButton VhGOkTQmfH => simpleButton9;
         private SimpleButton BwBwsdWdJJ => simpleButton10;
-        private SimpleButton RuEOpD5JJx => simpleButton11;
         private SimpleButton btnEditableRowAction => simpleButton11;
         private SimpleButton btnRowAction1 => simpleButton12;
         private SimpleButton btnRowAction2 => simpleButton13;
@@ -299,7 +271,6 @@ namespace SybeTo.Forms
 
         // Pictures and timers.
         private PictureEdit picItemImage => pictureEdit1;
-        private PictureEdit oVpwqmwEUF => pictureEdit1;
         private PictureBox Picture_edit_1 => pictureBox1;
         private Timer imageTimer => timer2;
         private Timer timClock => timer1;

@@ -12,24 +12,24 @@ namespace SybeTo.Forms
         private void init_labels()
         {
             string s_Doc = Global.Languages.GetValue("Документ");
-            IVCrGCEdQM.ForeColor = System.Drawing.Color.FromArgb(79, 79, 79);
+            lblDocTitle.ForeColor = System.Drawing.Color.FromArgb(79, 79, 79);
             string s_OrderAccounting = Global.Languages.GetValue("Учет заказа");
 
-            yi5OPMeM1l.Text = Global.Languages.GetValue("Провести") + " / F4";
+            btn_sale.Text = Global.Languages.GetValue("Провести") + " / F4";
 
 
             b5LwYlI1Wj.Caption = Global.Languages.GetValue("Найти долг по заказам");
             if (doc.is_return)
             {
                 s_Doc = Global.Languages.GetValue("Возврат");
-                IVCrGCEdQM.ForeColor = System.Drawing.Color.Maroon;
+                lblDocTitle.ForeColor = System.Drawing.Color.Maroon;
                 s_OrderAccounting = Global.Languages.GetValue("Учет возврата");
-                yi5OPMeM1l.Text = Global.Languages.GetValue("Провести") + " / F4";
+                btn_sale.Text = Global.Languages.GetValue("Провести") + " / F4";
                 b5LwYlI1Wj.Caption = Global.Languages.GetValue("Найти долг по возвратам");
             }
             // The header joins the document kind, status, code and price type, all in upper case.
             // A return uses the Maroon colour.
-            IVCrGCEdQM.Text = (s_Doc + ": " + doc.status_name + " - " + Global.Languages.GetValue("Код") + ": " + doc.code + " - " + doc.price_type_name).ToUpper();
+            lblDocTitle.Text = (s_Doc + ": " + doc.status_name + " - " + Global.Languages.GetValue("Код") + ": " + doc.code + " - " + doc.price_type_name).ToUpper();
 
             D7cntyOAMI.Visible = false;
             // The order accounting panel and its label show only for documents tied to a delivery
@@ -73,20 +73,20 @@ namespace SybeTo.Forms
 
             Fill_ZetImportDate(table);
 
-            this.meLrY6HOq4.BeginUpdate();
+            this.Monitor_group.BeginUpdate();
             // The handler is detached while the data source is swapped, so rebinding does not run
             // gvRMK_FocusedRowChanged on a half-loaded grid. It is attached again once the order
             // form has its data too.
-            qQ4rFO7mYq.FocusedRowChanged -= gvRMK_FocusedRowChanged;
-            this.meLrY6HOq4.DataSource = table;
-            this.meLrY6HOq4.EndUpdate();
+            gridViewSale.FocusedRowChanged -= gvRMK_FocusedRowChanged;
+            this.Monitor_group.DataSource = table;
+            this.Monitor_group.EndUpdate();
 
             if (frm_StockOperationsRetailOrder_GridData != null)
             {
                 frm_StockOperationsRetailOrder_GridData.SetGridData(table);
             }
 
-            qQ4rFO7mYq.FocusedRowChanged += gvRMK_FocusedRowChanged;
+            gridViewSale.FocusedRowChanged += gvRMK_FocusedRowChanged;
 
             // This control is enabled only when the table has at least one row.
             VhGOkTQmfH.Enabled = System.ArrayOpr.NotNullAndHasLength(table);
@@ -140,7 +140,7 @@ namespace SybeTo.Forms
                 BwBwsdWdJJ.Enabled = false;
             }
 
-            z3Wre6SB2A.Text = SumDiscountAmount.ToString("# ##0.##");
+            lblTotal.Text = SumDiscountAmount.ToString("# ##0.##");
 
             LY4rDGtmB4.Text = SumDiscountAmountWithoutScore.ToString("# ##0.##");
 
@@ -151,22 +151,22 @@ namespace SybeTo.Forms
 
             if (frm_StockOperationsRetailOrder_GridData != null)
             {
-                frm_StockOperationsRetailOrder_GridData.SetTotalData(LY4rDGtmB4.Text, UW2r2ucpBS.Text, z3Wre6SB2A.Text);
+                frm_StockOperationsRetailOrder_GridData.SetTotalData(LY4rDGtmB4.Text, UW2r2ucpBS.Text, lblTotal.Text);
             }
 
             if (!string.IsNullOrWhiteSpace(_sale_document))
             {
                 // The search value is put in upper case to match how the identifier is stored in
                 // the grid column.
-                int index_row = qQ4rFO7mYq.LocateByValue(LNgO8Hp0x1.FieldName, _sale_document.ToUpper()); //не важно какая колонка , т.к./ выдает ошибку если поиск по числовой колонке
+                int index_row = gridViewSale.LocateByValue(colRowKey.FieldName, _sale_document.ToUpper()); //не важно какая колонка , т.к./ выдает ошибку если поиск по числовой колонке
 
                 // Setting the same handle again would not raise FocusedRowChanged, so when the row
                 // is already focused Select_Row is called directly.
-                if (qQ4rFO7mYq.FocusedRowHandle != index_row)
+                if (gridViewSale.FocusedRowHandle != index_row)
                 {
-                    qQ4rFO7mYq.FocusedRowHandle = index_row;
-                    qQ4rFO7mYq.ClearSelection();
-                    qQ4rFO7mYq.SelectRow(qQ4rFO7mYq.FocusedRowHandle);
+                    gridViewSale.FocusedRowHandle = index_row;
+                    gridViewSale.ClearSelection();
+                    gridViewSale.SelectRow(gridViewSale.FocusedRowHandle);
                 }
                 else
                 {
@@ -197,7 +197,7 @@ namespace SybeTo.Forms
             if (_item.has_child)
             {
                 //Номенклатура с составом
-                frm_item_search _form = new frm_item_search(ref EoXrbfWY4K, null, null, false, 0, _item.id);
+                frm_item_search _form = new frm_item_search(ref signalR, null, null, false, 0, _item.id);
 
                 if (_form.ShowDialog(this) == DialogResult.OK)
                 {
@@ -265,7 +265,7 @@ namespace SybeTo.Forms
 
                     // The same code must not appear twice among the rows that are in force. Rows
                     // with a storno are skipped, so a reversed code can be sold again.
-                    foreach (Models.Retail.StockOperation row in (Models.Retail.StockOperation[])qQ4rFO7mYq.DataSource)
+                    foreach (Models.Retail.StockOperation row in (Models.Retail.StockOperation[])gridViewSale.DataSource)
                     {
                         if (!row.has_storno && string.IsNullOrWhiteSpace(row.storno_uuid))
                         {
@@ -343,7 +343,7 @@ namespace SybeTo.Forms
             }
 
             //Проверить на дублирование КиЗ в продаже
-            foreach (Models.Retail.StockOperation row in (Models.Retail.StockOperation[])qQ4rFO7mYq.DataSource)
+            foreach (Models.Retail.StockOperation row in (Models.Retail.StockOperation[])gridViewSale.DataSource)
             {
                 if (!row.has_storno && string.IsNullOrWhiteSpace(row.storno_uuid))
                 {

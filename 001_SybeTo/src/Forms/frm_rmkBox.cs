@@ -38,9 +38,9 @@ namespace SybeTo.Forms
             groupId = 0;
             decimal quantity;
             quantity = 0;
-            if (Hpv6shkPBN() == SybeTo.Models.Retail.EnteringDataType.PosValue)
+            if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.PosValue)
             {
-                barcode = ((System.Windows.Forms.Control)pK1OQrVFEm).Text.Trim();
+                barcode = ((System.Windows.Forms.Control)txtInput).Text.Trim();
                 if (retail.CheckIsLabel(barcode))
                 {
                     // The raw scan is kept as the label, and the barcode taken from it is what
@@ -50,7 +50,7 @@ namespace SybeTo.Forms
                     if (string.IsNullOrWhiteSpace(barcode))
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                        ((System.Windows.Forms.Control)txtInput).Text = "";
                         return;
                     }
                     System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> labelItems;
@@ -76,7 +76,7 @@ namespace SybeTo.Forms
                     if (search.hSkjbOBaWWY <= 0 || groupId <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                        ((System.Windows.Forms.Control)txtInput).Text = "";
                         return;
                     }
                     criteria = SybeTo.Models.Retail.SearchCriteria.ByLabel;
@@ -90,7 +90,7 @@ namespace SybeTo.Forms
                         // Substring throws when the text is shorter than two characters. The catch
                         // then assigns a fixed fallback, so short input never matches either
                         // prefix.
-                        prefix = ((System.Windows.Forms.Control)pK1OQrVFEm).Text.Trim().Substring(0, 2);
+                        prefix = ((System.Windows.Forms.Control)txtInput).Text.Trim().Substring(0, 2);
                     }
                     catch
                     {
@@ -122,10 +122,10 @@ namespace SybeTo.Forms
                     }
                     if (!string.IsNullOrWhiteSpace(mask))
                     {
-                        if (((System.Windows.Forms.Control)pK1OQrVFEm).Text.Length <= mask.LastIndexOfAny(new[] { 'C', 'W', 'Q' }))
+                        if (((System.Windows.Forms.Control)txtInput).Text.Length <= mask.LastIndexOfAny(new[] { 'C', 'W', 'Q' }))
                         {
                             new SybeTo.Forms.frm_item_not_found("");
-                            ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                            ((System.Windows.Forms.Control)txtInput).Text = "";
                             return;
                         }
                         // Mask characters line up one-to-one with characters of the scanned text.
@@ -135,7 +135,7 @@ namespace SybeTo.Forms
                         position = mask.IndexOf('C');
                         for (; mask[position] == 'C'; position++)
                         {
-                            code += ((System.Windows.Forms.Control)pK1OQrVFEm).Text[position];
+                            code += ((System.Windows.Forms.Control)txtInput).Text[position];
                         }
                         int codeValue;
                         // A code run that is not numeric ends the scan silently, and the input
@@ -173,7 +173,7 @@ namespace SybeTo.Forms
                             // where the 'C' loop stopped.
                             for (; mask[position] == 'W'; position++)
                             {
-                                weight += ((System.Windows.Forms.Control)pK1OQrVFEm).Text[position];
+                                weight += ((System.Windows.Forms.Control)txtInput).Text[position];
                             }
                             int weightValue;
                             if (!int.TryParse(weight, out weightValue))
@@ -192,7 +192,7 @@ namespace SybeTo.Forms
                                 count = "";
                                 for (; mask[position] == 'Q'; position++)
                                 {
-                                    count += ((System.Windows.Forms.Control)pK1OQrVFEm).Text[position];
+                                    count += ((System.Windows.Forms.Control)txtInput).Text[position];
                                 }
                                 int countValue;
                                 if (!int.TryParse(count, out countValue))
@@ -209,9 +209,9 @@ namespace SybeTo.Forms
             }
             else
             {
-                if (Hpv6shkPBN() == SybeTo.Models.Retail.EnteringDataType.Label)
+                if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.Label)
                 {
-                    label = ((System.Windows.Forms.Control)pK1OQrVFEm).Text.Trim();
+                    label = ((System.Windows.Forms.Control)txtInput).Text.Trim();
                     int labelLength;
                     labelLength = label.Length;
                     // Label length decides where the 14-character barcode sits. A 29-character
@@ -238,7 +238,7 @@ namespace SybeTo.Forms
                     if (string.IsNullOrWhiteSpace(barcode))
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                        ((System.Windows.Forms.Control)txtInput).Text = "";
                         return;
                     }
                     System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> barcodeItems;
@@ -259,7 +259,7 @@ namespace SybeTo.Forms
                     if (search.hSkjbOBaWWY <= 0 || groupId <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                        ((System.Windows.Forms.Control)txtInput).Text = "";
                         return;
                     }
                 }
@@ -268,9 +268,9 @@ namespace SybeTo.Forms
                     long codeNumber;
                     // In code entry mode, the text must parse as a long before any search is made.
                     // Otherwise the input is cleared and nothing is added.
-                    if (Hpv6shkPBN() == SybeTo.Models.Retail.EnteringDataType.Code && !long.TryParse(((System.Windows.Forms.Control)pK1OQrVFEm).Text, out codeNumber))
+                    if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.Code && !long.TryParse(((System.Windows.Forms.Control)txtInput).Text, out codeNumber))
                     {
-                        ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                        ((System.Windows.Forms.Control)txtInput).Text = "";
                         return;
                     }
                 }
@@ -280,7 +280,7 @@ namespace SybeTo.Forms
                 System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> items;
                 // Reached only when no earlier branch resolved an item. The raw input text is
                 // searched with the criteria passed in.
-                items = retail.SearchItem(((System.Windows.Forms.Control)pK1OQrVFEm).Text, criteria, null);
+                items = retail.SearchItem(((System.Windows.Forms.Control)txtInput).Text, criteria, null);
                 if (retail.ErrorNo > 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -289,7 +289,7 @@ namespace SybeTo.Forms
                 if (items == null || items.Count <= 0)
                 {
                     new SybeTo.Forms.frm_item_not_found("");
-                    ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                    ((System.Windows.Forms.Control)txtInput).Text = "";
                     return;
                 }
                 search.hSkjbOBaWWY = items[0].id;
@@ -299,7 +299,7 @@ namespace SybeTo.Forms
                 if (items.Count > 1)
                 {
                     SybeTo.Forms.frm_item_search searchForm;
-                    searchForm = new frm_item_search(ref EoXrbfWY4K, items.ToArray(), ((System.Windows.Forms.Control)pK1OQrVFEm).Text, true, kpm62r8Slh().price_type_id, 0);
+                    searchForm = new frm_item_search(ref signalR, items.ToArray(), ((System.Windows.Forms.Control)txtInput).Text, true, CurrentSale().price_type_id, 0);
                     if (((System.Windows.Forms.Form)searchForm).ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         search.hSkjbOBaWWY = searchForm.id_;
@@ -311,7 +311,7 @@ namespace SybeTo.Forms
                         if (selectedItem.has_child)
                         {
                             SybeTo.Forms.frm_item_search childForm;
-                            childForm = new frm_item_search(ref EoXrbfWY4K, null, null, false, 0, selectedItem.id);
+                            childForm = new frm_item_search(ref signalR, null, null, false, 0, selectedItem.id);
                             if (childForm.ShowDialog((System.Windows.Forms.IWin32Window)this) == System.Windows.Forms.DialogResult.OK)
                             {
                                 search.hSkjbOBaWWY = childForm.id_;
@@ -335,7 +335,7 @@ namespace SybeTo.Forms
                     {
                         return;
                     }
-                    ((System.Windows.Forms.Control)pK1OQrVFEm).Text = "";
+                    ((System.Windows.Forms.Control)txtInput).Text = "";
                 }
                 else
                 {
@@ -344,7 +344,7 @@ namespace SybeTo.Forms
                     if (foundItem.has_child)
                     {
                         SybeTo.Forms.frm_item_search childSearchForm;
-                        childSearchForm = new frm_item_search(ref EoXrbfWY4K, null, null, false, 0, foundItem.id);
+                        childSearchForm = new frm_item_search(ref signalR, null, null, false, 0, foundItem.id);
                         if (childSearchForm.ShowDialog((System.Windows.Forms.IWin32Window)this) == System.Windows.Forms.DialogResult.OK)
                         {
                             search.hSkjbOBaWWY = childSearchForm.id_;
@@ -365,12 +365,12 @@ namespace SybeTo.Forms
             // Order quantity control applies only when the current document delivers an order and
             // the cash setting is on. Scans are then booked against that order's rows rather than
             // added as new rows.
-            if (kpm62r8Slh().doc_order_delivery_id > 0 && SybeTo.Global.Settings.Setting.cash_settings.OrderDeliveryQuantityControl)
+            if (CurrentSale().doc_order_delivery_id > 0 && SybeTo.Global.Settings.Setting.cash_settings.OrderDeliveryQuantityControl)
             {
                 SybeTo.Models.Retail.StockOperation[] orderRows;
                 // The predicate on the search object selects the order rows for the resolved item.
                 // If there are none, the item is not part of the order and is refused.
-                orderRows = System.Array.FindAll((SybeTo.Models.Retail.StockOperation[])meLrY6HOq4.DataSource, new System.Predicate<SybeTo.Models.Retail.StockOperation>(search.FNBjbrMmGNc));
+                orderRows = System.Array.FindAll((SybeTo.Models.Retail.StockOperation[])Monitor_group.DataSource, new System.Predicate<SybeTo.Models.Retail.StockOperation>(search.FNBjbrMmGNc));
                 if (!ArrayOpr.NotNullAndHasLength(orderRows))
                 {
                     new SybeTo.Forms.frm_item_not_found(SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(2117225506 ^ 2117106778)));
@@ -413,7 +413,7 @@ namespace SybeTo.Forms
                             // have to be.
                             if (!(row.quantity == row.order_opr_quantity) && row.quantity + quantity <= row.order_opr_quantity)
                             {
-                                hTbHD3jhHP(row.uuid, quantity);
+                                UpdateStockOprQuantity(row.uuid, quantity);
                                 JoFHopWnlO(null);
                                 return;
                             }
@@ -436,7 +436,7 @@ namespace SybeTo.Forms
                                 {
                                     missing = quantity;
                                 }
-                                hTbHD3jhHP(row.uuid, missing);
+                                UpdateStockOprQuantity(row.uuid, missing);
                                 quantity -= missing;
                             }
                         }
@@ -461,7 +461,7 @@ namespace SybeTo.Forms
                             // the per-scan quantity.
                             if (!(row.quantity == row.order_opr_quantity) && row.quantity + (decimal)SybeTo.Global.Settings.Setting.cash_settings.ScanItemQuantityNums <= row.order_opr_quantity)
                             {
-                                hTbHD3jhHP(row.uuid, (decimal)SybeTo.Global.Settings.Setting.cash_settings.ScanItemQuantityNums);
+                                UpdateStockOprQuantity(row.uuid, (decimal)SybeTo.Global.Settings.Setting.cash_settings.ScanItemQuantityNums);
                                 JoFHopWnlO(null);
                                 return;
                             }
@@ -485,7 +485,7 @@ namespace SybeTo.Forms
                                     {
                                         missing = rest;
                                     }
-                                    hTbHD3jhHP(row.uuid, missing);
+                                    UpdateStockOprQuantity(row.uuid, missing);
                                     rest -= missing;
                                 }
                             }
@@ -504,7 +504,7 @@ namespace SybeTo.Forms
             }
             // Only direct scans pass the barcode along. Other entry modes add the item with an
             // empty barcode.
-            if (Hpv6shkPBN() == SybeTo.Models.Retail.EnteringDataType.PosValue)
+            if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.PosValue)
             {
                 PXZH2IOlYh(search.hSkjbOBaWWY, quantity, barcode);
                 return;
@@ -520,7 +520,7 @@ namespace SybeTo.Forms
         {
             SybeTo.Persistents.Retail.PersistentRetail retail;
             retail = new SybeTo.Persistents.Retail.PersistentRetail();
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(LNgO8Hp0x1) == null)
+            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey) == null)
             {
                 return;
             }
@@ -528,19 +528,19 @@ namespace SybeTo.Forms
             {
                 return;
             }
-            // Rows that have the rf4wDisdS1 flag set, or a value in HQiOaoVmWI, cannot be edited,
+            // Rows that have the column_is_returned flag set, or a value in column_parent_uuid, cannot be edited,
             // and error 3012 is shown.
-            if (System.Convert.ToBoolean(((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(rf4wDisdS1)) || ((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(HQiOaoVmWI) != null)
+            if (System.Convert.ToBoolean(((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_is_returned)) || ((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_parent_uuid) != null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
             }
             string uuid;
-            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(LNgO8Hp0x1)).ToString());
+            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
             decimal quantity;
             // The input is normalised with ToDecimalStr before parsing. Text that doesn't parse is
             // ignored without a message.
-            if (!decimal.TryParse(System.StringExtension.ToDecimalStr(((System.Windows.Forms.Control)pK1OQrVFEm).Text), out quantity))
+            if (!decimal.TryParse(System.StringExtension.ToDecimalStr(((System.Windows.Forms.Control)txtInput).Text), out quantity))
             {
                 return;
             }
@@ -550,7 +550,7 @@ namespace SybeTo.Forms
                 return;
             }
             // Piece items take whole quantities only. For example, 2.7 becomes 2.
-            if ((SybeTo.Models.Retail.UnitType)((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(Rnaw5ZEnGF) == SybeTo.Models.Retail.UnitType.pcs)
+            if ((SybeTo.Models.Retail.UnitType)((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_unit_id) == SybeTo.Models.Retail.UnitType.pcs)
             {
                 quantity = System.Math.Truncate(quantity);
             }
@@ -618,7 +618,7 @@ namespace SybeTo.Forms
             }
             bool parsed;
             decimal amount;
-            parsed = decimal.TryParse(((System.Windows.Forms.Control)pK1OQrVFEm).Text, out amount);
+            parsed = decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out amount);
             bool added;
             added = false;
             // An amount that fails to parse is 0 here, so it is refused by this check, as are zero
@@ -644,7 +644,7 @@ namespace SybeTo.Forms
             }
             if (added)
             {
-                retail.PrintCashInOutCheque(kpm62r8Slh().uuid, operationType, amount, kpm62r8Slh());
+                retail.PrintCashInOutCheque(CurrentSale().uuid, operationType, amount, CurrentSale());
             }
             // The input is reset on every path that gets this far, including when the server
             // reported an error.
@@ -657,14 +657,14 @@ namespace SybeTo.Forms
         /// </summary>
         private void W47HJgPU0G()
         {
-            if (((DevExpress.XtraGrid.Views.Base.BaseView)qQ4rFO7mYq).RowCount < 1)
+            if (((DevExpress.XtraGrid.Views.Base.BaseView)gridViewSale).RowCount < 1)
             {
                 return;
             }
             SybeTo.Persistents.Retail.PersistentRetail retail;
             retail = new SybeTo.Persistents.Retail.PersistentRetail();
             decimal percent;
-            if (!decimal.TryParse(((System.Windows.Forms.Control)pK1OQrVFEm).Text, out percent))
+            if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out percent))
             {
                 return;
             }
@@ -695,14 +695,14 @@ namespace SybeTo.Forms
             bool edited;
             // The flag true marks the value as a percent. The same call with false is used for the
             // sum discount below.
-            edited = retail.EditStockOpr_Discount_Percent(kpm62r8Slh().uuid, percent, true, kpm62r8Slh().price_type_id);
+            edited = retail.EditStockOpr_Discount_Percent(CurrentSale().uuid, percent, true, CurrentSale().price_type_id);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
                 return;
             }
             string uuid;
-            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(LNgO8Hp0x1)).ToString());
+            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
             if (edited)
             {
                 JoFHopWnlO(uuid);
@@ -715,13 +715,13 @@ namespace SybeTo.Forms
         /// </summary>
         private void sBVH3YZknW()
         {
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(LNgO8Hp0x1) == null)
+            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey) == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3008, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(1706192326)) ^ -1706057606)).ToString());
                 return;
             }
             // The same edit block as the quantity change, with error 3012.
-            if (System.Convert.ToBoolean(((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(rf4wDisdS1)) || ((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(HQiOaoVmWI) != null)
+            if (System.Convert.ToBoolean(((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_is_returned)) || ((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_parent_uuid) != null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
@@ -729,9 +729,9 @@ namespace SybeTo.Forms
             SybeTo.Persistents.Retail.PersistentRetail retail;
             retail = new SybeTo.Persistents.Retail.PersistentRetail();
             string uuid;
-            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(LNgO8Hp0x1)).ToString());
+            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
             decimal percent;
-            if (!decimal.TryParse(((System.Windows.Forms.Control)pK1OQrVFEm).Text, out percent))
+            if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out percent))
             {
                 return;
             }
@@ -758,7 +758,7 @@ namespace SybeTo.Forms
                 return;
             }
             bool edited;
-            edited = retail.EditStockOpr_Row_Discount_Percent(uuid, percent, true, kpm62r8Slh().price_type_id);
+            edited = retail.EditStockOpr_Row_Discount_Percent(uuid, percent, true, CurrentSale().price_type_id);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -781,25 +781,25 @@ namespace SybeTo.Forms
             overlay = null;
             try
             {
-                if (((DevExpress.XtraGrid.Views.Base.BaseView)qQ4rFO7mYq).RowCount < 1)
+                if (((DevExpress.XtraGrid.Views.Base.BaseView)gridViewSale).RowCount < 1)
                 {
                     return;
                 }
                 // The overlay is shown before any check, and the finally block closes it on every
                 // return.
                 overlay = eHmHXka7lU();
-                if (Aus6IBfeps() <= 0)
+                if (GetSaleTotal() <= 0)
                 {
                     new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3031, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-827934531 ^ -828077507)), this);
                     return;
                 }
                 SybeTo.Models.Retail.StockOperation[] rows;
-                rows = (SybeTo.Models.Retail.StockOperation[])meLrY6HOq4.DataSource;
+                rows = (SybeTo.Models.Retail.StockOperation[])Monitor_group.DataSource;
                 decimal discountSum;
                 discountSum = _value;
                 if (readInput && _value <= 0)
                 {
-                    if (!decimal.TryParse(((System.Windows.Forms.Control)pK1OQrVFEm).Text, out discountSum))
+                    if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out discountSum))
                     {
                         new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3031, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-700161702 ^ -700034062)), this);
                         return;
@@ -816,7 +816,7 @@ namespace SybeTo.Forms
                     }
                 }
                 // The discount may not exceed the receipt total.
-                if (discountSum > Aus6IBfeps())
+                if (discountSum > GetSaleTotal())
                 {
                     new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3030, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(255499552)) ^ -255373302)), this);
                     return;
@@ -824,12 +824,12 @@ namespace SybeTo.Forms
                 SybeTo.Persistents.Retail.PersistentRetail retail;
                 retail = new SybeTo.Persistents.Retail.PersistentRetail();
                 decimal newTotal;
-                newTotal = Aus6IBfeps() - discountSum;
+                newTotal = GetSaleTotal() - discountSum;
                 decimal ratio;
                 // The ratio is rounded to two places, so the discount is applied in whole percent
                 // steps. For example, a total of 200 with a discount of 30 gives 170 / 200 = 0.85,
                 // which is 15 percent.
-                ratio = System.Math.Round(newTotal / Aus6IBfeps(), 2);
+                ratio = System.Math.Round(newTotal / GetSaleTotal(), 2);
                 decimal percent;
                 percent = (1 - ratio) * 100;
                 SybeTo.Models.Retail.PriceType priceType;
@@ -894,7 +894,7 @@ namespace SybeTo.Forms
                     correction = System.Math.Round(difference / (maxPriceQuantity == 0 ? 1 : maxPriceQuantity), 2);
                     rows[maxIndex].price = rows[maxIndex].price + correction;
                 }
-                focusedUuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(LNgO8Hp0x1)).ToString()));
+                focusedUuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString()));
                 // Rows whose prices changed here are sent in one call, including the rows that
                 // were skipped and left unchanged.
                 edited = retail.EditStockOperation_Discount_Price(rows);
@@ -920,12 +920,12 @@ namespace SybeTo.Forms
         /// </summary>
         private void UTTH0vitJ4()
         {
-            if (((DevExpress.XtraGrid.Views.Base.BaseView)qQ4rFO7mYq).RowCount < 1)
+            if (((DevExpress.XtraGrid.Views.Base.BaseView)gridViewSale).RowCount < 1)
             {
                 return;
             }
             decimal discountValue;
-            if (!decimal.TryParse(((System.Windows.Forms.Control)pK1OQrVFEm).Text, out discountValue))
+            if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out discountValue))
             {
                 return;
             }
@@ -942,14 +942,14 @@ namespace SybeTo.Forms
             SybeTo.Persistents.Retail.PersistentRetail retail;
             retail = new SybeTo.Persistents.Retail.PersistentRetail();
             bool edited;
-            edited = retail.EditStockOpr_Discount_Percent(kpm62r8Slh().uuid, discountValue, false, kpm62r8Slh().price_type_id);
+            edited = retail.EditStockOpr_Discount_Percent(CurrentSale().uuid, discountValue, false, CurrentSale().price_type_id);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
                 return;
             }
             string uuid;
-            uuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)qQ4rFO7mYq).GetFocusedRowCellValue(LNgO8Hp0x1)).ToString()));
+            uuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString()));
             if (edited)
             {
                 JoFHopWnlO(uuid);

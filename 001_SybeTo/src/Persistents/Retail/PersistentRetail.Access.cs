@@ -35,7 +35,6 @@ namespace SybeTo.Persistents.Retail
         private int execSqlRetId(string sql) => DbExecLocalBulk(new List<string> { sql });
         private int ExecuteTransaction(List<string> sqls) => DbExecLocalBulk(sqls);
         private int SqlExecuteGroup(List<string> sqls) => DbExecLocalBulk(sqls);
-        private int lSLkYOYk7w(List<string> sqls) => DbExecLocalBulk(sqls);
 
         /// <summary>
         /// The query text is used as written.
@@ -43,7 +42,6 @@ namespace SybeTo.Persistents.Retail
         private string PrepareQuery(string sql) => sql;
 
         private void GlobalErrorClear() => ClearError();
-        private void KrPkGsQbEX() => ClearError();
 
         /// <summary>
         /// Every PersistentRetail call opens its own connection, so there is nothing to prepare

@@ -65,14 +65,11 @@ namespace SybeTo.Persistents.Retail
         }
 
         private Item fill_item(DataRow row) => ReadItem(row);
-        private Item L8YkSFDVBE(DataRow row) => ReadItem(row);
         private Item ParseItem(DataRow row) => ReadItem(row);
         private DocSale InitDocSale(DataRow row) => ReadDocSale(row);
-        private DocPaymentTMP mH5kgoZ3Vn(DataRow row) => fill_doc_payment(row);
         private StockOperation getStockOperationFromRow(DataRow row) => Fill_Sale_StockOperation(row);
         private StockOperation getStockOperationFromRowEX(DataRow row) => Fill_Sale_StockOperation(row);
         private StockOperation DataRowToStockOperation(DataRow row) => Fill_Sale_StockOperation(row);
-        private DataTable lccked3vRU(string sql) => DbGetLocal(sql);
 
         /// <summary>
         /// Puts the value, quotes doubled, into the format's {0}.
@@ -83,7 +80,6 @@ namespace SybeTo.Persistents.Retail
         /// The item columns ReadItem reads, for the item queries' select lists.
         /// </summary>
         private string ItemSelectFields() => "i.*";
-        private string v8jkloA6UY() => ItemSelectFields();
 
         /// <summary>
         /// The sale document query the sale partial extends with WHERE/ORDER BY.

@@ -17,7 +17,7 @@ namespace SybeTo.Persistents.Retail
 		/// </summary>
 		public string StornoStockOperation(string _storno_uuid)
 		{
-			KrPkGsQbEX();
+			GlobalErrorClear();
 			Prms prms = new Prms();
 			if (!prms.Begin())
 			{
@@ -130,7 +130,7 @@ namespace SybeTo.Persistents.Retail
 					text = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(393205975 >> 5 ^ 12300086);
 				}
 			}
-			DataTable dataTable = lccked3vRU(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-522635665 ^ -522591119) + text + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1658215619 ^ -1658220855));
+			DataTable dataTable = DbGetLocal(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-522635665 ^ -522591119) + text + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1658215619 ^ -1658220855));
 			// ErrorNo is checked before the table, because the helper may leave it set while
 			// returning a table.
 			if (ErrorNo > 0)
@@ -164,7 +164,7 @@ namespace SybeTo.Persistents.Retail
 		/// </summary>
 		public DocPaymentTMP[] GetDocPayment_TMP(string _document_uuid)
 		{
-			DataTable dataTable = lccked3vRU(ywnkLYctaD(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(100972027 ^ 100951657), _document_uuid));
+			DataTable dataTable = DbGetLocal(ywnkLYctaD(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(100972027 ^ 100951657), _document_uuid));
 			if (ErrorNo > 0)
 			{
 				return null;
@@ -177,7 +177,7 @@ namespace SybeTo.Persistents.Retail
 			foreach (object obj in dataTable.Rows)
 			{
 				DataRow dr = (DataRow)obj;
-				DocPaymentTMP item = mH5kgoZ3Vn(dr);
+				DocPaymentTMP item = fill_doc_payment(dr);
 				list.Add(item);
 			}
 			return list.ToArray();
@@ -189,7 +189,7 @@ namespace SybeTo.Persistents.Retail
 		/// </summary>
 		public DocPaymentTMP[] GetDocPayment_REF(string _document_uuid)
 		{
-			DataTable dataTable = lccked3vRU(ywnkLYctaD(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1185347791 ^ -1185295119), _document_uuid));
+			DataTable dataTable = DbGetLocal(ywnkLYctaD(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1185347791 ^ -1185295119), _document_uuid));
 			if (ErrorNo > 0)
 			{
 				return null;
@@ -202,7 +202,7 @@ namespace SybeTo.Persistents.Retail
 			foreach (object obj in dataTable.Rows)
 			{
 				DataRow dr = (DataRow)obj;
-				DocPaymentTMP item = mH5kgoZ3Vn(dr);
+				DocPaymentTMP item = fill_doc_payment(dr);
 				list.Add(item);
 			}
 			return list.ToArray();
@@ -214,7 +214,7 @@ namespace SybeTo.Persistents.Retail
 		/// </summary>
 		public string AddPayment(DocPaymentAdd model)
 		{
-			KrPkGsQbEX();
+			GlobalErrorClear();
 			List<string> list = new List<string>();
 			// Zero and negative amounts are both rejected with 3008 before anything is written.
 			if (model.value <= decimal.Zero)
@@ -294,7 +294,7 @@ namespace SybeTo.Persistents.Retail
 			}
 			// Both statements go to the batch executor together. ErrorNo after the call decides
 			// whether the id is returned.
-			lSLkYOYk7w(list);
+			ExecuteTransaction(list);
 			if (ErrorNo != 0)
 			{
 				return null;
@@ -309,7 +309,7 @@ namespace SybeTo.Persistents.Retail
 		/// </summary>
 		public string StornoPayment(string storno_uuid, PaymentSystemsEnum _storno_type, string _promo_uuid)
 		{
-			KrPkGsQbEX();
+			GlobalErrorClear();
 			Prms prms = new Prms();
 			if (!prms.Begin())
 			{
@@ -403,7 +403,7 @@ namespace SybeTo.Persistents.Retail
 			// Unlike AddPayment, ErrorNo is not checked here, so the id is returned even when the
 			// batch fails. Callers must check ErrorNo themselves.
 			prms.End();
-			lSLkYOYk7w(list);
+			ExecuteTransaction(list);
 			return guid.ToString();
 		}
 
@@ -417,8 +417,8 @@ namespace SybeTo.Persistents.Retail
 				price_type_id = FrfCt54kUTIChD24eVg.GMb4NPjNZH();
 			}
 			// Ids are formatted from longs, so no escaping is needed for them.
-			string secureSql = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1081455996 ^ 1081436650) + v8jkloA6UY() + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1559614136 ^ 1559563806) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(758675675 + 475303490) ^ 1234033233), price_type_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-130326928 ^ -1535296536 ^ 1548138524) + Mbwk3CH8ky + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1154230560 ^ -1154282710) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~310215370 ^ -310205671), parent_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1559614136 ^ 1559563480);
-			DataTable dataTable = lccked3vRU(secureSql);
+			string secureSql = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1081455996 ^ 1081436650) + ItemSelectFields() + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1559614136 ^ 1559563806) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(758675675 + 475303490) ^ 1234033233), price_type_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-130326928 ^ -1535296536 ^ 1548138524) + Mbwk3CH8ky + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1154230560 ^ -1154282710) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~310215370 ^ -310205671), parent_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1559614136 ^ 1559563480);
+			DataTable dataTable = DbGetLocal(secureSql);
 			if (ErrorNo > 0)
 			{
 				return null;
@@ -431,7 +431,7 @@ namespace SybeTo.Persistents.Retail
 			foreach (object obj in dataTable.Rows)
 			{
 				DataRow dataRow = (DataRow)obj;
-				Item item = L8YkSFDVBE(dataRow);
+				Item item = fill_item(dataRow);
 				list.Add(item);
 			}
 			return list.ToArray();
@@ -446,8 +446,8 @@ namespace SybeTo.Persistents.Retail
 			{
 				price_type_id = FrfCt54kUTIChD24eVg.GMb4NPjNZH();
 			}
-			string secureSql = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(394984853 ^ 394928387) + v8jkloA6UY() + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1138027329 << 3 ^ 514295470) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-158612731 ^ -158654903), price_type_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-2093098034 ^ -2093152694) + Mbwk3CH8ky + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(880379174 ^ 880367852) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(638249214 + 529497052) ^ 1167768150), group_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1446416851 ^ 1446399923);
-			DataTable dataTable = lccked3vRU(secureSql);
+			string secureSql = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(394984853 ^ 394928387) + ItemSelectFields() + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1138027329 << 3 ^ 514295470) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-158612731 ^ -158654903), price_type_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-2093098034 ^ -2093152694) + Mbwk3CH8ky + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(880379174 ^ 880367852) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(638249214 + 529497052) ^ 1167768150), group_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1446416851 ^ 1446399923);
+			DataTable dataTable = DbGetLocal(secureSql);
 			if (ErrorNo > 0)
 			{
 				return null;
@@ -460,7 +460,7 @@ namespace SybeTo.Persistents.Retail
 			foreach (object obj in dataTable.Rows)
 			{
 				DataRow dataRow = (DataRow)obj;
-				Item item = L8YkSFDVBE(dataRow);
+				Item item = fill_item(dataRow);
 				list.Add(item);
 			}
 			return list.ToArray();
