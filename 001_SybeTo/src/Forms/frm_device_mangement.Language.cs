@@ -64,7 +64,7 @@ namespace SybeTo.Forms
             rch_scale.Text = "👉" + Languages.GetValue("5894885534eb419c");
             rch_vcr_acquiring_ingenico.Text = Languages.GetValue("4fa93f1e5807441b") + "：";
             rch_vcr_acquiring_pax.Text = Languages.GetValue("1ba1861dcc5a421d") + "：";
-            FschpIMLVE.Text = Languages.GetValue("4fa93f1e5807441b") + "：";
+            lb_vck_acquiring_ingenico.Text = Languages.GetValue("4fa93f1e5807441b") + "：";
             lb_vck_acquiring_pax.Text = Languages.GetValue("1ba1861dcc5a421d") + "：";
             // The three choices go in as a fixed sequence, so any code that reads the chosen index
             // depends on this order.

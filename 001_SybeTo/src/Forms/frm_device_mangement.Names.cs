@@ -5,11 +5,9 @@ using System.Windows.Forms;
 namespace SybeTo.Forms
 {
     /// <summary>
-    /// The partials of the device settings form name its controls and some methods under several
-    /// names: frm_device_mangement.cs (generic designer names), .PrepareAndValidate (readable names, the fields of
-    /// the designer) and .Language/.SaveAndDeviceChecks (obfuscated names). Each control is one field; every other name of
-    /// it forwards here, one line each. The .SaveAndDeviceChecks names are joined by the DeviceManagementModel
-    /// property each one is saved to, which .PrepareAndValidate fills from the same property.
+    /// The partials of the device settings form name some controls under two names:
+    /// frm_device_mangement.cs (generic designer names) and .PrepareAndValidate (readable names, the
+    /// fields of the designer). Each control is one field; its other name forwards here, one line each.
     /// </summary>
     public partial class frm_device_mangement : XtraForm
     {
@@ -20,23 +18,6 @@ namespace SybeTo.Forms
         private LookUpEdit lk_arcus2_payment_type_list => lkpPaymentType1;
         private LookUpEdit lk_vcr_acquiring_ingenico_payment_type => lkpPaymentType2;
         private LookUpEdit lk_vcr_acquiring_pax_payment_type => lkpPaymentType3;
-
-        // Printer.
-
-        // Customer display.
-        private TextEdit L1H01R99RM => txt_customer_display_port_mask;
-
-        // Scale: the three buttons and the weight box the scale switch enables.
-
-        // Fiscal register (VCR) and its acquiring terminals.
-        private LabelControl FschpIMLVE => lb_vck_acquiring_ingenico;
-        private LookUpEdit csrhcEIIOt => lkpPaymentType3;
-
-        // Second screen.
-
-        // Card terminal (Arcus): the path, the two buttons and the payment type the switch enables.
-        private ButtonEdit HIR0KBDUA3 => txt_arcus2_dll_path;
-
 
         // Captions InitializeLanguage (.Language) sets under names no other partial uses. Which control
         // each names is not known (their caption keys' texts are not in the repository) and

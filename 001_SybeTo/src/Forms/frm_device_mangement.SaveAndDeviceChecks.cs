@@ -64,7 +64,7 @@ namespace SybeTo.Forms
             deviceManagementModel.CustomerDisplayPrefix = (txt_customer_display_port_prefix.Text.Trim());
             deviceManagementModel.CustomerDisplaySuffix = (txt_customer_display_port_suffix.Text.Trim());
             deviceManagementModel.CustomerDisplayWrap = (txt_customer_display_port_wrap.Text.Trim());
-            deviceManagementModel.CustomerDisplayMask = (L1H01R99RM.Text);
+            deviceManagementModel.CustomerDisplayMask = (txt_customer_display_port_mask.Text);
             deviceManagementModel.CustomerDisplayWellcomeString1 = (txt_customer_display_port_welcome_string_1.Text);
             deviceManagementModel.CustomerDisplayWellcomeString2 = (txt_customer_display_port_welcome_string_2.Text);
             deviceManagementModel.CustomerDisplaySaleString1 = (txt_customer_display_port_sale_string_1.Text);
@@ -93,7 +93,7 @@ namespace SybeTo.Forms
             deviceManagementModel.SecondDisplayAdvFilePath = (txt_second_display_adv_file_path.Text);
             deviceManagementModel.SecondDisplayAdvWidthInPercent = (int)spi_second_display_adv_width.Value;
             deviceManagementModel.IsArcus2Active = (rch_arcus2.Checked);
-            deviceManagementModel.Arcus2DllPath = (HIR0KBDUA3.Text);
+            deviceManagementModel.Arcus2DllPath = (txt_arcus2_dll_path.Text);
             // A payment type lookup with no selection is stored as 0. When a value is set, it must
             // be a boxed long, or the unboxing cast throws.
             if (lk_vcr_acquiring_ingenico_payment_type.EditValue == null)
@@ -104,13 +104,13 @@ namespace SybeTo.Forms
             {
                 deviceManagementModel.VCRAcquiringIngenicoPaymentTypeId = (long)lk_vcr_acquiring_ingenico_payment_type.EditValue;
             }
-            if (csrhcEIIOt.EditValue == null)
+            if (lk_vcr_acquiring_pax_payment_type.EditValue == null)
             {
                 deviceManagementModel.VCRAcquiringPAXPaymentTypeId = 0;
             }
             else
             {
-                deviceManagementModel.VCRAcquiringPAXPaymentTypeId = (long)csrhcEIIOt.EditValue;
+                deviceManagementModel.VCRAcquiringPAXPaymentTypeId = (long)lk_vcr_acquiring_pax_payment_type.EditValue;
             }
             if (lk_arcus2_payment_type_list.EditValue == null)
             {
@@ -213,7 +213,7 @@ namespace SybeTo.Forms
             openFileDialog.InitialDirectory = initialDirectory;
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                HIR0KBDUA3.Text = (openFileDialog.FileName);
+                txt_arcus2_dll_path.Text = (openFileDialog.FileName);
             }
         }
         /// <summary>
@@ -224,13 +224,13 @@ namespace SybeTo.Forms
         {
             if (rch_arcus2.Checked)
             {
-                HIR0KBDUA3.Enabled = true;
+                txt_arcus2_dll_path.Enabled = true;
                 btnArcus2Ping.Enabled = true;
                 btnArcus2Menu.Enabled = true;
                 lk_arcus2_payment_type_list.Enabled = true;
                 return;
             }
-            HIR0KBDUA3.Enabled = false;
+            txt_arcus2_dll_path.Enabled = false;
             btnArcus2Ping.Enabled = false;
             btnArcus2Menu.Enabled = false;
             lk_arcus2_payment_type_list.Enabled = false;
@@ -421,10 +421,10 @@ namespace SybeTo.Forms
         {
             if (rch_vcr_acquiring_pax.Checked)
             {
-                csrhcEIIOt.Enabled = true;
+                lk_vcr_acquiring_pax_payment_type.Enabled = true;
                 return;
             }
-            csrhcEIIOt.Enabled = false;
+            lk_vcr_acquiring_pax_payment_type.Enabled = false;
         }
         /// <summary>
         /// Releases the designer's component container before the base form is disposed.
