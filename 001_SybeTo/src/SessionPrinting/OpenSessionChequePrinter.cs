@@ -50,7 +50,7 @@ namespace SessionPrinting
                 devicePaperWidthMM = (printDocument.PrinterSettings.DefaultPageSettings.PaperSize.Width / 100d) * (25.4);
 
                 // convert devicePaperWidthMM to pixel
-                devicePaperWidth = LibPublic.cd_551r_button.mm2pixel((float)devicePaperWidthMM, devicePaperResolution);
+                devicePaperWidth = renriDex.PrintLayoutHelper.MillimetersToPixels((float)devicePaperWidthMM, devicePaperResolution);
 
                 printDocument.Print();
                 return true;
@@ -123,20 +123,20 @@ namespace SessionPrinting
                         {
                             // The row height is the font height plus the line interval, and the
                             // same amount is added to Y below, so rows never overlap.
-                            System.Drawing.Rectangle ContentLayout = new System.Drawing.Rectangle(new System.Drawing.Point(chequeOpenSessionReport.margin_left, Y), new System.Drawing.Size(devicePaperWidth - (chequeOpenSessionReport.margin_right + chequeOpenSessionReport.margin_left), LibPublic.cd_551r_button.pixel2mm((float)cs.font.Height, e.Graphics.DpiX) + cs.interval));
+                            System.Drawing.Rectangle ContentLayout = new System.Drawing.Rectangle(new System.Drawing.Point(chequeOpenSessionReport.margin_left, Y), new System.Drawing.Size(devicePaperWidth - (chequeOpenSessionReport.margin_right + chequeOpenSessionReport.margin_left), renriDex.PrintLayoutHelper.PointsToPixels((float)cs.font.Height, e.Graphics.DpiX) + cs.interval));
                             System.Drawing.StringFormat sf = new System.Drawing.StringFormat()
                             {
                                 Alignment = (System.Drawing.StringAlignment)cs.alignment
                             };
 
-                            e.Graphics.DrawString(LibPublic.cd_551r_button.multilineString(e.Graphics, cs.font, stringFormat(cs.text), (devicePaperWidth - (chequeOpenSessionReport.margin_right + chequeOpenSessionReport.margin_left))), cs.font, System.Drawing.Brushes.Black, ContentLayout, sf);
-                            Y = Y + (LibPublic.cd_551r_button.pixel2mm((float)cs.font.Height, e.Graphics.DpiX) + cs.interval);
+                            e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, cs.font, stringFormat(cs.text), (devicePaperWidth - (chequeOpenSessionReport.margin_right + chequeOpenSessionReport.margin_left))), cs.font, System.Drawing.Brushes.Black, ContentLayout, sf);
+                            Y = Y + (renriDex.PrintLayoutHelper.PointsToPixels((float)cs.font.Height, e.Graphics.DpiX) + cs.interval);
                         }
                     }
                     catch (Exception err)
                     {
                         string error = err.Message;
-                        Y = Y + LibPublic.cd_551r_button.pixel2mm(12, e.Graphics.DpiX);
+                        Y = Y + renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                         e.Graphics.DrawString("کاغذ شما کم می باشد", new System.Drawing.Font("B Titr", 12), System.Drawing.Brushes.Black, 0, Y);
                     }
                 }

@@ -3,28 +3,8 @@ using System.Drawing;
 // The other names under which the printing code calls renriDex.PrintLayoutHelper (millimetres
 // and points to device pixels, marker padding of a line); each member forwards in one line.
 
-namespace renriDex
-{
-    static class BqcwqCkhllJYe74iJef
-    {
-        public static int yqwk93YUaA(float millimeters, float dpi) => PrintLayoutHelper.MillimetersToPixels(millimeters, dpi);
-        public static int kd7kVqhSOk(float points, float dpi) => PrintLayoutHelper.PointsToPixels(points, dpi);
-        public static string nodkCmHR3u(Graphics graphics, Font font, string value, double widthPx) => PrintLayoutHelper.JustifyText(graphics, font, value, widthPx);
-    }
-}
-
 namespace CashInOutPrinting
 {
-    static class LibPublic
-    {
-        public static class cd_551r_button
-        {
-            public static int mm2pixel(float millimeters, float dpi) => renriDex.PrintLayoutHelper.MillimetersToPixels(millimeters, dpi);
-            public static int pixel2mm(float points, float dpi) => renriDex.PrintLayoutHelper.PointsToPixels(points, dpi);
-            public static string multilineString(Graphics graphics, Font font, string value, double widthPx) => renriDex.PrintLayoutHelper.JustifyText(graphics, font, value, widthPx);
-        }
-    }
-
     /// <summary>
     /// Number format of amounts on the cash and session cheques.
     /// </summary>
@@ -51,20 +31,6 @@ namespace CashInOutPrinting
 
 namespace SybeTo.Persistents.Cheques
 {
-    static class AppFont
-    {
-        public static int BuildWidth(float millimeters, float dpi) => renriDex.PrintLayoutHelper.MillimetersToPixels(millimeters, dpi);
-        public static int BuildHeight(float points, float dpi) => renriDex.PrintLayoutHelper.PointsToPixels(points, dpi);
-        public static string getString(Graphics graphics, Font font, string value, double widthPx) => renriDex.PrintLayoutHelper.JustifyText(graphics, font, value, widthPx);
-    }
-
-    static class PrintHelper
-    {
-        public static int ConvertMillimetersToPixels(float millimeters, float dpi) => renriDex.PrintLayoutHelper.MillimetersToPixels(millimeters, dpi);
-        public static int ConvertPixelsToUnits(float points, float dpi) => renriDex.PrintLayoutHelper.PointsToPixels(points, dpi);
-        public static string ConvertToRowText(Graphics graphics, Font font, string value, double widthPx) => renriDex.PrintLayoutHelper.JustifyText(graphics, font, value, widthPx);
-    }
-
     static class PrintLayoutExtensions
     {
         public static int ToMMtoPixel(this float millimeters, float dpi) => renriDex.PrintLayoutHelper.MillimetersToPixels(millimeters, dpi);

@@ -109,7 +109,7 @@ namespace SybeTo.Persistents.Cheques
                 CurrentPageWidth = ((pd.PrinterSettings.DefaultPageSettings.PaperSize.Width / 100.0) * 25.4);
                 // This is the drawable width in printer units for the page, computed once here.
                 // Each print section sizes its rectangle from it, minus both margins.
-                CurrentPageBuildWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                CurrentPageBuildWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
 
                 pd.Print();
@@ -272,14 +272,14 @@ namespace SybeTo.Persistents.Cheques
                             // The row rectangle spans from the left margin to the right margin and
                             // is one row tall, so the alignment from the template applies within
                             // the margins.
-                            Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                            Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                             StringFormat drawFormat1 = new StringFormat();
                             drawFormat1.Alignment = (StringAlignment)str.alignment;
-                            e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplaceClosePattern(str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                            e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplaceClosePattern(str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
                             // Text rows advance by the font height converted at the device DPI,
                             // plus the template interval. This is the same rule that every section
                             // below uses.
-                            this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                            this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
                         }
 
                     }
@@ -288,7 +288,7 @@ namespace SybeTo.Persistents.Cheques
                         string msg = Error.Message;
                         // A failed entry still moves the cursor down by one 12-point line, so the
                         // error marker does not overlap the row before it.
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                         // The marker is drawn at x = 0, ignoring the margins, after the height has
                         // already been advanced.
                         e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
@@ -309,21 +309,21 @@ namespace SybeTo.Persistents.Cheques
                     {
                         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                         float printerResolutionInDpi = e.Graphics.DpiX;
-                        int pageWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                        int pageWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
-                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                         StringFormat drawFormat1 = new StringFormat();
                         drawFormat1.Alignment = (StringAlignment)str.alignment;
                         // The false flag selects the sale figures. The return section further down
                         // passes true to the same method.
-                        e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplaceSellTotalPattern(false, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                        e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplaceSellTotalPattern(false, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
 
                     }
                     catch (Exception Error)
                     {
                         string msg = Error.Message;
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                         e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
 
                     }
@@ -350,19 +350,19 @@ namespace SybeTo.Persistents.Cheques
                             {
                                 e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                                 float printerResolutionInDpi = e.Graphics.DpiX;
-                                int pageWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                                int pageWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
-                                Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                                Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                                 StringFormat drawFormat1 = new StringFormat();
                                 drawFormat1.Alignment = (StringAlignment)str.alignment;
-                                e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplacePaymentSellPattern(index, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
-                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                                e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplacePaymentSellPattern(index, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
 
                             }
                             catch (Exception Error)
                             {
                                 string msg = Error.Message;
-                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                                 e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
 
                             }
@@ -385,19 +385,19 @@ namespace SybeTo.Persistents.Cheques
                     {
                         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                         float printerResolutionInDpi = e.Graphics.DpiX;
-                        int pageWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                        int pageWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
-                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                         StringFormat drawFormat1 = new StringFormat();
                         drawFormat1.Alignment = (StringAlignment)str.alignment;
-                        e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplacePaymentSellTotalPattern(false, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                        e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplacePaymentSellTotalPattern(false, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
 
                     }
                     catch (Exception Error)
                     {
                         string msg = Error.Message;
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                         e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
 
                     }
@@ -415,19 +415,19 @@ namespace SybeTo.Persistents.Cheques
                     {
                         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                         float printerResolutionInDpi = e.Graphics.DpiX;
-                        int pageWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                        int pageWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
-                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                         StringFormat drawFormat1 = new StringFormat();
                         drawFormat1.Alignment = (StringAlignment)str.alignment;
-                        e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplaceSellTotalPattern(true, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                        e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplaceSellTotalPattern(true, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
 
                     }
                     catch (Exception Error)
                     {
                         string msg = Error.Message;
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                         e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
 
                     }
@@ -453,19 +453,19 @@ namespace SybeTo.Persistents.Cheques
                             {
                                 e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                                 float printerResolutionInDpi = e.Graphics.DpiX;
-                                int pageWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                                int pageWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
-                                Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                                Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                                 StringFormat drawFormat1 = new StringFormat();
                                 drawFormat1.Alignment = (StringAlignment)str.alignment;
-                                e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplacePaymentSellPattern(index, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
-                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                                e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplacePaymentSellPattern(index, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
 
                             }
                             catch (Exception Error)
                             {
                                 string msg = Error.Message;
-                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                                this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                                 e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
 
                             }
@@ -487,19 +487,19 @@ namespace SybeTo.Persistents.Cheques
                     {
                         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                         float printerResolutionInDpi = e.Graphics.DpiX;
-                        int pageWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                        int pageWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
-                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                         StringFormat drawFormat1 = new StringFormat();
                         drawFormat1.Alignment = (StringAlignment)str.alignment;
-                        e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplacePaymentSellTotalPattern(true, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                        e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplacePaymentSellTotalPattern(true, str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
 
                     }
                     catch (Exception Error)
                     {
                         string msg = Error.Message;
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                         e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
 
                     }
@@ -517,19 +517,19 @@ namespace SybeTo.Persistents.Cheques
                     {
                         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                         float printerResolutionInDpi = e.Graphics.DpiX;
-                        int pageWidth = (int)AppFont.BuildWidth((float)CurrentPageWidth, printerResolutionInDpi);
+                        int pageWidth = (int)renriDex.PrintLayoutHelper.MillimetersToPixels((float)CurrentPageWidth, printerResolutionInDpi);
 
-                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval));
+                        Rectangle rect1 = new Rectangle(new System.Drawing.Point(cheque.margin_left, CurrentPageBuildHeight), new System.Drawing.Size(CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left, (int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval));
                         StringFormat drawFormat1 = new StringFormat();
                         drawFormat1.Alignment = (StringAlignment)str.alignment;
-                        e.Graphics.DrawString(AppFont.getString(e.Graphics, str.font, ReplacePaymentSummPattern(str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)AppFont.BuildHeight(str.font.Height, e.Graphics.DpiX) + str.interval);
+                        e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, str.font, ReplacePaymentSummPattern(str.text), CurrentPageBuildWidth - cheque.margin_right - cheque.margin_left), str.font, Brushes.Black, rect1, drawFormat1);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + ((int)renriDex.PrintLayoutHelper.PointsToPixels(str.font.Height, e.Graphics.DpiX) + str.interval);
 
                     }
                     catch (Exception Error)
                     {
                         string msg = Error.Message;
-                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)AppFont.BuildHeight(12, e.Graphics.DpiX);
+                        this.CurrentPageBuildHeight = CurrentPageBuildHeight + (int)renriDex.PrintLayoutHelper.PointsToPixels(12, e.Graphics.DpiX);
                         e.Graphics.DrawString("----------ERROR IMG----------", new Font("Consolas", 12), Brushes.Black, 0, CurrentPageBuildHeight);
 
                     }

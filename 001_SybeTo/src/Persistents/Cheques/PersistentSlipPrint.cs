@@ -62,7 +62,7 @@ namespace SybeTo.Persistents.Cheques
                 this.print_column_length_inch = printDoc.PrinterSettings.DefaultPageSettings.PaperSize.Width / 100d * 25.4;
                 // Text, barcode and image rows all take their widths from this printable width,
                 // after the margins are subtracted.
-                this.printable_width = PrintHelper.ConvertMillimetersToPixels((float)print_column_length_inch, prnt_resolution_x);
+                this.printable_width = renriDex.PrintLayoutHelper.MillimetersToPixels((float)print_column_length_inch, prnt_resolution_x);
 
                 // Print raises PrintPage synchronously, so any exception from setup or printing
                 // reaches the catch below.
@@ -180,11 +180,11 @@ namespace SybeTo.Persistents.Cheques
                             if (row.interval == 0)
                             {
                                 var lines = row_text.Split('\n');
-                                get_height = PrintHelper.ConvertPixelsToUnits(row.font.Height, e.Graphics.DpiX) * lines.Length;
+                                get_height = renriDex.PrintLayoutHelper.PointsToPixels(row.font.Height, e.Graphics.DpiX) * lines.Length;
                             }
                             else
                             {
-                                get_height = PrintHelper.ConvertPixelsToUnits(row.font.Height, e.Graphics.DpiX) + row.interval;
+                                get_height = renriDex.PrintLayoutHelper.PointsToPixels(row.font.Height, e.Graphics.DpiX) + row.interval;
                             }
 
                             Rectangle R2 = new Rectangle(new Point(this.template.margin_left, this.body_height),
@@ -195,15 +195,15 @@ namespace SybeTo.Persistents.Cheques
                             // A blank row is skipped before body_height advances, so it takes up
                             // no vertical space.
                             if (string.IsNullOrWhiteSpace(row_text)) continue;
-                            e.Graphics.DrawString(PrintHelper.ConvertToRowText(e.Graphics, row.font, row_text, this.printable_width - this.template.margin_right - this.template.margin_left), row.font, Brushes.Black, R2, G);
-                            this.body_height = this.body_height + (PrintHelper.ConvertPixelsToUnits(row.font.Height, e.Graphics.DpiX) + row.interval);
+                            e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, row.font, row_text, this.printable_width - this.template.margin_right - this.template.margin_left), row.font, Brushes.Black, R2, G);
+                            this.body_height = this.body_height + (renriDex.PrintLayoutHelper.PointsToPixels(row.font.Height, e.Graphics.DpiX) + row.interval);
                         }
                     }
                     catch (Exception)
                     {
                         // If a row fails, the position moves down 12 points and a fallback message
                         // is printed there. The next row then begins at that same height.
-                        this.body_height = this.body_height + PrintHelper.ConvertPixelsToUnits(12f, e.Graphics.DpiX);
+                        this.body_height = this.body_height + renriDex.PrintLayoutHelper.PointsToPixels(12f, e.Graphics.DpiX);
                         e.Graphics.DrawString(
                             "خطا در نمایش",
                             new Font("Tahoma", 12f),

@@ -60,7 +60,7 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
         // PaperSize.Width is given in hundredths of an inch. Dividing by 100 and multiplying by
         // 25.4 gives millimetres, so a width of 315 becomes 80.01 mm.
         this.paper_width = (double)printDocument1.PrinterSettings.DefaultPageSettings.PaperSize.Width / 100.0 * 25.4;
-        this.page_width = renriDex.BqcwqCkhllJYe74iJef.yqwk93YUaA((float)this.paper_width, x);
+        this.page_width = renriDex.PrintLayoutHelper.MillimetersToPixels((float)this.paper_width, x);
         printDocument1.Print();
         return true;
       }
@@ -325,7 +325,7 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
               }
               else
               {
-                Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
+                Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
                 StringFormat format = new StringFormat();
                 // StringAlignment uses the same 0, 1, 2 order for near, centre and far, so the
                 // layout value is cast directly.
@@ -335,8 +335,8 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
                 // added for it.
                 if (string.IsNullOrWhiteSpace(s))
                     continue;
-                e.Graphics.DrawString(renriDex.BqcwqCkhllJYe74iJef.nodkCmHR3u(e.Graphics, chequeString.font, s, this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
-                this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
+                e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, chequeString.font, s, this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
+                this.y += renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
               }
             }
           }
@@ -344,7 +344,7 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
           {
             // On failure the line moves down by a 12-point height and an error text is drawn,
             // which keeps the lines that follow from overlapping.
-            this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(12f, e.Graphics.DpiX);
+            this.y += renriDex.PrintLayoutHelper.PointsToPixels(12f, e.Graphics.DpiX);
             e.Graphics.DrawString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(758675675 + 475303490) ^ 1233930003), new Font(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~310215370 ^ -310166247), 12f), Brushes.Black, 0.0f, (float) this.y);
           }
         }
@@ -379,19 +379,19 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
               if (strikeout)
                 font = new Font(chequeString.font.FontFamily, chequeString.font.Size, FontStyle.Strikeout);
               e.Graphics.PageUnit = GraphicsUnit.Pixel;
-              renriDex.BqcwqCkhllJYe74iJef.yqwk93YUaA((float) this.paper_width, e.Graphics.DpiX);
+              renriDex.PrintLayoutHelper.MillimetersToPixels((float) this.paper_width, e.Graphics.DpiX);
               // The row height comes from the layout font, so struck and normal lines take the
               // same space.
-              Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
+              Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
               StringFormat format = new StringFormat();
               format.Alignment = (StringAlignment) chequeString.alignment;
-              e.Graphics.DrawString(renriDex.BqcwqCkhllJYe74iJef.nodkCmHR3u(e.Graphics, font, this.ReplacePositionVariables(k, chequeString.text, n), this.page_width - this.cheque.margin_right - this.cheque.margin_left), font, Brushes.Black, (RectangleF) rect, format);
-              this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
+              e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, font, this.ReplacePositionVariables(k, chequeString.text, n), this.page_width - this.cheque.margin_right - this.cheque.margin_left), font, Brushes.Black, (RectangleF) rect, format);
+              this.y += renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
               flag = true;
             }
             catch (System.Exception)
             {
-              this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(12f, e.Graphics.DpiX);
+              this.y += renriDex.PrintLayoutHelper.PointsToPixels(12f, e.Graphics.DpiX);
               e.Graphics.DrawString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(828878015 << 2 ^ -979373326), new Font(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1138027329 << 3 ^ 514202148), 12f), Brushes.Black, 0.0f, (float) this.y);
             }
           }
@@ -409,16 +409,16 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
           try
           {
             e.Graphics.PageUnit = GraphicsUnit.Pixel;
-            renriDex.BqcwqCkhllJYe74iJef.yqwk93YUaA((float) this.paper_width, e.Graphics.DpiX);
-            Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
+            renriDex.PrintLayoutHelper.MillimetersToPixels((float) this.paper_width, e.Graphics.DpiX);
+            Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
             StringFormat format = new StringFormat();
             format.Alignment = (StringAlignment) chequeString.alignment;
-            e.Graphics.DrawString(renriDex.BqcwqCkhllJYe74iJef.nodkCmHR3u(e.Graphics, chequeString.font, this.ReplacePositionTotals(chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
-            this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
+            e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, chequeString.font, this.ReplacePositionTotals(chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
+            this.y += renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
           }
           catch (System.Exception)
           {
-            this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(12f, e.Graphics.DpiX);
+            this.y += renriDex.PrintLayoutHelper.PointsToPixels(12f, e.Graphics.DpiX);
             e.Graphics.DrawString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1249555857 ^ 1249637791), new Font(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-158612731 ^ -158694615), 12f), Brushes.Black, 0.0f, (float) this.y);
           }
         }
@@ -445,16 +445,16 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
               if (strikeout)
                 font = new Font(chequeString.font.FontFamily, chequeString.font.Size, FontStyle.Strikeout);
               e.Graphics.PageUnit = GraphicsUnit.Pixel;
-              renriDex.BqcwqCkhllJYe74iJef.yqwk93YUaA((float) this.paper_width, e.Graphics.DpiX);
-              Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
+              renriDex.PrintLayoutHelper.MillimetersToPixels((float) this.paper_width, e.Graphics.DpiX);
+              Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
               StringFormat format = new StringFormat();
               format.Alignment = (StringAlignment) chequeString.alignment;
-              e.Graphics.DrawString(renriDex.BqcwqCkhllJYe74iJef.nodkCmHR3u(e.Graphics, font, this.ReplacePaymentVariables(k, chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), font, Brushes.Black, (RectangleF) rect, format);
-              this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
+              e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, font, this.ReplacePaymentVariables(k, chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), font, Brushes.Black, (RectangleF) rect, format);
+              this.y += renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
             }
             catch (System.Exception)
             {
-              this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(12f, e.Graphics.DpiX);
+              this.y += renriDex.PrintLayoutHelper.PointsToPixels(12f, e.Graphics.DpiX);
               e.Graphics.DrawString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1864206246 ^ -1864157100), new Font(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-994934727 ^ -994852843), 12f), Brushes.Black, 0.0f, (float) this.y);
             }
           }
@@ -469,16 +469,16 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
           try
           {
             e.Graphics.PageUnit = GraphicsUnit.Pixel;
-            renriDex.BqcwqCkhllJYe74iJef.yqwk93YUaA((float) this.paper_width, e.Graphics.DpiX);
-            Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
+            renriDex.PrintLayoutHelper.MillimetersToPixels((float) this.paper_width, e.Graphics.DpiX);
+            Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
             StringFormat format = new StringFormat();
             format.Alignment = (StringAlignment) chequeString.alignment;
-            e.Graphics.DrawString(renriDex.BqcwqCkhllJYe74iJef.nodkCmHR3u(e.Graphics, chequeString.font, this.ReplacePaymentTotals(chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
-            this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
+            e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, chequeString.font, this.ReplacePaymentTotals(chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
+            this.y += renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
           }
           catch (System.Exception)
           {
-            this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(12f, e.Graphics.DpiX);
+            this.y += renriDex.PrintLayoutHelper.PointsToPixels(12f, e.Graphics.DpiX);
             e.Graphics.DrawString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1159272377 ^ -1159223223), new Font(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(828878015 << 2 ^ -979373360), 12f), Brushes.Black, 0.0f, (float) this.y);
           }
         }
@@ -559,17 +559,17 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
             }
             else
             {
-              Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
+              Rectangle rect = new Rectangle(new Point(this.cheque.margin_left, this.y), new Size(this.page_width - this.cheque.margin_right - this.cheque.margin_left, renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval));
               StringFormat format = new StringFormat();
               format.Alignment = (StringAlignment) chequeString.alignment;
-              e.Graphics.DrawString(renriDex.BqcwqCkhllJYe74iJef.nodkCmHR3u(e.Graphics, chequeString.font, this.ReplaceDocumentVariables(chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
-              this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
+              e.Graphics.DrawString(renriDex.PrintLayoutHelper.JustifyText(e.Graphics, chequeString.font, this.ReplaceDocumentVariables(chequeString.text), this.page_width - this.cheque.margin_right - this.cheque.margin_left), chequeString.font, Brushes.Black, (RectangleF) rect, format);
+              this.y += renriDex.PrintLayoutHelper.PointsToPixels(chequeString.font.Height, e.Graphics.DpiX) + chequeString.interval;
             }
           }
         }
         catch (System.Exception)
         {
-          this.y += renriDex.BqcwqCkhllJYe74iJef.kd7kVqhSOk(12f, e.Graphics.DpiX);
+          this.y += renriDex.PrintLayoutHelper.PointsToPixels(12f, e.Graphics.DpiX);
           e.Graphics.DrawString(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1208075959 ^ -1207994041), new Font(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(923525444 ^ 923443560), 12f), Brushes.Black, 0.0f, (float) this.y);
         }
       }
