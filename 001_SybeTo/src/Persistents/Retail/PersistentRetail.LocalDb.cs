@@ -160,26 +160,26 @@ namespace SybeTo.Persistents.Retail
             // Clearing first lets callers read ErrorNo after the call without a stale code from an
             // earlier one.
             ClearError();
-            zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie lib = new zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie();
+            PosDatabase.LocalDatabase lib = new PosDatabase.LocalDatabase();
 
-            if (lib.wVkjRjTUpFo() == false)
+            if (lib.Open() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
                 return null;
             }
 
-            lib.paujRPMys4u(cmdTxt);
+            lib.SetSql(cmdTxt);
 
-            DataTable dt = lib.hKKjRTyJeSc();
+            DataTable dt = lib.Select();
 
             // A reported error wins over any returned table; the caller gets null with ErrorNo
             // set.
-            if (lib.QsvjRpEU6LJ() > 0)
+            if (lib.GetErrorCode() > 0)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Close();
                 return null;
             }
 
@@ -187,11 +187,11 @@ namespace SybeTo.Persistents.Retail
             // ErrorNo and null.
             if (dt == null)
             {
-                lib.rPsjRtvEGJx();
+                lib.Close();
                 return null;
             }
 
-            lib.rPsjRtvEGJx();
+            lib.Close();
             return dt;
         }
 
@@ -200,146 +200,146 @@ namespace SybeTo.Persistents.Retail
         {
             ClearError();
 
-            zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie lib = new zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie();
+            PosDatabase.LocalDatabase lib = new PosDatabase.LocalDatabase();
 
-            if (lib.wVkjRjTUpFo() == false)
+            if (lib.Open() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
                 return false;
             }
 
-            if (lib.wwajRW1ey9S() == false)
+            if (lib.BeginTransaction() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Close();
                 return false;
             }
 
-            lib.paujRPMys4u(cmdTxt);
+            lib.SetSql(cmdTxt);
             // Runs the statement inside the transaction begun above; an error rolls it back before
             // the connection closes.
-            lib.KG5jRkcN2CI();
+            lib.Execute();
 
-            if (lib.QsvjRpEU6LJ() != 0)
+            if (lib.GetErrorCode() != 0)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.doWjRAHXS25();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Rollback();
+                lib.Close();
                 return false;
             }
 
             // A failed commit is also followed by a rollback and close, so no transaction is left
             // open.
-            if (lib.WjSjRR7sJrv() == false )
+            if (lib.Commit() == false )
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.doWjRAHXS25();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Rollback();
+                lib.Close();
                 return false;
             }
-            lib.rPsjRtvEGJx();
+            lib.Close();
             return true;
         }
         private int DbExecLocalGetLastInsertId(string cmdTxt)
         {
             ClearError();
 
-            zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie lib = new zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie();
+            PosDatabase.LocalDatabase lib = new PosDatabase.LocalDatabase();
 
-            if (lib.wVkjRjTUpFo() == false)
+            if (lib.Open() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
                 // 0 signals failure here, so a real id of 0 cannot be told apart from an error
                 // without checking ErrorNo.
                 return 0;
             }
-            if (lib.wwajRW1ey9S() == false)
+            if (lib.BeginTransaction() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Close();
                 return 0;
             }
-            lib.paujRPMys4u(cmdTxt);
+            lib.SetSql(cmdTxt);
 
-            int LI = lib.pfIjRboEJQX();
+            int LI = lib.ExecuteNonQuery();
 
-            if (lib.QsvjRpEU6LJ() != 0)
+            if (lib.GetErrorCode() != 0)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.doWjRAHXS25();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Rollback();
+                lib.Close();
                 return 0;
             }
 
-            if (lib.WjSjRR7sJrv() == false)
+            if (lib.Commit() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.doWjRAHXS25();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Rollback();
+                lib.Close();
                 return 0;
             }
-            lib.rPsjRtvEGJx();
+            lib.Close();
             return LI;
         }
         private int DbExecLocalBulk(List<string> cmdTxtLst)
         {
             ClearError();
 
-            zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie lib = new zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie();
+            PosDatabase.LocalDatabase lib = new PosDatabase.LocalDatabase();
 
-            if (lib.wVkjRjTUpFo() == false)
+            if (lib.Open() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
                 return 0;
             }
 
-            if (lib.wwajRW1ey9S() == false)
+            if (lib.BeginTransaction() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Close();
                 return 0;
             }
             int LI = 0;
 
             foreach (var cmd in cmdTxtLst)
             {
-                lib.paujRPMys4u(cmd);
+                lib.SetSql(cmd);
 
                 // The per-command results are summed, not kept separately; the total is returned
                 // only if every command and the commit succeed.
-                LI += lib.pfIjRboEJQX();
+                LI += lib.ExecuteNonQuery();
 
-                if (lib.QsvjRpEU6LJ() != 0)
+                if (lib.GetErrorCode() != 0)
                 {
-                    ErrorNo = lib.QsvjRpEU6LJ();
-                    ErrorDescription = lib.F2PjRi5Qnad();
-                    lib.doWjRAHXS25();
-                    lib.rPsjRtvEGJx();
+                    ErrorNo = lib.GetErrorCode();
+                    ErrorDescription = lib.GetErrorMessage();
+                    lib.Rollback();
+                    lib.Close();
                     // One failed command rolls back the whole batch and returns 0. An empty list
                     // commits and returns 0 as well.
                     return 0;
                 }
             }
 
-            if (lib.WjSjRR7sJrv() == false)
+            if (lib.Commit() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.doWjRAHXS25();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Rollback();
+                lib.Close();
                 return 0;
             }
-            lib.rPsjRtvEGJx();
+            lib.Close();
             return LI;
         }
 
@@ -370,26 +370,26 @@ namespace SybeTo.Persistents.Retail
         public bool LocalTestConnection()
         {
             ClearError();
-            zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie lib = new zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie();
+            PosDatabase.LocalDatabase lib = new PosDatabase.LocalDatabase();
 
             // An error code present right after construction is reported before any connection
             // attempt.
-            if (lib.QsvjRpEU6LJ() > 0)
+            if (lib.GetErrorCode() > 0)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
                 return false;
             }
-            if (lib.wVkjRjTUpFo() == false)
+            if (lib.Open() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
                 return false;
             }
             else
             {
                 // The connection is only opened to prove it works and is closed at once.
-                lib.rPsjRtvEGJx();
+                lib.Close();
                 return true;
             }
         }
@@ -645,20 +645,20 @@ namespace SybeTo.Persistents.Retail
         {
             ClearError();
 
-            zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie lib = new zU6RrZjW6FxgOqkT3OAO.nfb6oIjWvThiB1jOBJie();
+            PosDatabase.LocalDatabase lib = new PosDatabase.LocalDatabase();
 
             //*********** TRANSACTION ************
-            if (lib.wVkjRjTUpFo() == false)
+            if (lib.Open() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
                 return false;
             }
-            if (lib.wwajRW1ey9S() == false)
+            if (lib.BeginTransaction() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Close();
                 return false;
             }
             // All updates run in one transaction: the first failing statement rolls back every
@@ -666,28 +666,28 @@ namespace SybeTo.Persistents.Retail
             foreach (var setting in _income)
             {
                 // Both key and value are escaped before they are spliced into the statement text.
-                lib.paujRPMys4u(Translations.update_firm_settings + EscapeSqlValue(setting.Value) + Translations.where_variable + EscapeSqlValue(setting.Key) + Translations.auth_cspr);
-                lib.KG5jRkcN2CI();
+                lib.SetSql(Translations.update_firm_settings + EscapeSqlValue(setting.Value) + Translations.where_variable + EscapeSqlValue(setting.Key) + Translations.auth_cspr);
+                lib.Execute();
 
-                if (lib.QsvjRpEU6LJ() != 0)
+                if (lib.GetErrorCode() != 0)
                 {
-                    ErrorNo = lib.QsvjRpEU6LJ();
-                    ErrorDescription = lib.F2PjRi5Qnad();
-                    lib.doWjRAHXS25();
-                    lib.rPsjRtvEGJx();
+                    ErrorNo = lib.GetErrorCode();
+                    ErrorDescription = lib.GetErrorMessage();
+                    lib.Rollback();
+                    lib.Close();
                     return false;
                 }
             }
 
-            if (lib.WjSjRR7sJrv() == false)
+            if (lib.Commit() == false)
             {
-                ErrorNo = lib.QsvjRpEU6LJ();
-                ErrorDescription = lib.F2PjRi5Qnad();
-                lib.doWjRAHXS25();
-                lib.rPsjRtvEGJx();
+                ErrorNo = lib.GetErrorCode();
+                ErrorDescription = lib.GetErrorMessage();
+                lib.Rollback();
+                lib.Close();
                 return false;
             }
-            lib.rPsjRtvEGJx();
+            lib.Close();
             return true;
         }
 

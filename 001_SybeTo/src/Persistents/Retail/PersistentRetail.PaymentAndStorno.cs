@@ -4,7 +4,6 @@ using SybeTo.Models.Retail;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using zU6RrZjW6FxgOqkT3OAO;
 
 namespace SybeTo.Persistents.Retail
 {
