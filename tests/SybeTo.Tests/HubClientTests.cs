@@ -370,7 +370,7 @@ namespace SybeTo.Tests
             {
                 controller = ApiController.PaymentSystems,
                 method = string.Format("{0}", PaymentSystems_Method.Cancel),
-                model = new PaymentSystem_Cancel { id = "ps-1", operating_cash_id = fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.Dvj4EWxqMw() }
+                model = new PaymentSystem_Cancel { id = "ps-1", operating_cash_id = SybeTo.Global.Branch.GetPOSRef() }
             }));
 
             Assert.Equal(JToken.Parse("{\"id\":\"ps-1\",\"operating_cash_id\":3}"), Sent("/PaymentSystems/Cancel", since), JToken.EqualityComparer);

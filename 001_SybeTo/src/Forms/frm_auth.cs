@@ -112,14 +112,14 @@ namespace SybeTo.Forms
 
             // The session user values are stored before the translation load because
             // GetTranslation reads the language code back from the same place.
-            fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.SQ941EWwJG(user.id);
-            fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.Olx4ZhiFPR(user.name);
+            SybeTo.Global.Branch.SetUserId(user.id);
+            SybeTo.Global.Branch.SetFullName(user.name);
             // The language code is upper-cased before it is stored, so it is always kept in that
             // form.
-            fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.uTa4FBacha(user.language_code.ToUpper());
+            SybeTo.Global.Branch.SetLanguageCode(user.language_code.ToUpper());
 
             //Get Translation
-            ps_retail.GetTranslation(fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.rnx4YLUDAd());
+            ps_retail.GetTranslation(SybeTo.Global.Branch.GetLanguageCode());
             // If the translations cannot be loaded, the whole application exits instead of
             // returning to the sign-in screen.
             if (ps_retail.ErrorNo > 0)

@@ -13,7 +13,6 @@ using SybeTo.Persistents.VCR;
 using Newtonsoft.Json;
 using SybeTo.Models.WelvobexHubClient;
 using SybeTo.Models.PaymentSystems;
-using fqVnes4bWhf6EqyfgwJ;
 using SybeTo.Models.Errors;
 #region Полифинс using
 using gpLUd6AvSs3hbXbT5Vj;
@@ -309,7 +308,7 @@ namespace SybeTo.Forms
             PaymentSystem_Cancel model = new PaymentSystem_Cancel
             {
                 id = _pay_response_uuid,
-                operating_cash_id = FrfCt54kUTIChD24eVg.Dvj4EWxqMw()
+                operating_cash_id = SybeTo.Global.Branch.GetPOSRef()
             };
 
             TcpApiRequest model_ = new TcpApiRequest

@@ -699,7 +699,7 @@ namespace SybeTo.Forms
             ShowLogoutPanel(true);
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             retail.AddLogOut_ToHistory();
-            fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.SQ941EWwJG(0L);
+            SybeTo.Global.Branch.SetUserId(0L);
 
             frm_auth frm = new frm_auth();
             if (frm.ShowDialog() != DialogResult.OK)

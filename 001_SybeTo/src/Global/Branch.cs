@@ -6,8 +6,7 @@ namespace SybeTo.Global
     /// The till's session holder: the POS reference (point_info_id of the till's hardware_info
     /// row), its warehouse and order printer, the logged-in user, the machine hash and the open
     /// cash session. The other names the code uses for the same holder (SharedData,
-    /// Global.Session, PosSettings, CurrentSession, fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg)
-    /// forward here, so the logged-in user is held once.
+    /// Global.Session, PosSettings, CurrentSession) forward here, so the logged-in user is held once.
     /// </summary>
     public static class Branch
     {
@@ -167,23 +166,6 @@ namespace SybeTo
         public static long current_point_id { get => Global.Branch.GetPOSRef(); set => Global.Branch.SetPOSRef(value); }
         public static long current_warehouse_id { get => Global.Branch.GetWarehouseId(); set => Global.Branch.SetWarehouseId(value); }
         public static long current_order_printer_id { get => Global.Branch.GetOrderPrinterId(); set => Global.Branch.SetOrderPrinterId(value); }
-    }
-}
-
-namespace fqVnes4bWhf6EqyfgwJ
-{
-    /// <summary>
-    /// The session holder under its obfuscated name; each member forwards to Branch.
-    /// </summary>
-    public static class FrfCt54kUTIChD24eVg
-    {
-        public static void SQ941EWwJG(long user_id) => SybeTo.Global.Branch.SetUserId(user_id);
-        public static void Olx4ZhiFPR(string user_name) => SybeTo.Global.Branch.SetFullName(user_name);
-        public static void uTa4FBacha(string language_code) => SybeTo.Global.Branch.SetLanguageCode(language_code);
-        public static string rnx4YLUDAd() => SybeTo.Global.Branch.GetLanguageCode();
-        public static long GMb4NPjNZH() => SybeTo.Global.Branch.GetPriceTypeId();
-        public static long Dvj4EWxqMw() => SybeTo.Global.Branch.GetPOSRef();
-        public static long snc4LVGy4R() => SybeTo.Global.Branch.GetWarehouseId();
     }
 }
 

@@ -61,7 +61,7 @@ namespace VOoYTBAq7E1b48A1JqH
             PromoExternalCancelOperationRequest request = new PromoExternalCancelOperationRequest
             {
                 id = promo_id,
-                stock_id = fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.snc4LVGy4R(),
+                stock_id = SybeTo.Global.Branch.GetWarehouseId(),
                 opr_id = opr_id
             };
             // The method name is sent as the enum member's name, so renaming an ExternalPromoAct
@@ -102,7 +102,7 @@ namespace VOoYTBAq7E1b48A1JqH
             PromoExternalCustomerFindRequest request = new PromoExternalCustomerFindRequest
             {
                 id = promo_id,
-                stock_id = fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.snc4LVGy4R(),
+                stock_id = SybeTo.Global.Branch.GetWarehouseId(),
                 code = code,
                 amount = amount
             };
@@ -141,7 +141,7 @@ namespace VOoYTBAq7E1b48A1JqH
             PromoExternalCreateOperationRequest request = new PromoExternalCreateOperationRequest
             {
                 id = promo_id,
-                stock_id = fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.snc4LVGy4R(),
+                stock_id = SybeTo.Global.Branch.GetWarehouseId(),
                 code = code,
                 total = total,
                 cash = cash,

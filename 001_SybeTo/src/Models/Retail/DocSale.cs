@@ -95,7 +95,7 @@ namespace SybeTo.Models.Retail
         public ExternalPromoData external_promo_data { get; set; } = new ExternalPromoData();
         public bool deleted { get; set; }
         public SyncStatus? sync_status { get; set; }
-        public long price_type_id { get; set; } = fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.GMb4NPjNZH();
+        public long price_type_id { get; set; } = SybeTo.Global.Branch.GetPriceTypeId();
         /// <summary>
         /// Defaults to empty rather than null, like terminal_slip.
         /// </summary>

@@ -1,4 +1,3 @@
-using fqVnes4bWhf6EqyfgwJ;
 using SybeTo.Models.PaymentSystems;
 using SybeTo.Models.Retail;
 using System;
@@ -407,13 +406,13 @@ namespace SybeTo.Persistents.Retail
 		}
 
 		/// <summary>
-		/// A price type of 0 is replaced by the value from GMb4NPjNZH before the query is built.
+		/// A price type of 0 is replaced by the value from Branch.GetPriceTypeId before the query is built.
 		/// </summary>
 		public Item[] GetItemsByParentId(long parent_id, long price_type_id)
 		{
 			if (price_type_id == 0L)
 			{
-				price_type_id = FrfCt54kUTIChD24eVg.GMb4NPjNZH();
+				price_type_id = SybeTo.Global.Branch.GetPriceTypeId();
 			}
 			// Ids are formatted from longs, so no escaping is needed for them.
 			string secureSql = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1081455996 ^ 1081436650) + ItemSelectFields() + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1559614136 ^ 1559563806) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(758675675 + 475303490) ^ 1234033233), price_type_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-130326928 ^ -1535296536 ^ 1548138524) + Mbwk3CH8ky + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1154230560 ^ -1154282710) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~310215370 ^ -310205671), parent_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1559614136 ^ 1559563480);
@@ -443,7 +442,7 @@ namespace SybeTo.Persistents.Retail
 		{
 			if (price_type_id == 0L)
 			{
-				price_type_id = FrfCt54kUTIChD24eVg.GMb4NPjNZH();
+				price_type_id = SybeTo.Global.Branch.GetPriceTypeId();
 			}
 			string secureSql = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(394984853 ^ 394928387) + ItemSelectFields() + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1138027329 << 3 ^ 514295470) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-158612731 ^ -158654903), price_type_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-2093098034 ^ -2093152694) + Mbwk3CH8ky + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(880379174 ^ 880367852) + string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(638249214 + 529497052) ^ 1167768150), group_id) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1446416851 ^ 1446399923);
 			DataTable dataTable = DbGetLocal(secureSql);

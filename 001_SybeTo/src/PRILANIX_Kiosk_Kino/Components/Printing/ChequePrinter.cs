@@ -126,7 +126,7 @@ namespace PRILANIX_Kiosk_Kino.Components.Printing
       // The layout supplies both the sale wording and the return wording, and is_return decides
       // which one is used.
       s = !this.document.is_return ? s.Replace("!type", this.cheque.variables.type_sale) : s.Replace("!type", this.cheque.variables.type_return);
-      s = s.Replace("!uuid", fqVnes4bWhf6EqyfgwJ.FrfCt54kUTIChD24eVg.Dvj4EWxqMw().ToString());
+      s = s.Replace("!uuid", SybeTo.Global.Branch.GetPOSRef().ToString());
       s = s.Replace("!version", KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(-362971669)) ^ 363051201));
       return s;
     }
