@@ -260,9 +260,9 @@ namespace SybeTo.Tests
             int since = host.Api.Requests.Count;
 
             PersistentRetail retail = null;
-            var payment = new gpLUd6AvSs3hbXbT5Vj.kgbFf9AHesZ09C1Hghe(ref retail, ref client);
-            var created = Done(payment.MrcAniY8e2(new PromoBonusCreateEnrollment { card_id = 900, promo_id = 2, amount = 120, document_uuid = "doc-2" }));
-            var performed = Done(payment.kIwAzWb2j7(new PromoBonusPerformEnrollment { uuid = created.new_uuid }));
+            var payment = new PromoBonuses.PromoBonusApi(ref retail, ref client);
+            var created = Done(payment.CreateEnrollment(new PromoBonusCreateEnrollment { card_id = 900, promo_id = 2, amount = 120, document_uuid = "doc-2" }));
+            var performed = Done(payment.PerformEnrollment(new PromoBonusPerformEnrollment { uuid = created.new_uuid }));
             var cancel = new PromoClients.PromoOperationClient(ref retail, ref client);
             var canceled = Done(cancel.CancelOperationAsync("pay-9"));
 
@@ -299,7 +299,7 @@ namespace SybeTo.Tests
             int since = host.Api.Requests.Count;
 
             PersistentRetail retail = null;
-            var code = new VOoYTBAq7E1b48A1JqH.ExternalPromoService(ref retail, ref client);
+            var code = new ExternalPromoServices.ExternalPromoService(ref retail, ref client);
             var found = Done(code.FindCustomerAsync(4, "C-1", 1000m));
             var payment = new ExternalPromoPersistence(ref retail, ref client);
             var created = Done(payment.Create(4, "C-1", 1000m, 980m, 20m, 0m, "R-1"));
@@ -329,7 +329,7 @@ namespace SybeTo.Tests
             Refuse("/ExternalPromo/ExternalWork");
 
             PersistentRetail retail = null;
-            var code = new VOoYTBAq7E1b48A1JqH.ExternalPromoService(ref retail, ref client);
+            var code = new ExternalPromoServices.ExternalPromoService(ref retail, ref client);
             var found = Done(code.FindCustomerAsync(4, "C-1", 1000m));
 
             Assert.Null(found);

@@ -79,7 +79,7 @@ namespace SybeTo
         public Task<RetailCustomer_ItemPurchases[]> GetItemPurchasesAsync(RetailCustomer_Purchase_Request request) => GetFavoritePurchases(request);
     }
 
-    internal class ExternalPromoPersistence : VOoYTBAq7E1b48A1JqH.ExternalPromoService
+    internal class ExternalPromoPersistence : ExternalPromoServices.ExternalPromoService
     {
         public ExternalPromoPersistence(ref PersistentRetail retail, ref SignalRClient client) : base(ref retail, ref client) { }
         public int ErrorNo => ErrorCode;
@@ -98,18 +98,6 @@ namespace PromoClients
     }
 }
 
-namespace gpLUd6AvSs3hbXbT5Vj
-{
-    internal class kgbFf9AHesZ09C1Hghe : PromoBonuses.PromoBonusApi
-    {
-        public kgbFf9AHesZ09C1Hghe(ref PersistentRetail retail, ref SignalRClient client) : base(ref retail, ref client) { }
-        public string SOQkRm7Z5C() => GetErrorMessage();
-        public Task<PromoBonusesRemainder> xRCArSGSRi(long card_id, long promo_id) => GetBalance(card_id, promo_id);
-        public Task<Insert_uuid> MrcAniY8e2(PromoBonusCreateEnrollment model) => CreateEnrollment(model);
-        public Task<Update> kIwAzWb2j7(PromoBonusPerformEnrollment model) => PerformEnrollment(model);
-    }
-}
-
 namespace OrderDeliveryOperationApi
 {
     internal class OrderDeliveryOperationClient : SybeTo.Areas.OrderDeliveryOperations.OrderDeliveryOperationsData
@@ -122,7 +110,7 @@ namespace OrderDeliveryOperationApi
 
 namespace ExternalPromoServerDBWorker
 {
-    internal class ExternalPromoCheck : VOoYTBAq7E1b48A1JqH.ExternalPromoService
+    internal class ExternalPromoCheck : ExternalPromoServices.ExternalPromoService
     {
         public ExternalPromoCheck(ref PersistentRetail retail, ref SignalRClient client) : base(ref retail, ref client) { }
         public int get_error_no() => ErrorCode;

@@ -15,7 +15,6 @@ using SybeTo.Models.WelvobexHubClient;
 using SybeTo.Models.PaymentSystems;
 using SybeTo.Models.Errors;
 #region Полифинс using
-using gpLUd6AvSs3hbXbT5Vj;
 
 #endregion
 
@@ -34,7 +33,7 @@ namespace SybeTo.Forms
         /// </summary>
         private async Task<sbyte> promo_net_bonus_enrollment()
         {
-            kgbFf9AHesZ09C1Hghe promoBonusPersistens = new kgbFf9AHesZ09C1Hghe(ref persistentRetail, ref apiClient);
+            PromoBonuses.PromoBonusApi promoBonusPersistens = new PromoBonuses.PromoBonusApi(ref persistentRetail, ref apiClient);
 
             decimal paymentAmount = NZ5CwebYUA();
 
@@ -67,11 +66,11 @@ namespace SybeTo.Forms
             };
 
 
-            Insert_uuid insert_uuid = await promoBonusPersistens.MrcAniY8e2(modelBonus);
+            Insert_uuid insert_uuid = await promoBonusPersistens.CreateEnrollment(modelBonus);
 
             // A non-empty error from the create call means no server operation exists, so the
             // local row is stored without a server uuid and the method returns 0.
-            if (!string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
+            if (!string.IsNullOrWhiteSpace(promoBonusPersistens.GetErrorMessage()))
             {
                 bool status0 = persistentRetail.CreateEnrollment_PromoBonus(modelBonusLocal);
 
@@ -137,11 +136,11 @@ namespace SybeTo.Forms
 
             // Second server step: the accrual created above only takes effect once this call
             // confirms it.
-            Update update = await promoBonusPersistens.kIwAzWb2j7(confirm);
+            Update update = await promoBonusPersistens.PerformEnrollment(confirm);
 
             // A failed confirm marks the local row as not performed, and the method returns 0
             // rather than -1, because the local data stays consistent with the server.
-            if (!string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
+            if (!string.IsNullOrWhiteSpace(promoBonusPersistens.GetErrorMessage()))
             {
                 var result = persistentRetail.NotPerformedEnrollment_PromoBonus(insert_uuid.new_uuid);
 
@@ -219,11 +218,11 @@ namespace SybeTo.Forms
 
             //поновлення залишку балів бонусної програми
 
-            PromoBonusesRemainder bonuses_remainder = await promoBonusPersistens.xRCArSGSRi(getActiveDocSale().retail_card_id, getActiveDocSale().retail_card_promo_program.id);
+            PromoBonusesRemainder bonuses_remainder = await promoBonusPersistens.GetBalance(getActiveDocSale().retail_card_id, getActiveDocSale().retail_card_promo_program.id);
 
             // The cached balance is refreshed only when the lookup had no error and returned data;
             // otherwise the old balance stays, and the method still returns 1.
-            if (string.IsNullOrWhiteSpace(promoBonusPersistens.SOQkRm7Z5C()))
+            if (string.IsNullOrWhiteSpace(promoBonusPersistens.GetErrorMessage()))
             {
                 if (bonuses_remainder != null)
                 {

@@ -5,7 +5,7 @@ using SybeTo.Persistents.SignalRServer;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using VOoYTBAq7E1b48A1JqH;
+using ExternalPromoServices;
 
 namespace SybeTo.Forms.rmk.promo
 {

@@ -1,4 +1,4 @@
-namespace VOoYTBAq7E1b48A1JqH
+namespace ExternalPromoServices
 {
     using Newtonsoft.Json;
     using SybeTo.Models.ExternalPromo;
