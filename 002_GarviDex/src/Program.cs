@@ -22,11 +22,11 @@ namespace GarviDex
         /// mutex.
         /// </summary>
         static readonly System.Threading.Mutex mutex = new System.Threading.Mutex(true, Base64Self.base64Decode("dVRXZ1qZXRob20="));
-        static frm_main gn;
+        static frm_main mainForm;
         internal static frm_main MainForm
         {
-            get { return gn; }
-            set { gn = value; }
+            get { return mainForm; }
+            set { mainForm = value; }
         }
         [STAThread]
         static void Main()

@@ -27,10 +27,10 @@ namespace GarviDex.Persistents.Sync
                 DeskPersistent _DeskPersistent = new DeskPersistent();
                 _DeskPersistent.CheckOwnDesk_ReturnStatus(false);
                 // Any nonzero status stops the pass before login, including 4000, which is not
-                // retried on this path and is reported through gw.
+                // retried on this path and is reported through OnError.
                 if (((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_ != 0)
                 {
-                    gw?.Invoke(((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_, "");
+                    OnError?.Invoke(((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_, "");
                     return;
                 }
             }
@@ -38,7 +38,7 @@ namespace GarviDex.Persistents.Sync
 
             // This runs on every pass, including one that just went through the first check above.
             // A status of 4000 gets one more desk check; every other nonzero status is reported
-            // through gw and ends the pass.
+            // through OnError and ends the pass.
             if (((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_ != 0)
             {
                 if (((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_ == 4000)
@@ -46,17 +46,17 @@ namespace GarviDex.Persistents.Sync
                     DeskPersistent _DeskPersistent = new DeskPersistent();
                     _DeskPersistent.CheckOwnDesk_ReturnStatus(false);
                     // The status is still 4000 after the retry, so the pass ends quietly with an
-                    // offline message through gx, not through gw. Note that gy is not called on
+                    // offline message through ShowMessage, not through OnError. Note that OnFinish is not called on
                     // this path or on the earlier status returns, unlike on every later exit.
                     if (((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_ == 4000)
                     {
-                        gx?.Invoke("Оффлайн");
+                        ShowMessage?.Invoke("Оффлайн");
                         return;
                     }
                 }
                 else
                 {
-                    gw?.Invoke(((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_, "");
+                    OnError?.Invoke(((GarviDex.Models.SYS.DeskInfoForSync)_DeskInfoForSync).desk_status_error_, "");
                     return;
                 }
                 
@@ -73,32 +73,32 @@ namespace GarviDex.Persistents.Sync
 
                 if (_PersistentAuth.ErrorNo > 0)
                 {
-                    gw?.Invoke(_PersistentAuth.ErrorNo, "Ошибка при авторизации (" + _PersistentAuth.ErrorNo.ToString() + ") " + _PersistentAuth.ErrorDescription);
-                    gy?.Invoke();
+                    OnError?.Invoke(_PersistentAuth.ErrorNo, "Ошибка при авторизации (" + _PersistentAuth.ErrorNo.ToString() + ") " + _PersistentAuth.ErrorDescription);
+                    OnFinish?.Invoke();
                     return;
                 }
-                gx?.Invoke("Аутентификация закончена");
+                ShowMessage?.Invoke("Аутентификация закончена");
             }
 
 
 
 
-            gx?.Invoke("Синхронизация данных начата");
+            ShowMessage?.Invoke("Синхронизация данных начата");
             // From here on every step reports through the shared ErrorNo and ErrorDescription
             // fields and is checked right after it returns. So each step must clear or overwrite
             // ErrorNo on success; a value left over from an earlier step would stop the next
-            // check. On any failure gw gets the code and a message, then gy is called, and the
+            // check. On any failure OnError gets the code and a message, then OnFinish is called, and the
             // pass returns. The same pattern is used on every failure path from here on.
             Task.Run(BeginSync).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе синхронизации данных произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе синхронизации данных произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Настройки конфигурации начата");
+            ShowMessage?.Invoke("Настройки конфигурации начата");
             // The downloads run in a fixed order. Do not reorder them, because tables loaded later
             // may refer to ones loaded earlier. For example, users come before their permissions,
             // item groups before items, items before barcodes and prices, and customer groups
@@ -107,185 +107,185 @@ namespace GarviDex.Persistents.Sync
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки настроек конфигурации произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки настроек конфигурации произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Настройки фирмы начата");
+            ShowMessage?.Invoke("Настройки фирмы начата");
             Task.Run(FirmSettings).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки параметров фирмы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки параметров фирмы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Язык начата");
+            ShowMessage?.Invoke("Язык начата");
             Task.Run(Language).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки языка программы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки языка программы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Перевод начата");
+            ShowMessage?.Invoke("Перевод начата");
             Task.Run(Translation).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки перевода программы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки перевода программы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Пользователи начата");
+            ShowMessage?.Invoke("Пользователи начата");
             // Users are loaded after language and translation, and user permissions are loaded
             // right after users.
             Task.Run(User).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки пользователей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки пользователей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Разрешения пользователей начата");
+            ShowMessage?.Invoke("Разрешения пользователей начата");
             Task.Run(UserPermission).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки пользовательских разрешений произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки пользовательских разрешений произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Валюты начата");
+            ShowMessage?.Invoke("Валюты начата");
             Task.Run(Currency).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки валютной таблицы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки валютной таблицы произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Тип цены начата");
+            ShowMessage?.Invoke("Тип цены начата");
             Task.Run(PriceType).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки типы цен произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки типы цен произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
 
-            gx?.Invoke("Кассовые операции начата");
+            ShowMessage?.Invoke("Кассовые операции начата");
             Task.Run(OperatingCash).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки типы кассовых операций произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки типы кассовых операций произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Таблица платежей начата");
+            ShowMessage?.Invoke("Таблица платежей начата");
             Task.Run(PaymentType).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы платежей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы платежей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Цвет начата");
+            ShowMessage?.Invoke("Цвет начата");
             Task.Run(Color).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы цветов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы цветов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Бренд начата");
+            ShowMessage?.Invoke("Бренд начата");
             Task.Run(Brand).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы брендов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы брендов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Отдел начата");
+            ShowMessage?.Invoke("Отдел начата");
             Task.Run(Department).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы отделов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы отделов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Размерная сетка начата");
+            ShowMessage?.Invoke("Размерная сетка начата");
             Task.Run(SizeChart).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "При обработке таблицы размеров произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "При обработке таблицы размеров произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Производитель начата");
+            ShowMessage?.Invoke("Производитель начата");
             Task.Run(Producer).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы производителей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы производителей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Страна начата");
+            ShowMessage?.Invoke("Страна начата");
             Task.Run(Country).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы стран произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы стран произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Единица начата");
+            ShowMessage?.Invoke("Единица начата");
             Task.Run(Unit).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы единиц измерения произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы единиц измерения произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Ставка НДС начата");
+            ShowMessage?.Invoke("Ставка НДС начата");
             Task.Run(TaxVat).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки ставки НДС произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки ставки НДС произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Группа товаров начата");
+            ShowMessage?.Invoke("Группа товаров начата");
             // Item groups, then items, then barcodes and prices follow the reference tables above
             // them, such as color, brand, department, size chart, producer, country, unit and VAT
             // rate.
@@ -293,38 +293,38 @@ namespace GarviDex.Persistents.Sync
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки группы товаров произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки группы товаров произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Карт. товары начата");
+            ShowMessage?.Invoke("Карт. товары начата");
             Task.Run(Item).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы товаров в карточке произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы товаров в карточке произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Штрихкод начата");
+            ShowMessage?.Invoke("Штрихкод начата");
             Task.Run(Barcode).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы штрих-кодов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы штрих-кодов произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Док. Цены начата");
+            ShowMessage?.Invoke("Док. Цены начата");
             Task.Run(ItemPrice).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки процедуры цены произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки процедуры цены произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
@@ -334,182 +334,182 @@ namespace GarviDex.Persistents.Sync
             // them.
             if (Global.Settings.Setting.synchronization.DownloadItemImage==true)
             {
-                gx?.Invoke("Картинка начата");
+                ShowMessage?.Invoke("Картинка начата");
                 Task.Run(ItemImage).Wait();
 
                 if (ErrorNo > 0)
                 {
-                    gw?.Invoke(ErrorNo, "На этапе обработки таблицы с изображениями товара произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                    gy?.Invoke();
+                    OnError?.Invoke(ErrorNo, "На этапе обработки таблицы с изображениями товара произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                    OnFinish?.Invoke();
                     return;
                 }
             }
 
-            gx?.Invoke("Закупочная цена начата");
+            ShowMessage?.Invoke("Закупочная цена начата");
             Task.Run(ItemLastCost).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы закупочными ценами произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы закупочными ценами произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Группа Клиентов начата");
+            ShowMessage?.Invoke("Группа Клиентов начата");
             // Customer groups come before customers, and card groups come before cards. The promo
             // program is loaded before its settings and its item list.
             Task.Run(RetailCustomerGroup).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы групп покупателей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы групп покупателей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Карт. Клиенты начата");
+            ShowMessage?.Invoke("Карт. Клиенты начата");
             Task.Run(RetailCustomer).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы покупателей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы покупателей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Группа карт начата");
+            ShowMessage?.Invoke("Группа карт начата");
             Task.Run(RetailCardGroup).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы групп дисконтных карт произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы групп дисконтных карт произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Карт. Карта начата");
+            ShowMessage?.Invoke("Карт. Карта начата");
             Task.Run(RetailCard).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Ретил возвратов начата");
+            ShowMessage?.Invoke("Ретил возвратов начата");
             Task.Run(RetailReturnReason).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы возвратных причин произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы возвратных причин произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Карт. Программа начата");
+            ShowMessage?.Invoke("Карт. Программа начата");
             Task.Run(PromoCardProgram).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт - программа произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт - программа произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Карт. Настройка начата");
+            ShowMessage?.Invoke("Карт. Настройка начата");
             Task.Run(PromoCardSetting).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт - настройка произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт - настройка произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Карт. Программа - товары начата");
+            ShowMessage?.Invoke("Карт. Программа - товары начата");
             Task.Run(Promo_ProgramStock).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт - программа товары произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе обработки таблицы дисконтных карт - программа товары произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
             // All downloads are complete at this point. Uploads start only after every download
             // has succeeded, so a failed download means nothing local is sent in that pass.
-            gx?.Invoke("Загрузка данных завершена");
-            gx?.Invoke("Выгрузка данных");
+            ShowMessage?.Invoke("Загрузка данных завершена");
+            ShowMessage?.Invoke("Выгрузка данных");
 
-            gx?.Invoke("Док. Сессия начата");
+            ShowMessage?.Invoke("Док. Сессия начата");
             // The uploads also run in a fixed order: session, then receipts, then retail
             // operations, then payments, then stock levels. Sessions go first, ahead of the
             // receipts and payments that may belong to them.
             Task.Run(DocCashSession).Wait();
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе выгрузки сессии произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе выгрузки сессии произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Док. Чеки начата");
+            ShowMessage?.Invoke("Док. Чеки начата");
             Task.Run(DocRetailSale).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе выгрузки чеков произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе выгрузки чеков произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Док. Ретил операция начата");
+            ShowMessage?.Invoke("Док. Ретил операция начата");
             Task.Run(RetailOperation).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе выгрузки ретил операций произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе выгрузки ретил операций произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Док. Рег. Инв. начата");
+            ShowMessage?.Invoke("Док. Рег. Инв. начата");
             Task.Run(DocRetailPayment).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе выгрузки платежей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе выгрузки платежей произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Док. Остатки начата");
+            ShowMessage?.Invoke("Док. Остатки начата");
             // Stock levels are uploaded last, after the sales documents that change them.
             Task.Run(ItemCurrentQuantity).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "На этапе выгрузки остатков товаров произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "На этапе выгрузки остатков товаров произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
             // EndSync runs only when every earlier step has succeeded. Its failure is reported in
-            // the same way as the other steps, through gw and gy.
+            // the same way as the other steps, through OnError and OnFinish.
             Task.Run(EndSync).Wait();
 
             if (ErrorNo > 0)
             {
-                gw?.Invoke(ErrorNo, "При завершении синхронизации произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
-                gy?.Invoke();
+                OnError?.Invoke(ErrorNo, "При завершении синхронизации произошла ошибка\n" + ErrorDescription + "\nВыполняется откат к последней точке восстановления.");
+                OnFinish?.Invoke();
                 return;
             }
 
-            gx?.Invoke("Синхронизация завершена");
-            // On success gy is called once, after the final message, in the same way as on each
+            ShowMessage?.Invoke("Синхронизация завершена");
+            // On success OnFinish is called once, after the final message, in the same way as on each
             // failure exit after login.
-            gy?.Invoke();
+            OnFinish?.Invoke();
         }
     }
 }

@@ -22,12 +22,4 @@ namespace GarviDex.Persistents.Sync
     internal interface IPersistentError
     {
     }
-
-    internal partial class SynchronizationPersistent
-    {
-        // The same three observers under the other names that SynchronizationPersistent.SyncPass calls.
-        private OnErrorContainer gw => OnError;
-        private OnMessageContainer gx => ShowMessage;
-        private OnFinishContainer gy => OnFinish;
-    }
 }
