@@ -19,7 +19,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             var localDB = new LocalDbPersistent();
-            var syncProcess = localDB.Get(4);
+            var syncProcess = localDB.Get((int)SyncTable.ctlg_Department);
             if (localDB.ErrorNo > 0)
             {
                 ErrorNo = localDB.ErrorNo;

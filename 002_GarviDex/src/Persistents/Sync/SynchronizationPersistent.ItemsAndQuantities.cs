@@ -17,7 +17,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             LocalDbPersistent ser_local_db = new LocalDbPersistent();
-            SyncProcess[] sync = ser_local_db.Get(12);
+            SyncProcess[] sync = ser_local_db.Get((int)SyncTable.ctlg_Item);
             if (ser_local_db.ErrorNo > 0) { ErrorNo = ser_local_db.ErrorNo; ErrorDescription = ser_local_db.ErrorDescription; return; }
 
             DateTime lastsync_time = sync[0].date;
@@ -148,7 +148,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             LocalDbPersistent ser_local_db = new LocalDbPersistent();
-            SyncProcess[] sync = ser_local_db.Get(38);
+            SyncProcess[] sync = ser_local_db.Get((int)SyncTable.ctlg_ItemCurrentQuantity);
             if (ser_local_db.ErrorNo > 0) { ErrorNo = ser_local_db.ErrorNo; ErrorDescription = ser_local_db.ErrorDescription; return; }
 
             DateTime lastsync_time = sync[0].date;

@@ -19,7 +19,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             var localDbPersistent = new LocalDbPersistent();
-            var syncProcesses = localDbPersistent.Get(13);
+            var syncProcesses = localDbPersistent.Get((int)SyncTable.ctlg_PriceType);
 
             if (localDbPersistent.ErrorNo > 0)
             {
@@ -179,7 +179,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             var localDbPersistent = new LocalDbPersistent();
-            var syncProcesses = localDbPersistent.Get(6);
+            var syncProcesses = localDbPersistent.Get((int)SyncTable.ctlg_Producer);
 
             if (localDbPersistent.ErrorNo > 0)
             {

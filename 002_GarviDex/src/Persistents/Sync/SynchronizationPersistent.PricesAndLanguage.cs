@@ -16,7 +16,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             LocalDbPersistent LocalDbPersistent = new LocalDbPersistent();
-            SyncProcess[] SyncProcesses = LocalDbPersistent.Get(39);
+            SyncProcess[] SyncProcesses = LocalDbPersistent.Get((int)SyncTable.ctlg_ItemLastCost);
             if (LocalDbPersistent.ErrorNo > 0)
             {
                 ErrorNo = LocalDbPersistent.ErrorNo;
@@ -195,7 +195,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             LocalDbPersistent LocalDbPersistent = new LocalDbPersistent();
-            SyncProcess[] SyncProcesses = LocalDbPersistent.Get(14);
+            SyncProcess[] SyncProcesses = LocalDbPersistent.Get((int)SyncTable.ctlg_ItemPrice);
             if (LocalDbPersistent.ErrorNo > 0)
             {
                 ErrorNo = LocalDbPersistent.ErrorNo;
@@ -390,7 +390,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             LocalDbPersistent LocalDbPersistent = new LocalDbPersistent();
-            SyncProcess[] SyncProcesses = LocalDbPersistent.Get(26);
+            SyncProcess[] SyncProcesses = LocalDbPersistent.Get((int)SyncTable.lang_Language);
             if (LocalDbPersistent.ErrorNo > 0)
             {
                 ErrorNo = LocalDbPersistent.ErrorNo;

@@ -29,7 +29,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             var localDbPersistent = new LocalDbPersistent();
-            var data = localDbPersistent.Get(32);
+            var data = localDbPersistent.Get((int)SyncTable.promo_card_Program);
             if (localDbPersistent.ErrorNo > 0)
             {
                 ErrorNo = localDbPersistent.ErrorNo;
@@ -217,7 +217,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             var localDbPersistent = new LocalDbPersistent();
-            var data = localDbPersistent.Get(33);
+            var data = localDbPersistent.Get((int)SyncTable.promo_card_Setting);
             if (localDbPersistent.ErrorNo > 0)
             {
                 ErrorNo = localDbPersistent.ErrorNo;

@@ -20,7 +20,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             LocalDbPersistent LPers = new LocalDbPersistent();
-            SyncProcess[] syncProcess = LPers.Get(16);
+            SyncProcess[] syncProcess = LPers.Get((int)SyncTable.ctlg_RetailCustomer);
             if (LPers.ErrorNo > 0)
             {
                 ErrorNo = LPers.ErrorNo;
@@ -164,7 +164,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             LocalDbPersistent LPers = new LocalDbPersistent();
-            SyncProcess[] syncProcess = LPers.Get(15);
+            SyncProcess[] syncProcess = LPers.Get((int)SyncTable.ctlg_RetailCustomerGroup);
             if (LPers.ErrorNo > 0)
             {
                 ErrorNo = LPers.ErrorNo;

@@ -23,7 +23,7 @@ namespace GarviDex.Persistents.Sync
             LocalDbPersistent localDbPersistent = new LocalDbPersistent();
             // Entry 19 holds this job's sync parameters. Only its first element's date is used, as
             // the cut-off for changes to ask the service for.
-            var syncPars = localDbPersistent.Get(19);
+            var syncPars = localDbPersistent.Get((int)SyncTable.ctlg_RetailReturnReason);
             if (localDbPersistent.ErrorNo > 0)
             {
                 ErrorNo = localDbPersistent.ErrorNo;

@@ -15,7 +15,7 @@ namespace GarviDex.Persistents.Sync
         {
             ClearErrorInfo();
             LocalDbPersistent loc = new LocalDbPersistent();
-            SyncProcess[] pres = loc.Get(9); //TaxVat
+            SyncProcess[] pres = loc.Get((int)SyncTable.ctlg_TaxVat);
             if (loc.ErrorNo > 0)
             {
                 ErrorNo = loc.ErrorNo;
@@ -150,7 +150,7 @@ namespace GarviDex.Persistents.Sync
         {
             ClearErrorInfo();
             LocalDbPersistent loc = new LocalDbPersistent();
-            SyncProcess[] pres = loc.Get(5); //SizeChart
+            SyncProcess[] pres = loc.Get((int)SyncTable.ctlg_SizeChart);
             if (loc.ErrorNo > 0)
             {
                 ErrorNo = loc.ErrorNo;
@@ -281,7 +281,7 @@ namespace GarviDex.Persistents.Sync
         {
             ClearErrorInfo();
             LocalDbPersistent loc = new LocalDbPersistent();
-            SyncProcess[] pres = loc.Get(31); //SettingConfiguration
+            SyncProcess[] pres = loc.Get((int)SyncTable.sys_SettingConfiguration);
             if (loc.ErrorNo > 0)
             {
                 ErrorNo = loc.ErrorNo;

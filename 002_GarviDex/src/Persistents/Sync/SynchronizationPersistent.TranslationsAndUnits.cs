@@ -22,7 +22,7 @@ namespace GarviDex.Persistents.Sync
             ClearErrorInfo();
 
             var sync_sqles_persistent = new LocalDbPersistent();
-            var sync_sqles = sync_sqles_persistent.Get(25);
+            var sync_sqles = sync_sqles_persistent.Get((int)SyncTable.lang_Translation);
             if (sync_sqles_persistent.ErrorNo > 0)
             {
                 ErrorNo = sync_sqles_persistent.ErrorNo;
@@ -190,7 +190,7 @@ namespace GarviDex.Persistents.Sync
 
             //Start synchronization
             var sync_sqles_persistent = new LocalDbPersistent();
-            var sync_sqles = sync_sqles_persistent.Get(8);
+            var sync_sqles = sync_sqles_persistent.Get((int)SyncTable.ctlg_Unit);
             if (sync_sqles_persistent.ErrorNo > 0)
             {
                 ErrorNo = sync_sqles_persistent.ErrorNo;

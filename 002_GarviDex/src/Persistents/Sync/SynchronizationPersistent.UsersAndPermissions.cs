@@ -88,7 +88,7 @@ namespace GarviDex.Persistents.Sync
             //##################################
             ClearErrorInfo();
             LocalDbPersistent localDbPersistent = new LocalDbPersistent();
-            var syncProcessesUsers = localDbPersistent.Get(22);//users
+            var syncProcessesUsers = localDbPersistent.Get((int)SyncTable.rbac_User);
             if (localDbPersistent.ErrorNo > 0) { ErrorNo = localDbPersistent.ErrorNo; ErrorDescription = localDbPersistent.ErrorDescription; return; }
 
             DateTime lastUpdateUsers = syncProcessesUsers[0].date;
@@ -198,7 +198,7 @@ namespace GarviDex.Persistents.Sync
             //##################################
             ClearErrorInfo();
             LocalDbPersistent localDbPersistent = new LocalDbPersistent();
-            var syncProcessesUserPermissions = localDbPersistent.Get(23);//user permissions
+            var syncProcessesUserPermissions = localDbPersistent.Get((int)SyncTable.rbac_UserPermission);
             if (localDbPersistent.ErrorNo > 0) { ErrorNo = localDbPersistent.ErrorNo; ErrorDescription = localDbPersistent.ErrorDescription; return; }
 
             DateTime lastUpdateUserPermissions = syncProcessesUserPermissions[0].date;
