@@ -12,7 +12,7 @@ namespace Ixdator
     public partial class MainForm : Form
     {
         private int i = 0;
-        private PersistentAction OCP { get; set; }
+        private PersistentAction UpdateAction { get; set; }
 
         Stopwatch main_sw_timer = new Stopwatch();
         string flag_path { get; set; } = Environment.CurrentDirectory + @"\IsUpdating.cfg";
@@ -24,20 +24,20 @@ namespace Ixdator
             main_sw_timer.Start();
             InitializeComponent();
 
-            OCP = new PersistentAction(args);
+            UpdateAction = new PersistentAction(args);
         }
         
         private void Form1_Load(object sender, EventArgs e)
         {
 
             string verion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
-            this.Text = $"{OCP.ProjectName} - ZenvaLin v. {verion}";
+            this.Text = $"{UpdateAction.ProjectName} - ZenvaLin v. {verion}";
             label_downloading_progress.Text = "";
             label_downloading_progress_desc.Text = "";
 
             try
             {
-                OCP.CheckSelfUpdates();
+                UpdateAction.CheckSelfUpdates();
             }
             catch (Exception ex)
             {
@@ -46,10 +46,10 @@ namespace Ixdator
                 MessageBox.Show(msg);
             }
 
-            if (OCP.HasError)
+            if (UpdateAction.HasError)
             {
-                label_action.Text = OCP.ErrorDesc;
-                LogWriter.Write(OCP.ErrorDesc);
+                label_action.Text = UpdateAction.ErrorDesc;
+                LogWriter.Write(UpdateAction.ErrorDesc);
                 this.ControlBox = true;
 
 
@@ -86,12 +86,12 @@ namespace Ixdator
         }
         private bool UpdateTheEnvironment()
         {
-            if (!OCP.CheckForUpdateTheApp())
+            if (!UpdateAction.CheckForUpdateTheApp())
             {
-                if (OCP.HasError)
+                if (UpdateAction.HasError)
                 {
-                    label_action.Text = OCP.ErrorDesc;
-                    LogWriter.Write(OCP.ErrorDesc);
+                    label_action.Text = UpdateAction.ErrorDesc;
+                    LogWriter.Write(UpdateAction.ErrorDesc);
                     this.ControlBox = true;
                 }
 
@@ -170,7 +170,7 @@ namespace Ixdator
                 $"del /f /s  *.old", //Удалинм
                 $"del Welvobex_counter.txt", //Удалинм
 
-                $"start {main_exe_name} \"{OCP.ProjectId}\" \"{OCP.ProjectName}\"", //запуск приложения
+                $"start {main_exe_name} \"{UpdateAction.ProjectId}\" \"{UpdateAction.ProjectName}\"", //запуск приложения
                 $"exit" //замыкаем цикл
             };
             
@@ -249,12 +249,12 @@ namespace Ixdator
         private void bWorker0_DoWork(object sender, DoWorkEventArgs e)
         {
             
-            e.Result = OCP.GettingFiles();
+            e.Result = UpdateAction.GettingFiles();
 
-            if (OCP.HasError)
+            if (UpdateAction.HasError)
             {
-                label_action.Text = OCP.ErrorDesc;
-                LogWriter.Write(OCP.ErrorDesc);
+                label_action.Text = UpdateAction.ErrorDesc;
+                LogWriter.Write(UpdateAction.ErrorDesc);
                 this.ControlBox = true;
 
                 return;
@@ -279,12 +279,12 @@ namespace Ixdator
         {
             try
             {
-                e.Result = OCP.Merging();
+                e.Result = UpdateAction.Merging();
 
-                if (OCP.HasError)
+                if (UpdateAction.HasError)
                 {
-                    label_action.Text = OCP.ErrorDesc;
-                    LogWriter.Write(OCP.ErrorDesc);
+                    label_action.Text = UpdateAction.ErrorDesc;
+                    LogWriter.Write(UpdateAction.ErrorDesc);
                     this.ControlBox = true;
 
                     return;
@@ -354,9 +354,9 @@ namespace Ixdator
         {
             sw.Reset();
 
-            if (i < OCP.mergeFiles.Count)
+            if (i < UpdateAction.mergeFiles.Count)
             {
-                MergeFile mf = OCP.mergeFiles[i++];
+                MergeFile mf = UpdateAction.mergeFiles[i++];
 
                 if (mf.action != LocalFileAct.Deleting)
                 {
@@ -421,7 +421,7 @@ namespace Ixdator
                 }
 
                 ProcessStartInfo process_info = new ProcessStartInfo();
-                process_info.FileName = $"{OCP.ProjectName}.exe";
+                process_info.FileName = $"{UpdateAction.ProjectName}.exe";
 
                 Process process = new Process();
                 process.StartInfo = process_info;
