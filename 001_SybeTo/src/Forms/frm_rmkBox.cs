@@ -21,26 +21,20 @@ namespace SybeTo.Forms
         /// </summary>
         private void IWJHKAT05S(SybeTo.Models.Retail.SearchCriteria criteria)
         {
-            SybeTo.Forms.frm_rmk.dn search;
-            search = new SybeTo.Forms.frm_rmk.dn();
-            SybeTo.Persistents.Retail.PersistentRetail retail;
-            retail = new SybeTo.Persistents.Retail.PersistentRetail();
+            SybeTo.Forms.frm_rmk.dn search = new SybeTo.Forms.frm_rmk.dn();
+            SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             if (!pcpvhCdmmK())
             {
                 return;
             }
-            string barcode;
-            barcode = "";
-            string label;
-            label = "";
+            string barcode = "";
+            string label = "";
             search.hSkjbOBaWWY = 0;
-            long groupId;
-            groupId = 0;
-            decimal quantity;
-            quantity = 0;
+            long groupId = 0;
+            decimal quantity = 0;
             if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.PosValue)
             {
-                barcode = ((System.Windows.Forms.Control)txtInput).Text.Trim();
+                barcode = txtInput.Text.Trim();
                 if (retail.CheckIsLabel(barcode))
                 {
                     // The raw scan is kept as the label, and the barcode taken from it is what
@@ -50,7 +44,7 @@ namespace SybeTo.Forms
                     if (string.IsNullOrWhiteSpace(barcode))
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)txtInput).Text = "";
+                        txtInput.Text = "";
                         return;
                     }
                     System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> labelItems;
@@ -76,36 +70,30 @@ namespace SybeTo.Forms
                     if (search.hSkjbOBaWWY <= 0 || groupId <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)txtInput).Text = "";
+                        txtInput.Text = "";
                         return;
                     }
                     criteria = SybeTo.Models.Retail.SearchCriteria.ByLabel;
                 }
                 else
                 {
-                    string prefix;
-                    prefix = "";
+                    string prefix = "";
                     try
                     {
                         // Substring throws when the text is shorter than two characters. The catch
                         // then assigns a fixed fallback, so short input never matches either
                         // prefix.
-                        prefix = ((System.Windows.Forms.Control)txtInput).Text.Trim().Substring(0, 2);
+                        prefix = txtInput.Text.Trim().Substring(0, 2);
                     }
                     catch
                     {
                         prefix = KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1208075959 ^ -1207978253);
                     }
-                    string pcsPrefix;
-                    pcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_PCS_PREFIX.ToString()];
-                    string nonPcsPrefix;
-                    nonPcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_NONPCS_PREFIX.ToString()];
-                    string code;
-                    code = "";
-                    int position;
-                    position = 0;
-                    string mask;
-                    mask = "";
+                    string pcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_PCS_PREFIX.ToString()];
+                    string nonPcsPrefix = SybeTo.Global.Settings.Setting.server_settings[SybeTo.Forms.frm_rmk.BarcodePrefixes.BARCODES_NONPCS_PREFIX.ToString()];
+                    string code = "";
+                    int position = 0;
+                    string mask = "";
                     // The first two characters pick the mask: the non-piece prefix selects the
                     // weight mask and the piece prefix selects the count mask. If neither matches,
                     // the mask stays empty and the text goes to the general search below.
@@ -122,10 +110,10 @@ namespace SybeTo.Forms
                     }
                     if (!string.IsNullOrWhiteSpace(mask))
                     {
-                        if (((System.Windows.Forms.Control)txtInput).Text.Length <= mask.LastIndexOfAny(new[] { 'C', 'W', 'Q' }))
+                        if (txtInput.Text.Length <= mask.LastIndexOfAny(new[] { 'C', 'W', 'Q' }))
                         {
                             new SybeTo.Forms.frm_item_not_found("");
-                            ((System.Windows.Forms.Control)txtInput).Text = "";
+                            txtInput.Text = "";
                             return;
                         }
                         // Mask characters line up one-to-one with characters of the scanned text.
@@ -135,7 +123,7 @@ namespace SybeTo.Forms
                         position = mask.IndexOf('C');
                         for (; mask[position] == 'C'; position++)
                         {
-                            code += ((System.Windows.Forms.Control)txtInput).Text[position];
+                            code += txtInput.Text[position];
                         }
                         int codeValue;
                         // A code run that is not numeric ends the scan silently, and the input
@@ -167,13 +155,12 @@ namespace SybeTo.Forms
                         }
                         if (nonPcsPrefix == prefix)
                         {
-                            string weight;
-                            weight = "";
+                            string weight = "";
                             // The weight digits follow the code digits in the same scan, read from
                             // where the 'C' loop stopped.
                             for (; mask[position] == 'W'; position++)
                             {
-                                weight += ((System.Windows.Forms.Control)txtInput).Text[position];
+                                weight += txtInput.Text[position];
                             }
                             int weightValue;
                             if (!int.TryParse(weight, out weightValue))
@@ -188,11 +175,10 @@ namespace SybeTo.Forms
                         {
                             if (pcsPrefix == prefix)
                             {
-                                string count;
-                                count = "";
+                                string count = "";
                                 for (; mask[position] == 'Q'; position++)
                                 {
-                                    count += ((System.Windows.Forms.Control)txtInput).Text[position];
+                                    count += txtInput.Text[position];
                                 }
                                 int countValue;
                                 if (!int.TryParse(count, out countValue))
@@ -211,9 +197,8 @@ namespace SybeTo.Forms
             {
                 if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.Label)
                 {
-                    label = ((System.Windows.Forms.Control)txtInput).Text.Trim();
-                    int labelLength;
-                    labelLength = label.Length;
+                    label = txtInput.Text.Trim();
+                    int labelLength = label.Length;
                     // Label length decides where the 14-character barcode sits. A 29-character
                     // label has it at the start, and the other listed lengths skip two leading
                     // characters. Any other length leaves the barcode empty, so the scan is
@@ -238,11 +223,10 @@ namespace SybeTo.Forms
                     if (string.IsNullOrWhiteSpace(barcode))
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)txtInput).Text = "";
+                        txtInput.Text = "";
                         return;
                     }
-                    System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> barcodeItems;
-                    barcodeItems = retail.SearchItem(barcode, SybeTo.Models.Retail.SearchCriteria.ByBarcode, null);
+                    System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> barcodeItems = retail.SearchItem(barcode, SybeTo.Models.Retail.SearchCriteria.ByBarcode, null);
                     if (retail.ErrorNo > 0)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -259,7 +243,7 @@ namespace SybeTo.Forms
                     if (search.hSkjbOBaWWY <= 0 || groupId <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        ((System.Windows.Forms.Control)txtInput).Text = "";
+                        txtInput.Text = "";
                         return;
                     }
                 }
@@ -268,9 +252,9 @@ namespace SybeTo.Forms
                     long codeNumber;
                     // In code entry mode, the text must parse as a long before any search is made.
                     // Otherwise the input is cleared and nothing is added.
-                    if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.Code && !long.TryParse(((System.Windows.Forms.Control)txtInput).Text, out codeNumber))
+                    if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.Code && !long.TryParse(txtInput.Text, out codeNumber))
                     {
-                        ((System.Windows.Forms.Control)txtInput).Text = "";
+                        txtInput.Text = "";
                         return;
                     }
                 }
@@ -280,7 +264,7 @@ namespace SybeTo.Forms
                 System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> items;
                 // Reached only when no earlier branch resolved an item. The raw input text is
                 // searched with the criteria passed in.
-                items = retail.SearchItem(((System.Windows.Forms.Control)txtInput).Text, criteria, null);
+                items = retail.SearchItem(txtInput.Text, criteria, null);
                 if (retail.ErrorNo > 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -289,7 +273,7 @@ namespace SybeTo.Forms
                 if (items == null || items.Count <= 0)
                 {
                     new SybeTo.Forms.frm_item_not_found("");
-                    ((System.Windows.Forms.Control)txtInput).Text = "";
+                    txtInput.Text = "";
                     return;
                 }
                 search.hSkjbOBaWWY = items[0].id;
@@ -298,20 +282,17 @@ namespace SybeTo.Forms
                 // input, so the cashier can retry.
                 if (items.Count > 1)
                 {
-                    SybeTo.Forms.frm_item_search searchForm;
-                    searchForm = new frm_item_search(ref signalR, items.ToArray(), ((System.Windows.Forms.Control)txtInput).Text, true, CurrentSale().price_type_id, 0);
+                    SybeTo.Forms.frm_item_search searchForm = new frm_item_search(ref signalR, items.ToArray(), txtInput.Text, true, CurrentSale().price_type_id, 0);
                     if (((System.Windows.Forms.Form)searchForm).ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         search.hSkjbOBaWWY = searchForm.id_;
                         groupId = searchForm.group_id_;
-                        SybeTo.Models.Retail.Item selectedItem;
-                        selectedItem = retail.GetItemById(search.hSkjbOBaWWY, 0);
+                        SybeTo.Models.Retail.Item selectedItem = retail.GetItemById(search.hSkjbOBaWWY, 0);
                         // An item that has children cannot be sold itself, so a child must be
                         // chosen. Cancelling the child list shows error 3054 and adds nothing.
                         if (selectedItem.has_child)
                         {
-                            SybeTo.Forms.frm_item_search childForm;
-                            childForm = new frm_item_search(ref signalR, null, null, false, 0, selectedItem.id);
+                            SybeTo.Forms.frm_item_search childForm = new frm_item_search(ref signalR, null, null, false, 0, selectedItem.id);
                             if (childForm.ShowDialog((System.Windows.Forms.IWin32Window)this) == System.Windows.Forms.DialogResult.OK)
                             {
                                 search.hSkjbOBaWWY = childForm.id_;
@@ -335,16 +316,14 @@ namespace SybeTo.Forms
                     {
                         return;
                     }
-                    ((System.Windows.Forms.Control)txtInput).Text = "";
+                    txtInput.Text = "";
                 }
                 else
                 {
-                    SybeTo.Models.Retail.Item foundItem;
-                    foundItem = retail.GetItemById(search.hSkjbOBaWWY, 0);
+                    SybeTo.Models.Retail.Item foundItem = retail.GetItemById(search.hSkjbOBaWWY, 0);
                     if (foundItem.has_child)
                     {
-                        SybeTo.Forms.frm_item_search childSearchForm;
-                        childSearchForm = new frm_item_search(ref signalR, null, null, false, 0, foundItem.id);
+                        SybeTo.Forms.frm_item_search childSearchForm = new frm_item_search(ref signalR, null, null, false, 0, foundItem.id);
                         if (childSearchForm.ShowDialog((System.Windows.Forms.IWin32Window)this) == System.Windows.Forms.DialogResult.OK)
                         {
                             search.hSkjbOBaWWY = childSearchForm.id_;
@@ -376,10 +355,8 @@ namespace SybeTo.Forms
                     new SybeTo.Forms.frm_item_not_found(SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(2117225506 ^ 2117106778)));
                     return;
                 }
-                decimal scanned;
-                scanned = 0;
-                decimal ordered;
-                ordered = 0;
+                decimal scanned = 0;
+                decimal ordered = 0;
                 foreach (SybeTo.Models.Retail.StockOperation row in orderRows)
                 {
                     scanned += row.quantity;
@@ -424,8 +401,7 @@ namespace SybeTo.Forms
                         // check above ensures the quantity fits in the sum of missing amounts.
                         foreach (SybeTo.Models.Retail.StockOperation row in orderRows)
                         {
-                            decimal missing;
-                            missing = row.order_opr_quantity - row.quantity;
+                            decimal missing = row.order_opr_quantity - row.quantity;
                             if (missing > 0)
                             {
                                 if (!(quantity > 0))
@@ -473,8 +449,7 @@ namespace SybeTo.Forms
                             rest = (decimal)SybeTo.Global.Settings.Setting.cash_settings.ScanItemQuantityNums;
                             foreach (SybeTo.Models.Retail.StockOperation row in orderRows)
                             {
-                                decimal missing;
-                                missing = row.order_opr_quantity - row.quantity;
+                                decimal missing = row.order_opr_quantity - row.quantity;
                                 if (missing > 0)
                                 {
                                     if (!(rest > 0))
@@ -518,8 +493,7 @@ namespace SybeTo.Forms
         /// </summary>
         private void fPGHQJ1e1b()
         {
-            SybeTo.Persistents.Retail.PersistentRetail retail;
-            retail = new SybeTo.Persistents.Retail.PersistentRetail();
+            SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey) == null)
             {
                 return;
@@ -535,12 +509,11 @@ namespace SybeTo.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
             }
-            string uuid;
-            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
+            string uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
             decimal quantity;
             // The input is normalised with ToDecimalStr before parsing. Text that doesn't parse is
             // ignored without a message.
-            if (!decimal.TryParse(System.StringExtension.ToDecimalStr(((System.Windows.Forms.Control)txtInput).Text), out quantity))
+            if (!decimal.TryParse(System.StringExtension.ToDecimalStr(txtInput.Text), out quantity))
             {
                 return;
             }
@@ -561,8 +534,7 @@ namespace SybeTo.Forms
                 return;
             }
             ((System.Windows.Forms.Control)m7yO59Ts53).Enabled = false;
-            bool edited;
-            edited = retail.EditStockOperation_Row(uuid, quantity, -1m, -1m);
+            bool edited = retail.EditStockOperation_Row(uuid, quantity, -1m, -1m);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -585,23 +557,19 @@ namespace SybeTo.Forms
         /// </summary>
         private void CNqHIEZ6DG(long operationType)
         {
-            SybeTo.Persistents.Retail.PersistentRetail retail;
-            retail = new SybeTo.Persistents.Retail.PersistentRetail();
-            SybeTo.Models.Retail.PaymentType[] paymentTypes;
-            paymentTypes = retail.GetPaymentTypes(true);
+            SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
+            SybeTo.Models.Retail.PaymentType[] paymentTypes = retail.GetPaymentTypes(true);
             // With no payment types, nothing happens and no message is shown.
             if (!ArrayOpr.NotNullAndHasLength(paymentTypes))
             {
                 return;
             }
-            long paymentTypeId;
-            paymentTypeId = 0;
+            long paymentTypeId = 0;
             // With more than one payment type, the cashier must choose one, and cancelling stops
             // the operation. A single type is used without asking.
             if (paymentTypes.Length > 1)
             {
-                SybeTo.Forms.frm_payment_type_list paymentForm;
-                paymentForm = new frm_payment_type_list(ref paymentTypeId);
+                SybeTo.Forms.frm_payment_type_list paymentForm = new frm_payment_type_list(ref paymentTypeId);
                 if (((System.Windows.Forms.Form)paymentForm).ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
                     new SybeTo.Forms.frm_message(SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-2007298399 - 1374859754) ^ 912944481)), this);
@@ -618,9 +586,8 @@ namespace SybeTo.Forms
             }
             bool parsed;
             decimal amount;
-            parsed = decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out amount);
-            bool added;
-            added = false;
+            parsed = decimal.TryParse(txtInput.Text, out amount);
+            bool added = false;
             // An amount that fails to parse is 0 here, so it is refused by this check, as are zero
             // and negative amounts.
             if (amount <= 0)
@@ -661,10 +628,9 @@ namespace SybeTo.Forms
             {
                 return;
             }
-            SybeTo.Persistents.Retail.PersistentRetail retail;
-            retail = new SybeTo.Persistents.Retail.PersistentRetail();
+            SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             decimal percent;
-            if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out percent))
+            if (!decimal.TryParse(txtInput.Text, out percent))
             {
                 return;
             }
@@ -678,8 +644,7 @@ namespace SybeTo.Forms
                 new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3030, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1054912713 << 4 ^ -301384030)), this);
                 return;
             }
-            SybeTo.Models.Retail.PriceType priceType;
-            priceType = retail.GetPriceTypeById(0);
+            SybeTo.Models.Retail.PriceType priceType = retail.GetPriceTypeById(0);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -701,8 +666,7 @@ namespace SybeTo.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
                 return;
             }
-            string uuid;
-            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
+            string uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
             if (edited)
             {
                 JoFHopWnlO(uuid);
@@ -726,12 +690,10 @@ namespace SybeTo.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
             }
-            SybeTo.Persistents.Retail.PersistentRetail retail;
-            retail = new SybeTo.Persistents.Retail.PersistentRetail();
-            string uuid;
-            uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
+            SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
+            string uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
             decimal percent;
-            if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out percent))
+            if (!decimal.TryParse(txtInput.Text, out percent))
             {
                 return;
             }
@@ -745,8 +707,7 @@ namespace SybeTo.Forms
                 new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3030, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(1706192326)) ^ -1706057626)), this);
                 return;
             }
-            SybeTo.Models.Retail.PriceType priceType;
-            priceType = retail.GetPriceTypeById(0);
+            SybeTo.Models.Retail.PriceType priceType = retail.GetPriceTypeById(0);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -757,8 +718,7 @@ namespace SybeTo.Forms
                 new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3030, string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(-469803165)) ^ 469938163), priceType.max_discount)), this);
                 return;
             }
-            bool edited;
-            edited = retail.EditStockOpr_Row_Discount_Percent(uuid, percent, true, CurrentSale().price_type_id);
+            bool edited = retail.EditStockOpr_Row_Discount_Percent(uuid, percent, true, CurrentSale().price_type_id);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -777,8 +737,7 @@ namespace SybeTo.Forms
         /// </summary>
         private void gDNHxUtIjY(bool checkMaxDiscount, decimal _value = 0, bool readInput = true)
         {
-            DevExpress.XtraSplashScreen.IOverlaySplashScreenHandle overlay;
-            overlay = null;
+            DevExpress.XtraSplashScreen.IOverlaySplashScreenHandle overlay = null;
             try
             {
                 if (((DevExpress.XtraGrid.Views.Base.BaseView)gridViewSale).RowCount < 1)
@@ -793,13 +752,11 @@ namespace SybeTo.Forms
                     new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3031, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-827934531 ^ -828077507)), this);
                     return;
                 }
-                SybeTo.Models.Retail.StockOperation[] rows;
-                rows = (SybeTo.Models.Retail.StockOperation[])Monitor_group.DataSource;
-                decimal discountSum;
-                discountSum = _value;
+                SybeTo.Models.Retail.StockOperation[] rows = (SybeTo.Models.Retail.StockOperation[])Monitor_group.DataSource;
+                decimal discountSum = _value;
                 if (readInput && _value <= 0)
                 {
-                    if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out discountSum))
+                    if (!decimal.TryParse(txtInput.Text, out discountSum))
                     {
                         new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3031, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-700161702 ^ -700034062)), this);
                         return;
@@ -821,19 +778,15 @@ namespace SybeTo.Forms
                     new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3030, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(255499552)) ^ -255373302)), this);
                     return;
                 }
-                SybeTo.Persistents.Retail.PersistentRetail retail;
-                retail = new SybeTo.Persistents.Retail.PersistentRetail();
-                decimal newTotal;
-                newTotal = GetSaleTotal() - discountSum;
+                SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
+                decimal newTotal = GetSaleTotal() - discountSum;
                 decimal ratio;
                 // The ratio is rounded to two places, so the discount is applied in whole percent
                 // steps. For example, a total of 200 with a discount of 30 gives 170 / 200 = 0.85,
                 // which is 15 percent.
                 ratio = System.Math.Round(newTotal / GetSaleTotal(), 2);
-                decimal percent;
-                percent = (1 - ratio) * 100;
-                SybeTo.Models.Retail.PriceType priceType;
-                priceType = retail.GetPriceTypeById(0);
+                decimal percent = (1 - ratio) * 100;
+                SybeTo.Models.Retail.PriceType priceType = retail.GetPriceTypeById(0);
                 if (retail.ErrorNo > 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
@@ -846,8 +799,7 @@ namespace SybeTo.Forms
                     new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3030, string.Format(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~-2068414069 ^ 2068541722), priceType.max_discount)), this);
                     return;
                 }
-                decimal distributedTotal;
-                distributedTotal = 0;
+                decimal distributedTotal = 0;
                 decimal difference;
                 string focusedUuid;
                 bool edited;
@@ -867,14 +819,10 @@ namespace SybeTo.Forms
                 difference = newTotal - distributedTotal;
                 if (difference != 0)
                 {
-                    decimal maxPrice;
-                    maxPrice = 0;
-                    decimal maxPriceQuantity;
-                    maxPriceQuantity = 0;
-                    int maxIndex;
-                    maxIndex = 0;
-                    int index;
-                    index = -1;
+                    decimal maxPrice = 0;
+                    decimal maxPriceQuantity = 0;
+                    int maxIndex = 0;
+                    int index = -1;
                     decimal correction;
                     foreach (SybeTo.Models.Retail.StockOperation row in rows)
                     {
@@ -925,7 +873,7 @@ namespace SybeTo.Forms
                 return;
             }
             decimal discountValue;
-            if (!decimal.TryParse(((System.Windows.Forms.Control)txtInput).Text, out discountValue))
+            if (!decimal.TryParse(txtInput.Text, out discountValue))
             {
                 return;
             }
@@ -939,17 +887,14 @@ namespace SybeTo.Forms
                 new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3038, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1355356221 << 2 ^ -1126585312)), this);
                 return;
             }
-            SybeTo.Persistents.Retail.PersistentRetail retail;
-            retail = new SybeTo.Persistents.Retail.PersistentRetail();
-            bool edited;
-            edited = retail.EditStockOpr_Discount_Percent(CurrentSale().uuid, discountValue, false, CurrentSale().price_type_id);
+            SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
+            bool edited = retail.EditStockOpr_Discount_Percent(CurrentSale().uuid, discountValue, false, CurrentSale().price_type_id);
             if (retail.ErrorNo > 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
                 return;
             }
-            string uuid;
-            uuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString()));
+            string uuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString()));
             if (edited)
             {
                 JoFHopWnlO(uuid);
