@@ -8,7 +8,7 @@ using Xunit;
 
 namespace GarviDex.Tests
 {
-    /// <summary>Job 6: the Scale tab's settings (frm_scale_sync_ae, Files_ScaleSett) and the export of the store's items.</summary>
+    /// <summary>The Scale tab's settings (frm_scale_sync_ae, Files_ScaleSett) and the export of the store's items.</summary>
     [Collection(Bridge.Collection)]
     public class ScaleTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GarviDex.Tests
 {
-    /// <summary>Job 4: the settings picker (btn_sync_setting) and the dialogs it opens, saved through their own save buttons.</summary>
+    /// <summary>The settings picker (btn_sync_setting) and the dialogs it opens, saved through their own save buttons.</summary>
     [Collection(Bridge.Collection)]
     public class SettingsTests
     {

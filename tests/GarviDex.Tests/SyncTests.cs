@@ -12,7 +12,7 @@ using Xunit;
 namespace GarviDex.Tests
 {
     /// <summary>
-    /// Job 2, sync. Its first step (BeginSync) is SQL of another dialect (unquoted "_id" is no Firebird identifier),
+    /// Sync. Its first step (BeginSync) is SQL of another dialect (unquoted "_id" is no Firebird identifier),
     /// so every run ends there: with its own message in the log and HasError for the tills, not a crash.
     /// </summary>
     [Collection(Bridge.Collection)]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GarviDex.Tests
 {
-    /// <summary>Job 7: the bridge's timers (backup, promo queue, expired tills, session prolong) and the tray.</summary>
+    /// <summary>The bridge's timers (backup, promo queue, expired tills, session prolong) and the tray.</summary>
     [Collection(Bridge.Collection)]
     public class TimerTests
     {

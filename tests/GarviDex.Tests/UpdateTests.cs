@@ -12,7 +12,7 @@ using Xunit;
 namespace GarviDex.Tests
 {
     /// <summary>
-    /// Job 5: the update check against the update server stand-in (App.config's update_server, served by
+    /// The update check against the update server stand-in (App.config's update_server, served by
     /// UpdateServer while a test runs), and "update all" when the updater can't be had.
     /// </summary>
     [Collection(Bridge.Collection)]

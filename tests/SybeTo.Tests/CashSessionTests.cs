@@ -5,7 +5,7 @@ using Xunit;
 namespace SybeTo.Tests
 {
     /// <summary>
-    /// Job 4: opening and closing a cash session (frm_main btn_OpenSession / btn_CloseSession call
+    /// Opening and closing a cash session (frm_main btn_OpenSession / btn_CloseSession call
     /// CashSessionOpen / CashSessionClose, then print the opening cheque or the closing report).
     /// </summary>
     [Collection(CashDeskDatabase.Collection)]

@@ -11,7 +11,7 @@ using Xunit;
 namespace SybeTo.Tests
 {
     /// <summary>
-    /// Job 3: the device settings form (frm_device_mangement) saves what the user set into its
+    /// The device settings form (frm_device_mangement) saves what the user set into its
     /// encrypted file beside the program.
     /// </summary>
     [Collection(CashDeskDatabase.Collection)]

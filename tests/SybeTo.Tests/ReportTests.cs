@@ -8,7 +8,7 @@ using Xunit;
 namespace SybeTo.Tests
 {
     /// <summary>
-    /// Jobs 5, 13 and 14: the X report of the open session (btn_XReport), cash in / cash out with
+    /// The X report of the open session (btn_XReport), cash in / cash out with
     /// their cheque and the cash journal (frm_cash_journal_list), the sales report of a period
     /// (frm_report).
     /// </summary>

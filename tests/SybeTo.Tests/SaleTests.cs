@@ -9,7 +9,7 @@ using Xunit;
 namespace SybeTo.Tests
 {
     /// <summary>
-    /// Jobs 6-10 and 12 on the data side: the sale's path through PersistentRetail as frm_rmk,
+    /// The sale's path, on the data side, through PersistentRetail as frm_rmk,
     /// frm_rmkBox, frm_payment, frm_delayed_cheque_list, frm_cheque_search and
     /// frm_closed_cheque_list call it, against the private store database (store.sql: item 1001
     /// water 3500 with barcode 4600000000017, item 1002 chocolate 12000, return reason 1).

@@ -876,7 +876,7 @@ namespace SybeTo.Forms
         private void ItemListOperation() => scan_barcode();
         private void StartCashOperation() => sepMenu_PopupOpen(this, EventArgs.Empty);
 
-        /// <summary>Refreshes the clock line from a worker thread (the count-help timer) [G].</summary>
+        /// <summary>Refreshes the clock line from a worker thread (the count-help timer).</summary>
         private void countTimeHelper() => BeginInvoke((Action)(() => timClock_Tick(this, EventArgs.Empty)));
         // End of the other names.
     }

@@ -128,7 +128,7 @@ namespace SybeTo.Forms
 
         /// <summary>
         /// Before a sale tied to a delivery order is cancelled, the order is handed back (status New)
-        /// through the hub, so that it can be taken again. Written from its callers [G].
+        /// through the hub, so that it can be taken again. Written from its callers.
         /// </summary>
         private async void ReleaseOrderDelivery()
         {
