@@ -19,7 +19,7 @@ namespace SybeTo.Forms
     {
         /// <summary>
         /// A digit key of the keypad adds its caption to the input box (the constructor subscribes
-        /// every digit key; K1Zvtjt2h8 in frm_rmk.GeneratedStubs.cs is the same job under another name).
+        /// every digit key; K1Zvtjt2h8 in frm_rmk.ButtonsAndMenus.cs is the same job under another name).
         /// </summary>
         private void btnKeypad_Click(object sender, System.EventArgs e)
         {
@@ -29,7 +29,7 @@ namespace SybeTo.Forms
         /// <summary>
         /// The three action keys of the keypad, told apart by the button that was pressed: the first
         /// clears the input box, the second deletes its last character, the third enters it
-        /// (DK5vWBOsgv in frm_rmk.GeneratedStubs.cs is the same job, told apart by caption).
+        /// (DK5vWBOsgv in frm_rmk.ButtonsAndMenus.cs is the same job, told apart by caption).
         /// </summary>
         private void btnKeypadAction_Click(object sender, System.EventArgs e)
         {

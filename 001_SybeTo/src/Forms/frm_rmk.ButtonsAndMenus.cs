@@ -24,7 +24,7 @@ namespace SybeTo.Forms
         /// <summary>
         /// Applies a percentage discount to the focused line only.
         /// </summary>
-        void ALsHhjfEYr()
+        void OnRowPercentAllowance()
         {
             if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
             {
@@ -75,7 +75,7 @@ namespace SybeTo.Forms
                 JoFHopWnlO(rowUuid);
         }
 
-        void arqHskfwOv()
+        void OnPriceAllowance()
         {
             IOverlaySplashScreenHandle overlay = null;
 
@@ -193,14 +193,14 @@ namespace SybeTo.Forms
             }
         }
 
-        void nSBH9T8vrx(object sender, System.EventArgs e)
+        void btnRowUp_Click(object sender, System.EventArgs e)
         {
             // Moves focus one row up, stopping at the first row.
             if (gridViewSale.FocusedRowHandle - 1 >= 0)
                 gridViewSale.FocusedRowHandle = gridViewSale.FocusedRowHandle - 1;
         }
 
-        void ac6HVUGQfx(object sender, System.EventArgs e)
+        void btnRowDown_Click(object sender, System.EventArgs e)
         {
             // Moves focus one row down, stopping at the last data row.
             if (gridViewSale.FocusedRowHandle + 1 < gridViewSale.DataRowCount)
@@ -210,7 +210,7 @@ namespace SybeTo.Forms
         /// <summary>
         /// Puts the keypad into quantity entry for the focused line after a permission check.
         /// </summary>
-        void NmFHClPZWq(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void SetQuantity_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             if (!retail.CheckPermission(SybeTo.Persistents.Retail.PersistentRetail.PermissionEnum.stock_opr_row_set_quantity))
@@ -247,12 +247,12 @@ namespace SybeTo.Forms
             gridViewSale.Focus();
         }
 
-        void ITAHBvdoDs(object sender, System.EventArgs e)
+        void btnQuantity_Click(object sender, System.EventArgs e)
         {
-            NmFHClPZWq(null, null);
+            SetQuantity_ItemClick(null, null);
         }
 
-        void tsqHuTjPg6(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void EditRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             if (!retail.CheckPermission(SybeTo.Persistents.Retail.PersistentRetail.PermissionEnum.stock_opr_row_edit))
@@ -333,26 +333,26 @@ namespace SybeTo.Forms
             btnEditableRowAction.Enabled = true;
         }
 
-        void AXJHHdwVW1(object sender, System.EventArgs e)
+        void btnEditableRowAction_Click(object sender, System.EventArgs e)
         {
-            tsqHuTjPg6(null, null);
+            EditRow_ItemClick(null, null);
         }
 
         void bmxHvZoHjM(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            qlRHrw4cyv();
+            StornoFocusedRow();
         }
 
-        void w8cH61O3vw(object sender, System.EventArgs e)
+        void btnStorno_Click(object sender, System.EventArgs e)
         {
-            qlRHrw4cyv();
+            StornoFocusedRow();
         }
 
         /// <summary>
         /// Cancels the focused line; focus then moves to the new cancellation entry, identified by
         /// the returned uuid.
         /// </summary>
-        void qlRHrw4cyv()
+        void StornoFocusedRow()
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             if (!retail.CheckPermission(SybeTo.Persistents.Retail.PersistentRetail.PermissionEnum.stock_opr_row_storno))
@@ -390,7 +390,7 @@ namespace SybeTo.Forms
             }
         }
 
-        void vGcHOa9ydq(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void CancelSale_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             if (!retail.CheckPermission(SybeTo.Persistents.Retail.PersistentRetail.PermissionEnum.doc_sale_status_cancel_sale))
@@ -462,9 +462,9 @@ namespace SybeTo.Forms
             }
         }
 
-        void hVEHwTHggH(object sender, System.EventArgs e)
+        void btnCancelSale_Click(object sender, System.EventArgs e)
         {
-            vGcHOa9ydq(null, null);
+            CancelSale_ItemClick(null, null);
         }
 
         void RlFHnWRwQD(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -476,7 +476,7 @@ namespace SybeTo.Forms
             QMgHzFCtnu(false);
         }
 
-        void oeRvdRJncy(object sender, System.EventArgs e)
+        void btnSale_Click(object sender, System.EventArgs e)
         {
             QMgHzFCtnu(false);
         }
@@ -538,7 +538,7 @@ namespace SybeTo.Forms
         /// Toggles the current sale between sale and refund. Switching on needs permission;
         /// switching off does not.
         /// </summary>
-        void X9rvRDUi0f(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void ToggleReturn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
 
@@ -675,26 +675,26 @@ namespace SybeTo.Forms
             return;
         }
 
-        void jtkvA6ZRXQ(object sender, System.EventArgs e)
+        void btnReturn_Click(object sender, System.EventArgs e)
         {
-            X9rvRDUi0f(null, null);
+            ToggleReturn_ItemClick(null, null);
         }
 
-        void PabvkfMHN5(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void CloseForm_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Close();
         }
 
-        void xp9vb4HMmp(object sender, System.EventArgs e)
+        void btnClose_Click(object sender, System.EventArgs e)
         {
-            PabvkfMHN5(null, null);
+            CloseForm_ItemClick(null, null);
         }
 
         /// <summary>
         /// Logs out, records the logout, and shows the login form; closing that form exits the
         /// application.
         /// </summary>
-        void Tw4vMoTkME()
+        void LogOut()
         {
             ShowLogoutPanel(true);
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
@@ -712,14 +712,14 @@ namespace SybeTo.Forms
             PF3HpxlRbC();
         }
 
-        void PqHvTVCHQk(object sender, System.EventArgs e)
+        void btnLogOut_Click(object sender, System.EventArgs e)
         {
-            Tw4vMoTkME();
+            LogOut();
         }
 
         void ajcvpeTBnT(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Tw4vMoTkME();
+            LogOut();
         }
 
         void LWOvXeLupT(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -732,9 +732,5 @@ namespace SybeTo.Forms
             DCqviGLpi4();
         }
 
-        // Other names the partials use for members of this file; each forwards in one line.
-        private void OnRowPercentAllowance() => ALsHhjfEYr();
-        private void OnPriceAllowance() => arqHskfwOv();
-        // End of the other names.
     }
 }
