@@ -35,7 +35,7 @@ namespace SybeTo.Forms
         {
             PromoBonuses.PromoBonusApi promoBonusPersistens = new PromoBonuses.PromoBonusApi(ref persistentRetail, ref apiClient);
 
-            decimal paymentAmount = NZ5CwebYUA();
+            decimal paymentAmount = GetOneTimeEnrollmentAmount();
 
             // A zero or negative amount accrues nothing; the error object is created but the
             // method returns 0 without showing a message.
@@ -262,7 +262,7 @@ namespace SybeTo.Forms
 
             if (cloneOfPayments.NotNullAndHasLength())
             {
-                oYdB269jwE(cloneOfPayments);
+                PreparePayments(cloneOfPayments);
                 Array.ForEach(cloneOfPayments, d => paymentsSum += d.value);
             }
 
@@ -379,7 +379,6 @@ namespace SybeTo.Forms
                 if (payment.type == null)
                     payment.type = new PaymentType();
         }
-        private void oYdB269jwE(DocPaymentTMP[] payments) => PreparePayments(payments);
 
         /// <summary>True while the card's bonus accrual for this sale is being added.</summary>
         private bool IS_CERTIFICATE_ADDING;

@@ -699,7 +699,6 @@ namespace SybeTo.Forms
         private frm_payment pNum6 => this;
         private decimal value_decimal => GetTotalCashPayments();
         private decimal GetDocumentCashPaid() => GetTotalCashPayments();
-        private decimal NZ5CwebYUA() => GetOneTimeEnrollmentAmount();
         private decimal CheckCardMaxPayment() => GetOneTimeWithdrawalMaxValue();
         private bool IsCouponPaymentType(long payment_type_id) => IsBonusPaymentType(payment_type_id);
         private bool IsBonusOverrideAllowed(long payment_type_id) => IsBonusPaymentType(payment_type_id);

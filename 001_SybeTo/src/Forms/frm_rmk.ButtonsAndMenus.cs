@@ -72,7 +72,7 @@ namespace SybeTo.Forms
             }
 
             if (success)
-                JoFHopWnlO(rowUuid);
+                RefreshDocSale_OnCaret(rowUuid);
         }
 
         void OnPriceAllowance()
@@ -86,7 +86,7 @@ namespace SybeTo.Forms
                 if (gridViewSale.RowCount < 1)
                     return;
 
-                overlay = eHmHXka7lU();
+                overlay = OverlaySplashScreenStart();
 
                 // A zero or negative current total would make the ratio below divide by zero, so
                 // the discount stops here.
@@ -183,13 +183,13 @@ namespace SybeTo.Forms
                 }
 
                 if (success)
-                    JoFHopWnlO(rowUuid);
+                    RefreshDocSale_OnCaret(rowUuid);
             }
             finally
             {
                 // Runs on every exit path, including the early returns, so the overlay is always
                 // released.
-                Mj6HcLoSsN(overlay);
+                OverlaySplashScreenStop(overlay);
             }
         }
 
@@ -219,7 +219,7 @@ namespace SybeTo.Forms
                 return;
             }
 
-            if (!pcpvhCdmmK())
+            if (!ValidateDoc())
                 return;
 
             if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
@@ -236,11 +236,11 @@ namespace SybeTo.Forms
             // characters.
             if ((SybeTo.Models.Retail.UnitType)unitType == SybeTo.Models.Retail.UnitType.pcs)
             {
-                Q5THPnOPB8(10, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~-2068414069 ^ 2068532656), MaskType.RegEx);
+                SetMask(10, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~-2068414069 ^ 2068532656), MaskType.RegEx);
             }
             else
             {
-                Q5THPnOPB8(10, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-2035014935 ^ -2034888409), MaskType.RegEx);
+                SetMask(10, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-2035014935 ^ -2034888409), MaskType.RegEx);
             }
 
             lblInfo.Text = SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(255499552)) ^ -255532074)) + KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(1958612777 ^ 1958611877);
@@ -261,7 +261,7 @@ namespace SybeTo.Forms
                 return;
             }
 
-            if (!pcpvhCdmmK())
+            if (!ValidateDoc())
                 return;
 
             if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
@@ -327,7 +327,7 @@ namespace SybeTo.Forms
             if (success)
             {
                 CHMHfjjDTg();
-                JoFHopWnlO(rowUuid);
+                RefreshDocSale_OnCaret(rowUuid);
             }
 
             btnEditableRowAction.Enabled = true;
@@ -362,7 +362,7 @@ namespace SybeTo.Forms
             }
 
 
-            if (!pcpvhCdmmK())
+            if (!ValidateDoc())
                 return;
 
             if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
@@ -386,7 +386,7 @@ namespace SybeTo.Forms
             if (!System.String.IsNullOrWhiteSpace(stornoUuid))
             {
                 CHMHfjjDTg();
-                JoFHopWnlO(stornoUuid);
+                RefreshDocSale_OnCaret(stornoUuid);
             }
         }
 
@@ -399,7 +399,7 @@ namespace SybeTo.Forms
                 return;
             }
 
-            if (!pcpvhCdmmK())
+            if (!ValidateDoc())
                 return;
 
             // Nothing to cancel when the sale has neither a card nor any rows.
@@ -414,7 +414,7 @@ namespace SybeTo.Forms
 
             try
             {
-                overlay = eHmHXka7lU();
+                overlay = OverlaySplashScreenStart();
                 bool cancelled;
 
                 if (GetSaleRows() != null)
@@ -453,12 +453,12 @@ namespace SybeTo.Forms
                         return;
                     }
                     if (!System.String.IsNullOrWhiteSpace(saleUuid))
-                        yc6HF1eO2W(saleUuid);
+                        ReloadSession(saleUuid);
                 }
             }
             finally
             {
-                Mj6HcLoSsN(overlay);
+                OverlaySplashScreenStop(overlay);
             }
         }
 
@@ -473,12 +473,12 @@ namespace SybeTo.Forms
             if ((System.DateTime.Now - hvjrRX4G3W()).TotalMilliseconds < 100)
                 return;
 
-            QMgHzFCtnu(false);
+            btn_payment_Click(false);
         }
 
         void btnSale_Click(object sender, System.EventArgs e)
         {
-            QMgHzFCtnu(false);
+            btn_payment_Click(false);
         }
 
         void s4FvjgrwQi(object sender, System.EventArgs e)
@@ -529,7 +529,7 @@ namespace SybeTo.Forms
             }
             else if (key == KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(-1787835752)) ^ 1787935484))
             {
-                ayPH5cVxjU(sender, new KeyPressEventArgs('\r'));
+                txtEntered_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
 
@@ -658,11 +658,11 @@ namespace SybeTo.Forms
             // current sale is reloaded and the screen refreshed.
             if (hasOperations.Value)
             {
-                yc6HF1eO2W(saleUuid);
+                ReloadSession(saleUuid);
                 return;
             }
 
-            f216ZTbSKm(retail.GetDocSale(saleUuid, ""));
+            LoadDocSale(retail.GetDocSale(saleUuid, ""));
             if (retail.ErrorNo > 0)
             {
                 new frm_message(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription), this);
@@ -671,7 +671,7 @@ namespace SybeTo.Forms
 
 
             btnReturn.Enabled = CurrentSale().is_return;
-            W2bHYMB1pD();
+            init_labels();
             return;
         }
 
@@ -709,7 +709,7 @@ namespace SybeTo.Forms
             }
 
             ShowLogoutPanel(false);
-            PF3HpxlRbC();
+            ApplyLocalization();
         }
 
         void btnLogOut_Click(object sender, System.EventArgs e)
@@ -724,12 +724,12 @@ namespace SybeTo.Forms
 
         void LWOvXeLupT(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DCqviGLpi4();
+            OnDeliveryOrderSelect();
         }
 
         void HKDvc5Mfod(object sender, System.EventArgs e)
         {
-            DCqviGLpi4();
+            OnDeliveryOrderSelect();
         }
 
     }

@@ -438,7 +438,6 @@ namespace SybeTo.Forms
 
         // Other names the partials use for members of this file; each forwards in one line.
         private ref SybeTo.Persistents.SignalRServer.SignalRClient _sale => ref _SignalRClient;
-        private void QMgHzFCtnu(bool _is_restoring_cheque) => btn_payment_Click(_is_restoring_cheque);
         // End of the other names.
     }
 }

@@ -324,8 +324,6 @@ namespace SybeTo.Forms
         }
 
         // Other names the partials use for members of this file; each forwards in one line.
-        private void ayPH5cVxjU(object sender, KeyPressEventArgs e) => txtEntered_KeyPress(sender, e);
-        private void DCqviGLpi4() => OnDeliveryOrderSelect();
         // End of the other names.
     }
 }

@@ -809,20 +809,16 @@ namespace SybeTo.Forms
         }
 
         // Other names the partials use for members of this file; each forwards in one line.
-        private IOverlaySplashScreenHandle eHmHXka7lU() => ShowLoading();
         private IOverlaySplashScreenHandle OverlaySplashScreenStart() => ShowLoading();
         private IOverlaySplashScreenHandle ShowWaitForm() => ShowLoading();
         private IOverlaySplashScreenHandle GetWaitSplash() => ShowLoading();
         private IOverlaySplashScreenHandle show_work_time() => ShowLoading();
-        private void Mj6HcLoSsN(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
         private void OverlaySplashScreenStop(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
         private void ProcessById(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
         private void CloseWaitSplash(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
         private void CloseSplash(IOverlaySplashScreenHandle handle) => CloseLoading(handle);
-        private void Q5THPnOPB8(int maxLength, string editMask, MaskType maskType) => SetInputMask(maxLength, editMask, maskType);
         private void SetMask(int maxLength, string editMask, MaskType maskType) => SetInputMask(maxLength, editMask, maskType);
         private void init_emiEdit_mask(int maxLength, string editMask, MaskType maskType) => SetInputMask(maxLength, editMask, maskType);
-        private void k3YHU201Qf(bool visable) => ResetInput(visable);
         private void cancelEntering(bool visable) => ResetInput(visable);
         private void RestoreCursor(bool visable) => ResetInput(visable);
         private void CHMHfjjDTg() => ResetInput();

@@ -165,7 +165,6 @@ namespace SybeTo.Forms
         }
 
         // Other names the partials use for members of this file; each forwards in one line.
-        private void PF3HpxlRbC() => ApplyLocalization();
         // End of the other names.
     }
 }

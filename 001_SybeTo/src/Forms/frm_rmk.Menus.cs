@@ -866,7 +866,6 @@ namespace SybeTo.Forms
         #endregion Подпрограммы и функции
 
         // Other names the partials use for members of this file; each forwards in one line.
-        private bool pcpvhCdmmK() => retail_order_delivery_editable();
         private bool ValidateDoc() => retail_order_delivery_editable();
         private bool main_model_sale_document_isEditable() => retail_order_delivery_editable();
         private void gvRMK_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e) => stockOperationGridView_FocusedRowChanged(sender, e);

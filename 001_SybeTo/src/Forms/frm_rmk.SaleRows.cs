@@ -588,15 +588,11 @@ namespace SybeTo.Forms
         }
 
         // Other names the partials use for members of this file; each forwards in one line.
-        private void JoFHopWnlO(string _sale_document) => init_table_RMK(_sale_document);
         private void RefreshDocSale_OnCaret(string _sale_document) => init_table_RMK(_sale_document);
         private void RefreshDocSale() => init_table_RMK();
         private void ReloadRetailStockOpr(string _sale_document) => init_table_RMK(_sale_document);
-        private void W2bHYMB1pD() => init_labels();
         private void stockAddItem(long _item_id, decimal _quantity, string _barcode) => AddandGetStockOperation(_item_id, _quantity, _barcode);
         private void AddItemToDocSale(long _item_id, decimal _quantity, string _barcode) => AddandGetStockOperation(_item_id, _quantity, _barcode);
-        private void PXZH2IOlYh(long _item_id, decimal _quantity, string _barcode) => AddandGetStockOperation(_item_id, _quantity, _barcode);
-        private void ff8HZN2aYB(long _item_id, string _barcode, string _label) => scanner_AddItemByLabel(_item_id, _barcode, _label);
         private Models.Promo.PromoCardSetting2[] promoCardSetting2 => cardAlgoritms;
         private void Load_PromoCardSettings2(Models.Promo.PromoCardSetting2[] settings) => cardAlgoritms = settings;
         private void Fill_ZetImportDate(Models.Retail.StockOperation[] table) => so_vps = table;
@@ -616,7 +612,6 @@ namespace SybeTo.Forms
             init_labels();
             init_table_RMK();
         }
-        private void f216ZTbSKm(Models.Retail.DocSale sale) => LoadDocSale(sale);
 
         /// <summary>
         /// Reads the sale with this uuid from the database and puts it on the screen; a read error is
@@ -633,7 +628,6 @@ namespace SybeTo.Forms
             }
             LoadDocSale(sale);
         }
-        private void yc6HF1eO2W(string _sale_uuid) => ReloadDocSale(_sale_uuid);
         private void ReloadSession(string _sale_uuid) => ReloadDocSale(_sale_uuid);
         private void ResetCashDocId(string _sale_uuid) => ReloadDocSale(_sale_uuid);
         private void Print(string _sale_uuid) => ReloadDocSale(_sale_uuid);

@@ -19,17 +19,17 @@ namespace SybeTo.Forms
         /// item. The search id stays 0 until one of the branches resolves an item, and the general
         /// search further down runs only in that case.
         /// </summary>
-        private void IWJHKAT05S(SybeTo.Models.Retail.SearchCriteria criteria)
+        private void OnBarcodeEntered(SybeTo.Models.Retail.SearchCriteria criteria)
         {
-            SybeTo.Forms.frm_rmk.dn search = new SybeTo.Forms.frm_rmk.dn();
+            SybeTo.Forms.frm_rmk.ItemMatch search = new SybeTo.Forms.frm_rmk.ItemMatch();
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
-            if (!pcpvhCdmmK())
+            if (!ValidateDoc())
             {
                 return;
             }
             string barcode = "";
             string label = "";
-            search.hSkjbOBaWWY = 0;
+            search.ItemId = 0;
             long groupId = 0;
             decimal quantity = 0;
             if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.PosValue)
@@ -60,14 +60,14 @@ namespace SybeTo.Forms
                     if (labelItems == null || labelItems.Count <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        k3YHU201Qf(true);
+                        cancelEntering(true);
                         return;
                     }
-                    search.hSkjbOBaWWY = labelItems[0].id;
+                    search.ItemId = labelItems[0].id;
                     groupId = labelItems[0].group_id;
                     // An item id or group id of 0 or less counts as not found, even when the
                     // search returned rows.
-                    if (search.hSkjbOBaWWY <= 0 || groupId <= 0)
+                    if (search.ItemId <= 0 || groupId <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
                         txtInput.Text = "";
@@ -144,12 +144,12 @@ namespace SybeTo.Forms
                         if (codeItems == null || codeItems.Count <= 0)
                         {
                             new SybeTo.Forms.frm_item_not_found("");
-                            k3YHU201Qf(true);
+                            cancelEntering(true);
                             return;
                         }
-                        search.hSkjbOBaWWY = codeItems[0].id;
+                        search.ItemId = codeItems[0].id;
                         groupId = codeItems[0].group_id;
-                        if (search.hSkjbOBaWWY <= 0 || groupId <= 0)
+                        if (search.ItemId <= 0 || groupId <= 0)
                         {
                             return;
                         }
@@ -235,12 +235,12 @@ namespace SybeTo.Forms
                     if (barcodeItems == null || barcodeItems.Count <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
-                        k3YHU201Qf(true);
+                        cancelEntering(true);
                         return;
                     }
-                    search.hSkjbOBaWWY = barcodeItems[0].id;
+                    search.ItemId = barcodeItems[0].id;
                     groupId = barcodeItems[0].group_id;
-                    if (search.hSkjbOBaWWY <= 0 || groupId <= 0)
+                    if (search.ItemId <= 0 || groupId <= 0)
                     {
                         new SybeTo.Forms.frm_item_not_found("");
                         txtInput.Text = "";
@@ -259,7 +259,7 @@ namespace SybeTo.Forms
                     }
                 }
             }
-            if (search.hSkjbOBaWWY <= 0)
+            if (search.ItemId <= 0)
             {
                 System.Collections.Generic.List<SybeTo.Models.Retail.ItemSearch> items;
                 // Reached only when no earlier branch resolved an item. The raw input text is
@@ -276,31 +276,31 @@ namespace SybeTo.Forms
                     txtInput.Text = "";
                     return;
                 }
-                search.hSkjbOBaWWY = items[0].id;
+                search.ItemId = items[0].id;
                 groupId = items[0].group_id;
                 // Several matches open a pick list. Cancelling it returns without clearing the
                 // input, so the cashier can retry.
                 if (items.Count > 1)
                 {
                     SybeTo.Forms.frm_item_search searchForm = new frm_item_search(ref signalR, items.ToArray(), txtInput.Text, true, CurrentSale().price_type_id, 0);
-                    if (((System.Windows.Forms.Form)searchForm).ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    if (searchForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        search.hSkjbOBaWWY = searchForm.id_;
+                        search.ItemId = searchForm.id_;
                         groupId = searchForm.group_id_;
-                        SybeTo.Models.Retail.Item selectedItem = retail.GetItemById(search.hSkjbOBaWWY, 0);
+                        SybeTo.Models.Retail.Item selectedItem = retail.GetItemById(search.ItemId, 0);
                         // An item that has children cannot be sold itself, so a child must be
                         // chosen. Cancelling the child list shows error 3054 and adds nothing.
                         if (selectedItem.has_child)
                         {
                             SybeTo.Forms.frm_item_search childForm = new frm_item_search(ref signalR, null, null, false, 0, selectedItem.id);
-                            if (childForm.ShowDialog((System.Windows.Forms.IWin32Window)this) == System.Windows.Forms.DialogResult.OK)
+                            if (childForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                             {
-                                search.hSkjbOBaWWY = childForm.id_;
+                                search.ItemId = childForm.id_;
                                 groupId = childForm.group_id_;
                                 // If the chosen child is not labeled, a label search falls back to
                                 // code handling, so it is added as a normal item instead of
                                 // through the label path.
-                                if (!retail.GetItemById(search.hSkjbOBaWWY, 0).is_labeled && criteria == SybeTo.Models.Retail.SearchCriteria.ByLabel)
+                                if (!retail.GetItemById(search.ItemId, 0).is_labeled && criteria == SybeTo.Models.Retail.SearchCriteria.ByLabel)
                                 {
                                     criteria = SybeTo.Models.Retail.SearchCriteria.ByCode;
                                 }
@@ -320,15 +320,15 @@ namespace SybeTo.Forms
                 }
                 else
                 {
-                    SybeTo.Models.Retail.Item foundItem = retail.GetItemById(search.hSkjbOBaWWY, 0);
+                    SybeTo.Models.Retail.Item foundItem = retail.GetItemById(search.ItemId, 0);
                     if (foundItem.has_child)
                     {
                         SybeTo.Forms.frm_item_search childSearchForm = new frm_item_search(ref signalR, null, null, false, 0, foundItem.id);
-                        if (childSearchForm.ShowDialog((System.Windows.Forms.IWin32Window)this) == System.Windows.Forms.DialogResult.OK)
+                        if (childSearchForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                         {
-                            search.hSkjbOBaWWY = childSearchForm.id_;
+                            search.ItemId = childSearchForm.id_;
                             groupId = childSearchForm.group_id_;
-                            if (!retail.GetItemById(search.hSkjbOBaWWY, 0).is_labeled && criteria == SybeTo.Models.Retail.SearchCriteria.ByLabel)
+                            if (!retail.GetItemById(search.ItemId, 0).is_labeled && criteria == SybeTo.Models.Retail.SearchCriteria.ByLabel)
                             {
                                 criteria = SybeTo.Models.Retail.SearchCriteria.ByCode;
                             }
@@ -349,7 +349,7 @@ namespace SybeTo.Forms
                 SybeTo.Models.Retail.StockOperation[] orderRows;
                 // The predicate on the search object selects the order rows for the resolved item.
                 // If there are none, the item is not part of the order and is refused.
-                orderRows = System.Array.FindAll((SybeTo.Models.Retail.StockOperation[])Monitor_group.DataSource, new System.Predicate<SybeTo.Models.Retail.StockOperation>(search.FNBjbrMmGNc));
+                orderRows = System.Array.FindAll((SybeTo.Models.Retail.StockOperation[])Monitor_group.DataSource, new System.Predicate<SybeTo.Models.Retail.StockOperation>(search.IsRowOfItem));
                 if (!ArrayOpr.NotNullAndHasLength(orderRows))
                 {
                     new SybeTo.Forms.frm_item_not_found(SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(2117225506 ^ 2117106778)));
@@ -391,7 +391,7 @@ namespace SybeTo.Forms
                             if (!(row.quantity == row.order_opr_quantity) && row.quantity + quantity <= row.order_opr_quantity)
                             {
                                 UpdateStockOprQuantity(row.uuid, quantity);
-                                JoFHopWnlO(null);
+                                RefreshDocSale_OnCaret(null);
                                 return;
                             }
                         }
@@ -416,7 +416,7 @@ namespace SybeTo.Forms
                                 quantity -= missing;
                             }
                         }
-                        JoFHopWnlO(null);
+                        RefreshDocSale_OnCaret(null);
                         return;
                     }
                 }
@@ -438,7 +438,7 @@ namespace SybeTo.Forms
                             if (!(row.quantity == row.order_opr_quantity) && row.quantity + (decimal)SybeTo.Global.Settings.Setting.cash_settings.ScanItemQuantityNums <= row.order_opr_quantity)
                             {
                                 UpdateStockOprQuantity(row.uuid, (decimal)SybeTo.Global.Settings.Setting.cash_settings.ScanItemQuantityNums);
-                                JoFHopWnlO(null);
+                                RefreshDocSale_OnCaret(null);
                                 return;
                             }
                         }
@@ -464,7 +464,7 @@ namespace SybeTo.Forms
                                     rest -= missing;
                                 }
                             }
-                            JoFHopWnlO(null);
+                            RefreshDocSale_OnCaret(null);
                             return;
                         }
                     }
@@ -474,42 +474,42 @@ namespace SybeTo.Forms
             // label. The quantity is not passed on this path.
             if (criteria == SybeTo.Models.Retail.SearchCriteria.ByLabel)
             {
-                ff8HZN2aYB(search.hSkjbOBaWWY, barcode, label);
+                scanner_AddItemByLabel(search.ItemId, barcode, label);
                 return;
             }
             // Only direct scans pass the barcode along. Other entry modes add the item with an
             // empty barcode.
             if (GetEnteringDataType() == SybeTo.Models.Retail.EnteringDataType.PosValue)
             {
-                PXZH2IOlYh(search.hSkjbOBaWWY, quantity, barcode);
+                stockAddItem(search.ItemId, quantity, barcode);
                 return;
             }
-            PXZH2IOlYh(search.hSkjbOBaWWY, quantity, "");
+            stockAddItem(search.ItemId, quantity, "");
         }
 
         /// <summary>
         /// Sets the quantity of the focused row from the input field. No row is focused when the
         /// key cell is null.
         /// </summary>
-        private void fPGHQJ1e1b()
+        private void OnQuantityEntered()
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey) == null)
+            if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
             {
                 return;
             }
-            if (!pcpvhCdmmK())
+            if (!ValidateDoc())
             {
                 return;
             }
             // Rows that have the column_is_returned flag set, or a value in column_parent_uuid, cannot be edited,
             // and error 3012 is shown.
-            if (System.Convert.ToBoolean(((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_is_returned)) || ((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_parent_uuid) != null)
+            if (System.Convert.ToBoolean(gridViewSale.GetFocusedRowCellValue(column_is_returned)) || gridViewSale.GetFocusedRowCellValue(column_parent_uuid) != null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
             }
-            string uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
+            string uuid = ((gridViewSale.GetFocusedRowCellValue(colRowKey)).ToString());
             decimal quantity;
             // The input is normalised with ToDecimalStr before parsing. Text that doesn't parse is
             // ignored without a message.
@@ -523,7 +523,7 @@ namespace SybeTo.Forms
                 return;
             }
             // Piece items take whole quantities only. For example, 2.7 becomes 2.
-            if ((SybeTo.Models.Retail.UnitType)((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_unit_id) == SybeTo.Models.Retail.UnitType.pcs)
+            if ((SybeTo.Models.Retail.UnitType)gridViewSale.GetFocusedRowCellValue(column_unit_id) == SybeTo.Models.Retail.UnitType.pcs)
             {
                 quantity = System.Math.Truncate(quantity);
             }
@@ -546,7 +546,7 @@ namespace SybeTo.Forms
                 // The grid is refreshed only when the edit reported a change, and focus returns to
                 // the edited row.
                 CHMHfjjDTg();
-                JoFHopWnlO(uuid);
+                RefreshDocSale_OnCaret(uuid);
             }
             ((System.Windows.Forms.Control)m7yO59Ts53).Enabled = true;
         }
@@ -555,7 +555,7 @@ namespace SybeTo.Forms
         /// Records a cash-in or cash-out of the typed amount, with the operation type passed by the
         /// caller. A slip is printed only if the record was added.
         /// </summary>
-        private void CNqHIEZ6DG(long operationType)
+        private void OnCashOptionEntered(long operationType)
         {
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
             SybeTo.Models.Retail.PaymentType[] paymentTypes = retail.GetPaymentTypes(true);
@@ -570,7 +570,7 @@ namespace SybeTo.Forms
             if (paymentTypes.Length > 1)
             {
                 SybeTo.Forms.frm_payment_type_list paymentForm = new frm_payment_type_list(ref paymentTypeId);
-                if (((System.Windows.Forms.Form)paymentForm).ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                if (paymentForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
                     new SybeTo.Forms.frm_message(SybeTo.Global.Languages.GetValue(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-2007298399 - 1374859754) ^ 912944481)), this);
                     return;
@@ -615,16 +615,16 @@ namespace SybeTo.Forms
             }
             // The input is reset on every path that gets this far, including when the server
             // reported an error.
-            k3YHU201Qf(true);
+            cancelEntering(true);
         }
 
         /// <summary>
         /// Applies a percent discount to the whole receipt. The percent must be above 0 and below
         /// 100, so a 100% receipt discount is not allowed.
         /// </summary>
-        private void W47HJgPU0G()
+        private void OnPercentDiscount()
         {
-            if (((DevExpress.XtraGrid.Views.Base.BaseView)gridViewSale).RowCount < 1)
+            if (gridViewSale.RowCount < 1)
             {
                 return;
             }
@@ -666,10 +666,10 @@ namespace SybeTo.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
                 return;
             }
-            string uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
+            string uuid = ((gridViewSale.GetFocusedRowCellValue(colRowKey)).ToString());
             if (edited)
             {
-                JoFHopWnlO(uuid);
+                RefreshDocSale_OnCaret(uuid);
             }
         }
 
@@ -677,21 +677,21 @@ namespace SybeTo.Forms
         /// Applies a percent discount to the focused row only. Unlike the receipt discount, exactly
         /// 100 is accepted.
         /// </summary>
-        private void sBVH3YZknW()
+        private void OnRowPercentDiscount()
         {
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey) == null)
+            if (gridViewSale.GetFocusedRowCellValue(colRowKey) == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3008, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-(1706192326)) ^ -1706057606)).ToString());
                 return;
             }
             // The same edit block as the quantity change, with error 3012.
-            if (System.Convert.ToBoolean(((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_is_returned)) || ((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(column_parent_uuid) != null)
+            if (System.Convert.ToBoolean(gridViewSale.GetFocusedRowCellValue(column_is_returned)) || gridViewSale.GetFocusedRowCellValue(column_parent_uuid) != null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(3012, "").ToString());
                 return;
             }
             SybeTo.Persistents.Retail.PersistentRetail retail = new SybeTo.Persistents.Retail.PersistentRetail();
-            string uuid = ((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString());
+            string uuid = ((gridViewSale.GetFocusedRowCellValue(colRowKey)).ToString());
             decimal percent;
             if (!decimal.TryParse(txtInput.Text, out percent))
             {
@@ -726,7 +726,7 @@ namespace SybeTo.Forms
             }
             if (edited)
             {
-                JoFHopWnlO(uuid);
+                RefreshDocSale_OnCaret(uuid);
             }
         }
 
@@ -735,18 +735,18 @@ namespace SybeTo.Forms
         /// positive _value is used as given. Otherwise the sum is read from the input when
         /// readInput is true. checkMaxDiscount turns the price type limit on or off.
         /// </summary>
-        private void gDNHxUtIjY(bool checkMaxDiscount, decimal _value = 0, bool readInput = true)
+        private void OnPriceDiscount(bool checkMaxDiscount, decimal _value = 0, bool readInput = true)
         {
             DevExpress.XtraSplashScreen.IOverlaySplashScreenHandle overlay = null;
             try
             {
-                if (((DevExpress.XtraGrid.Views.Base.BaseView)gridViewSale).RowCount < 1)
+                if (gridViewSale.RowCount < 1)
                 {
                     return;
                 }
                 // The overlay is shown before any check, and the finally block closes it on every
                 // return.
-                overlay = eHmHXka7lU();
+                overlay = OverlaySplashScreenStart();
                 if (GetSaleTotal() <= 0)
                 {
                     new SybeTo.Forms.frm_message(new SybeTo.Models.Errors.Error(3031, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-827934531 ^ -828077507)), this);
@@ -842,7 +842,7 @@ namespace SybeTo.Forms
                     correction = System.Math.Round(difference / (maxPriceQuantity == 0 ? 1 : maxPriceQuantity), 2);
                     rows[maxIndex].price = rows[maxIndex].price + correction;
                 }
-                focusedUuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString()));
+                focusedUuid = gridViewSale.GetFocusedRowCellValue(colRowKey).ToString();
                 // Rows whose prices changed here are sent in one call, including the rows that
                 // were skipped and left unchanged.
                 edited = retail.EditStockOperation_Discount_Price(rows);
@@ -853,12 +853,12 @@ namespace SybeTo.Forms
                 }
                 if (edited)
                 {
-                    JoFHopWnlO(focusedUuid);
+                    RefreshDocSale_OnCaret(focusedUuid);
                 }
             }
             finally
             {
-                Mj6HcLoSsN(overlay);
+                OverlaySplashScreenStop(overlay);
             }
         }
         /// <summary>
@@ -866,9 +866,9 @@ namespace SybeTo.Forms
         /// with the flag set to false. The sum must be above 0 and no more than 1000, and the price
         /// type limit is not checked here.
         /// </summary>
-        private void UTTH0vitJ4()
+        private void OnPercentAllowance()
         {
-            if (((DevExpress.XtraGrid.Views.Base.BaseView)gridViewSale).RowCount < 1)
+            if (gridViewSale.RowCount < 1)
             {
                 return;
             }
@@ -894,28 +894,21 @@ namespace SybeTo.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(new SybeTo.Models.Errors.Error(retail.ErrorNo, retail.ErrorDescription).ToString());
                 return;
             }
-            string uuid = (((((DevExpress.XtraGrid.Views.Base.ColumnView)gridViewSale).GetFocusedRowCellValue(colRowKey)).ToString()));
+            string uuid = gridViewSale.GetFocusedRowCellValue(colRowKey).ToString();
             if (edited)
             {
-                JoFHopWnlO(uuid);
+                RefreshDocSale_OnCaret(uuid);
             }
         }
 
         // Other names the partials use for members of this file; each forwards in one line.
-        private void OnBarcodeEntered(SybeTo.Models.Retail.SearchCriteria criteria) => IWJHKAT05S(criteria);
-        private void OnQuantityEntered() => fPGHQJ1e1b();
-        private void OnCashOptionEntered(long operationType) => CNqHIEZ6DG(operationType);
-        private void OnPercentDiscount() => W47HJgPU0G();
-        private void OnRowPercentDiscount() => sBVH3YZknW();
-        private void OnPriceDiscount(bool checkMaxDiscount, decimal _value = 0, bool readInput = true) => gDNHxUtIjY(checkMaxDiscount, _value, readInput);
-        private void OnPercentAllowance() => UTTH0vitJ4();
-        private void UpdateCahs(bool checkMaxDiscount, decimal _value, bool readInput) => gDNHxUtIjY(checkMaxDiscount, _value, readInput);
+        private void UpdateCahs(bool checkMaxDiscount, decimal _value, bool readInput) => OnPriceDiscount(checkMaxDiscount, _value, readInput);
 
         /// <summary>Holds the item a search found; its predicate picks the receipt rows of that item.</summary>
-        private sealed class dn
+        private sealed class ItemMatch
         {
-            public long hSkjbOBaWWY;
-            public bool FNBjbrMmGNc(SybeTo.Models.Retail.StockOperation row) => row.item != null && row.item.id == hSkjbOBaWWY;
+            public long ItemId;
+            public bool IsRowOfItem(SybeTo.Models.Retail.StockOperation row) => row.item != null && row.item.id == ItemId;
         }
 
         // The entries of the input box's other dispatcher (txtInput_KeyPress) reach the same
