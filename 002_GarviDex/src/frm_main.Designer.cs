@@ -8,7 +8,7 @@ namespace GarviDex
         {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_main));
-            notifyIcon1 = new System.Windows.Forms.NotifyIcon(components);
+            tray_icon = new System.Windows.Forms.NotifyIcon(components);
             contextMenu = new System.Windows.Forms.ContextMenuStrip(components);
             menu_show_form = new System.Windows.Forms.ToolStripMenuItem();
             menu_conn_sett = new System.Windows.Forms.ToolStripMenuItem();
@@ -34,8 +34,8 @@ namespace GarviDex
             label_server_cash_id = new DevExpress.XtraEditors.LabelControl();
             panelControl2 = new DevExpress.XtraEditors.PanelControl();
             group_connected_cashes = new DevExpress.XtraEditors.GroupControl();
-            gridContol1 = new DevExpress.XtraGrid.GridControl();
-            gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            grid_connected_cashes = new DevExpress.XtraGrid.GridControl();
+            view_connected_cashes = new DevExpress.XtraGrid.Views.Grid.GridView();
             clmn1_cash_id = new DevExpress.XtraGrid.Columns.GridColumn();
             clmn1_cash_status = new DevExpress.XtraGrid.Columns.GridColumn();
             clmn1_cash_version = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -53,8 +53,8 @@ namespace GarviDex
             btn_pos_unlock2 = new DevExpress.XtraEditors.SimpleButton();
             tab_scale_sync = new DevExpress.XtraTab.XtraTabPage();
             btn_unload_items = new DevExpress.XtraEditors.SimpleButton();
-            gridControl3 = new DevExpress.XtraGrid.GridControl();
-            gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            grid_scale_sync = new DevExpress.XtraGrid.GridControl();
+            view_scale_sync = new DevExpress.XtraGrid.Views.Grid.GridView();
             clmn3_id = new DevExpress.XtraGrid.Columns.GridColumn();
             clmn3_name = new DevExpress.XtraGrid.Columns.GridColumn();
             clmn3_path = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -86,8 +86,8 @@ namespace GarviDex
             tab_updating = new DevExpress.XtraTab.XtraTabPage();
             btn_check_updates = new DevExpress.XtraEditors.SimpleButton();
             groupControl2 = new DevExpress.XtraEditors.GroupControl();
-            gridControl2 = new DevExpress.XtraGrid.GridControl();
-            gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            grid_updates = new DevExpress.XtraGrid.GridControl();
+            view_updates = new DevExpress.XtraGrid.Views.Grid.GridView();
             clmn2_name = new DevExpress.XtraGrid.Columns.GridColumn();
             clmn2_old_ver = new DevExpress.XtraGrid.Columns.GridColumn();
             clmn2_new_ver = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -96,7 +96,7 @@ namespace GarviDex
             btn_update_all = new DevExpress.XtraEditors.SimpleButton();
             label_comment = new DevExpress.XtraEditors.LabelControl();
             label_version = new DevExpress.XtraEditors.LabelControl();
-            labe_updates = new DevExpress.XtraEditors.LabelControl();
+            label_updates = new DevExpress.XtraEditors.LabelControl();
             statusStrip1 = new System.Windows.Forms.StatusStrip();
             status_label_sync_in_conn_info = new System.Windows.Forms.ToolStripStatusLabel();
             status_label_sync_out_conn_info = new System.Windows.Forms.ToolStripStatusLabel();
@@ -122,8 +122,8 @@ namespace GarviDex
             this.panelControl2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(group_connected_cashes)).BeginInit();
             this.group_connected_cashes.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(gridContol1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(grid_connected_cashes)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(view_connected_cashes)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(repo_picture_connected_cashes)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(group_sync_sett)).BeginInit();
             this.group_sync_sett.SuspendLayout();
@@ -132,8 +132,8 @@ namespace GarviDex
             ((System.ComponentModel.ISupportInitialize)(panelControl3)).BeginInit();
             this.panelControl3.SuspendLayout();
             tab_scale_sync.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(gridControl3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(gridView3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(grid_scale_sync)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(view_scale_sync)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(repositoryItemRichTextEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(repo_lookup_price_type)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(repo_lookup_department)).BeginInit();
@@ -145,22 +145,22 @@ namespace GarviDex
             tab_updating.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(groupControl2)).BeginInit();
             this.groupControl2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(gridControl2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(gridView2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(grid_updates)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(view_updates)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(repositoryItemPictureEdit5)).BeginInit();
             statusStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(edit_memo_msg.Properties)).BeginInit();
             SuspendLayout();
             // 
-            // notifyIcon1
+            // tray_icon
             // 
-            notifyIcon1.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
-            notifyIcon1.BalloonTipText = z2jc63fLkugS1X8Q9N.tE1kD1vbB(2334);
-            notifyIcon1.BalloonTipTitle = z2jc63fLkugS1X8Q9N.tE1kD1vbB(2346);
-            notifyIcon1.ContextMenuStrip = contextMenu;
-            notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(2358))));
-            notifyIcon1.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(2394);
-            notifyIcon1.MouseClick += notifyIcon1_MouseClick;
+            tray_icon.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+            tray_icon.BalloonTipText = z2jc63fLkugS1X8Q9N.tE1kD1vbB(2334);
+            tray_icon.BalloonTipTitle = z2jc63fLkugS1X8Q9N.tE1kD1vbB(2346);
+            tray_icon.ContextMenuStrip = contextMenu;
+            tray_icon.Icon = ((System.Drawing.Icon)(resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(2358))));
+            tray_icon.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(2394);
+            tray_icon.MouseClick += notifyIcon1_MouseClick;
             // 
             // contextMenu
             // 
@@ -485,7 +485,7 @@ namespace GarviDex
             // 
             group_connected_cashes.AppearanceCaption.Font = new System.Drawing.Font(z2jc63fLkugS1X8Q9N.tE1kD1vbB(2644), 9F, System.Drawing.FontStyle.Bold);
             group_connected_cashes.AppearanceCaption.Options.UseFont = true;
-            group_connected_cashes.Controls.Add(gridContol1);
+            group_connected_cashes.Controls.Add(grid_connected_cashes);
             group_connected_cashes.Dock = System.Windows.Forms.DockStyle.Fill;
             group_connected_cashes.Location = new System.Drawing.Point(2, 109);
             group_connected_cashes.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(4254);
@@ -493,40 +493,40 @@ namespace GarviDex
             group_connected_cashes.TabIndex = 1;
             group_connected_cashes.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(4302);
             // 
-            // gridContol1
+            // grid_connected_cashes
             // 
-            gridContol1.Dock = System.Windows.Forms.DockStyle.Fill;
-            gridContol1.EmbeddedNavigator.Appearance.Options.UseBorderColor = true;
-            gridContol1.Location = new System.Drawing.Point(2, 27);
-            gridContol1.MainView = gridView1;
-            gridContol1.Margin = new System.Windows.Forms.Padding(0, 50, 0, 0);
-            gridContol1.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(4358);
-            gridContol1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repo_picture_connected_cashes });
-            gridContol1.Size = new System.Drawing.Size(312, 287);
-            gridContol1.TabIndex = 0;
-            gridContol1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView1 });
+            grid_connected_cashes.Dock = System.Windows.Forms.DockStyle.Fill;
+            grid_connected_cashes.EmbeddedNavigator.Appearance.Options.UseBorderColor = true;
+            grid_connected_cashes.Location = new System.Drawing.Point(2, 27);
+            grid_connected_cashes.MainView = view_connected_cashes;
+            grid_connected_cashes.Margin = new System.Windows.Forms.Padding(0, 50, 0, 0);
+            grid_connected_cashes.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(4358);
+            grid_connected_cashes.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repo_picture_connected_cashes });
+            grid_connected_cashes.Size = new System.Drawing.Size(312, 287);
+            grid_connected_cashes.TabIndex = 0;
+            grid_connected_cashes.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { view_connected_cashes });
             // 
-            // gridView1
+            // view_connected_cashes
             // 
-            gridView1.ActiveFilterEnabled = false;
-            gridView1.Appearance.HeaderPanel.Font = new System.Drawing.Font(z2jc63fLkugS1X8Q9N.tE1kD1vbB(4384), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
-            gridView1.Appearance.HeaderPanel.Options.UseFont = true;
-            gridView1.Appearance.HeaderPanel.Options.UseTextOptions = true;
-            gridView1.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView1.Appearance.Row.Options.UseTextOptions = true;
-            gridView1.Appearance.Row.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { clmn1_cash_id, clmn1_cash_status, clmn1_cash_version, clmn1_last_update });
-            gridView1.GridControl = gridContol1;
-            gridView1.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(4422);
-            gridView1.OptionsBehavior.Editable = false;
-            gridView1.OptionsCustomization.AllowQuickHideColumns = false;
-            gridView1.OptionsImageLoad.AnimationType = DevExpress.Utils.ImageContentAnimationType.OffDemand;
-            gridView1.OptionsImageLoad.AsyncLoad = true;
-            gridView1.OptionsView.EnableAppearanceEvenRow = true;
-            gridView1.OptionsView.ShowGroupPanel = false;
-            gridView1.OptionsView.ShowIndicator = false;
-            gridView1.OptionsView.WaitAnimationOptions = DevExpress.XtraEditors.WaitAnimationOptions.Panel;
-            gridView1.RowHeight = 24;
+            view_connected_cashes.ActiveFilterEnabled = false;
+            view_connected_cashes.Appearance.HeaderPanel.Font = new System.Drawing.Font(z2jc63fLkugS1X8Q9N.tE1kD1vbB(4384), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
+            view_connected_cashes.Appearance.HeaderPanel.Options.UseFont = true;
+            view_connected_cashes.Appearance.HeaderPanel.Options.UseTextOptions = true;
+            view_connected_cashes.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            view_connected_cashes.Appearance.Row.Options.UseTextOptions = true;
+            view_connected_cashes.Appearance.Row.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            view_connected_cashes.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { clmn1_cash_id, clmn1_cash_status, clmn1_cash_version, clmn1_last_update });
+            view_connected_cashes.GridControl = grid_connected_cashes;
+            view_connected_cashes.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(4422);
+            view_connected_cashes.OptionsBehavior.Editable = false;
+            view_connected_cashes.OptionsCustomization.AllowQuickHideColumns = false;
+            view_connected_cashes.OptionsImageLoad.AnimationType = DevExpress.Utils.ImageContentAnimationType.OffDemand;
+            view_connected_cashes.OptionsImageLoad.AsyncLoad = true;
+            view_connected_cashes.OptionsView.EnableAppearanceEvenRow = true;
+            view_connected_cashes.OptionsView.ShowGroupPanel = false;
+            view_connected_cashes.OptionsView.ShowIndicator = false;
+            view_connected_cashes.OptionsView.WaitAnimationOptions = DevExpress.XtraEditors.WaitAnimationOptions.Panel;
+            view_connected_cashes.RowHeight = 24;
             // 
             // clmn1_cash_id
             // 
@@ -731,7 +731,7 @@ namespace GarviDex
             // tab_scale_sync
             // 
             tab_scale_sync.Controls.Add(btn_unload_items);
-            tab_scale_sync.Controls.Add(gridControl3);
+            tab_scale_sync.Controls.Add(grid_scale_sync);
             tab_scale_sync.Controls.Add(standaloneBarDockControl1);
             tab_scale_sync.ImageOptions.Image = (System.Drawing.Image)resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(5734));
             tab_scale_sync.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(5804);
@@ -751,41 +751,41 @@ namespace GarviDex
             btn_unload_items.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(5908);
             btn_unload_items.Click += btn_unload_items_Click;
             // 
-            // gridControl3
+            // grid_scale_sync
             // 
-            gridControl3.Dock = System.Windows.Forms.DockStyle.Top;
-            gridControl3.EmbeddedNavigator.Appearance.Options.UseBorderColor = true;
-            gridControl3.Location = new System.Drawing.Point(10, 39);
-            gridControl3.MainView = gridView3;
-            gridControl3.Margin = new System.Windows.Forms.Padding(0, 50, 0, 0);
-            gridControl3.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(5936);
-            gridControl3.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repositoryItemPictureEdit1, repo_lookup_price_type, repo_lookup_department, repo_combo_unit_type, repo_edit_memo_path, repositoryItemRichTextEdit1, repo_lookup_scale });
-            gridControl3.Size = new System.Drawing.Size(962, 321);
-            gridControl3.TabIndex = 0;
-            gridControl3.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView3 });
+            grid_scale_sync.Dock = System.Windows.Forms.DockStyle.Top;
+            grid_scale_sync.EmbeddedNavigator.Appearance.Options.UseBorderColor = true;
+            grid_scale_sync.Location = new System.Drawing.Point(10, 39);
+            grid_scale_sync.MainView = view_scale_sync;
+            grid_scale_sync.Margin = new System.Windows.Forms.Padding(0, 50, 0, 0);
+            grid_scale_sync.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(5936);
+            grid_scale_sync.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repositoryItemPictureEdit1, repo_lookup_price_type, repo_lookup_department, repo_combo_unit_type, repo_edit_memo_path, repositoryItemRichTextEdit1, repo_lookup_scale });
+            grid_scale_sync.Size = new System.Drawing.Size(962, 321);
+            grid_scale_sync.TabIndex = 0;
+            grid_scale_sync.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { view_scale_sync });
             // 
-            // gridView3
+            // view_scale_sync
             // 
-            gridView3.ActiveFilterEnabled = false;
-            gridView3.Appearance.HeaderPanel.Font = new System.Drawing.Font(z2jc63fLkugS1X8Q9N.tE1kD1vbB(4384), 8.25F, System.Drawing.FontStyle.Bold);
-            gridView3.Appearance.HeaderPanel.Options.UseFont = true;
-            gridView3.Appearance.HeaderPanel.Options.UseTextOptions = true;
-            gridView3.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView3.Appearance.Row.Options.UseTextOptions = true;
-            gridView3.Appearance.Row.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { clmn3_id, clmn3_name, clmn3_path, clmn3_price_type_id, clmn3_price_type, clmn3_department_id, clmn3_department, clmn3_unit_type_id, clmn3_unit_type, clmn3_scale_type });
-            gridView3.GridControl = gridControl3;
-            gridView3.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(5964);
-            gridView3.OptionsBehavior.Editable = false;
-            gridView3.OptionsCustomization.AllowQuickHideColumns = false;
-            gridView3.OptionsImageLoad.AnimationType = DevExpress.Utils.ImageContentAnimationType.OffDemand;
-            gridView3.OptionsImageLoad.AsyncLoad = true;
-            gridView3.OptionsView.EnableAppearanceEvenRow = true;
-            gridView3.OptionsView.RowAutoHeight = true;
-            gridView3.OptionsView.ShowGroupPanel = false;
-            gridView3.OptionsView.ShowIndicator = false;
-            gridView3.OptionsView.WaitAnimationOptions = DevExpress.XtraEditors.WaitAnimationOptions.Panel;
-            gridView3.RowHeight = 24;
+            view_scale_sync.ActiveFilterEnabled = false;
+            view_scale_sync.Appearance.HeaderPanel.Font = new System.Drawing.Font(z2jc63fLkugS1X8Q9N.tE1kD1vbB(4384), 8.25F, System.Drawing.FontStyle.Bold);
+            view_scale_sync.Appearance.HeaderPanel.Options.UseFont = true;
+            view_scale_sync.Appearance.HeaderPanel.Options.UseTextOptions = true;
+            view_scale_sync.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            view_scale_sync.Appearance.Row.Options.UseTextOptions = true;
+            view_scale_sync.Appearance.Row.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            view_scale_sync.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { clmn3_id, clmn3_name, clmn3_path, clmn3_price_type_id, clmn3_price_type, clmn3_department_id, clmn3_department, clmn3_unit_type_id, clmn3_unit_type, clmn3_scale_type });
+            view_scale_sync.GridControl = grid_scale_sync;
+            view_scale_sync.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(5964);
+            view_scale_sync.OptionsBehavior.Editable = false;
+            view_scale_sync.OptionsCustomization.AllowQuickHideColumns = false;
+            view_scale_sync.OptionsImageLoad.AnimationType = DevExpress.Utils.ImageContentAnimationType.OffDemand;
+            view_scale_sync.OptionsImageLoad.AsyncLoad = true;
+            view_scale_sync.OptionsView.EnableAppearanceEvenRow = true;
+            view_scale_sync.OptionsView.RowAutoHeight = true;
+            view_scale_sync.OptionsView.ShowGroupPanel = false;
+            view_scale_sync.OptionsView.ShowIndicator = false;
+            view_scale_sync.OptionsView.WaitAnimationOptions = DevExpress.XtraEditors.WaitAnimationOptions.Panel;
+            view_scale_sync.RowHeight = 24;
             // 
             // clmn3_id
             // 
@@ -1030,7 +1030,7 @@ namespace GarviDex
             tab_updating.Controls.Add(btn_update_all);
             tab_updating.Controls.Add(label_comment);
             tab_updating.Controls.Add(label_version);
-            tab_updating.Controls.Add(labe_updates);
+            tab_updating.Controls.Add(label_updates);
             tab_updating.ImageOptions.Image = (System.Drawing.Image)resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(7608));
             tab_updating.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7674);
             tab_updating.Size = new System.Drawing.Size(982, 468);
@@ -1054,45 +1054,45 @@ namespace GarviDex
             // 
             groupControl2.AppearanceCaption.Font = new System.Drawing.Font(z2jc63fLkugS1X8Q9N.tE1kD1vbB(2644), 9F, System.Drawing.FontStyle.Bold);
             groupControl2.AppearanceCaption.Options.UseFont = true;
-            groupControl2.Controls.Add(gridControl2);
+            groupControl2.Controls.Add(grid_updates);
             groupControl2.Location = new System.Drawing.Point(11, 87);
             groupControl2.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7870);
             groupControl2.Size = new System.Drawing.Size(349, 350);
             groupControl2.TabIndex = 5;
             groupControl2.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7900);
             // 
-            // gridControl2
+            // grid_updates
             // 
-            gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            gridControl2.EmbeddedNavigator.Appearance.Options.UseBorderColor = true;
-            gridControl2.Location = new System.Drawing.Point(2, 27);
-            gridControl2.MainView = gridView2;
-            gridControl2.Margin = new System.Windows.Forms.Padding(0, 50, 0, 0);
-            gridControl2.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7926);
-            gridControl2.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repositoryItemPictureEdit5 });
-            gridControl2.Size = new System.Drawing.Size(345, 321);
-            gridControl2.TabIndex = 0;
-            gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView2 });
+            grid_updates.Dock = System.Windows.Forms.DockStyle.Fill;
+            grid_updates.EmbeddedNavigator.Appearance.Options.UseBorderColor = true;
+            grid_updates.Location = new System.Drawing.Point(2, 27);
+            grid_updates.MainView = view_updates;
+            grid_updates.Margin = new System.Windows.Forms.Padding(0, 50, 0, 0);
+            grid_updates.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7926);
+            grid_updates.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repositoryItemPictureEdit5 });
+            grid_updates.Size = new System.Drawing.Size(345, 321);
+            grid_updates.TabIndex = 0;
+            grid_updates.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { view_updates });
             // 
-            // gridView2
+            // view_updates
             // 
-            gridView2.ActiveFilterEnabled = false;
-            gridView2.Appearance.HeaderPanel.Options.UseTextOptions = true;
-            gridView2.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView2.Appearance.Row.Options.UseTextOptions = true;
-            gridView2.Appearance.Row.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { clmn2_name, clmn2_old_ver, clmn2_new_ver, clmn2_status });
-            gridView2.GridControl = gridControl2;
-            gridView2.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7954);
-            gridView2.OptionsBehavior.Editable = false;
-            gridView2.OptionsCustomization.AllowQuickHideColumns = false;
-            gridView2.OptionsImageLoad.AnimationType = DevExpress.Utils.ImageContentAnimationType.OffDemand;
-            gridView2.OptionsImageLoad.AsyncLoad = true;
-            gridView2.OptionsView.EnableAppearanceEvenRow = true;
-            gridView2.OptionsView.ShowGroupPanel = false;
-            gridView2.OptionsView.ShowIndicator = false;
-            gridView2.OptionsView.WaitAnimationOptions = DevExpress.XtraEditors.WaitAnimationOptions.Panel;
-            gridView2.RowHeight = 24;
+            view_updates.ActiveFilterEnabled = false;
+            view_updates.Appearance.HeaderPanel.Options.UseTextOptions = true;
+            view_updates.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            view_updates.Appearance.Row.Options.UseTextOptions = true;
+            view_updates.Appearance.Row.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            view_updates.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { clmn2_name, clmn2_old_ver, clmn2_new_ver, clmn2_status });
+            view_updates.GridControl = grid_updates;
+            view_updates.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7954);
+            view_updates.OptionsBehavior.Editable = false;
+            view_updates.OptionsCustomization.AllowQuickHideColumns = false;
+            view_updates.OptionsImageLoad.AnimationType = DevExpress.Utils.ImageContentAnimationType.OffDemand;
+            view_updates.OptionsImageLoad.AsyncLoad = true;
+            view_updates.OptionsView.EnableAppearanceEvenRow = true;
+            view_updates.OptionsView.ShowGroupPanel = false;
+            view_updates.OptionsView.ShowIndicator = false;
+            view_updates.OptionsView.WaitAnimationOptions = DevExpress.XtraEditors.WaitAnimationOptions.Panel;
+            view_updates.RowHeight = 24;
             // 
             // clmn2_name
             // 
@@ -1181,13 +1181,13 @@ namespace GarviDex
             label_version.TabIndex = 1;
             label_version.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(7702);
             // 
-            // labe_updates
+            // label_updates
             // 
-            labe_updates.ImageOptions.Image = (System.Drawing.Image)resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(8420));
-            labe_updates.Location = new System.Drawing.Point(7, 27);
-            labe_updates.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(8486);
-            labe_updates.Size = new System.Drawing.Size(24, 24);
-            labe_updates.TabIndex = 0;
+            label_updates.ImageOptions.Image = (System.Drawing.Image)resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(8420));
+            label_updates.Location = new System.Drawing.Point(7, 27);
+            label_updates.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(8486);
+            label_updates.Size = new System.Drawing.Size(24, 24);
+            label_updates.TabIndex = 0;
             // 
             // statusStrip1
             // 
@@ -1290,8 +1290,8 @@ namespace GarviDex
             Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(9148);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(9168);
-            FormClosing += Form1_FormClosing;
-            Load += Form1_Load;
+            FormClosing += frm_main_FormClosing;
+            Load += frm_main_Load;
             contextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(panel_top)).EndInit();
             panel_top.ResumeLayout(false);
@@ -1306,8 +1306,8 @@ namespace GarviDex
             panelControl2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(group_connected_cashes)).EndInit();
             group_connected_cashes.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(gridContol1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(grid_connected_cashes)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(view_connected_cashes)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(repo_picture_connected_cashes)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(group_sync_sett)).EndInit();
             group_sync_sett.ResumeLayout(false);
@@ -1317,8 +1317,8 @@ namespace GarviDex
             ((System.ComponentModel.ISupportInitialize)(panelControl3)).EndInit();
             panelControl3.ResumeLayout(false);
             tab_scale_sync.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(gridControl3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(gridView3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(grid_scale_sync)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(view_scale_sync)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(repositoryItemRichTextEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(repo_lookup_price_type)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(repo_lookup_department)).EndInit();
@@ -1331,8 +1331,8 @@ namespace GarviDex
             tab_updating.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(groupControl2)).EndInit();
             groupControl2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(gridControl2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(gridView2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(grid_updates)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(view_updates)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(repositoryItemPictureEdit5)).EndInit();
             statusStrip1.ResumeLayout(false);
             statusStrip1.PerformLayout();

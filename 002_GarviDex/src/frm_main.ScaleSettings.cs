@@ -28,7 +28,7 @@ namespace GarviDex
         {
             // Unbinding and disabling first keeps the buttons off while the grid is empty or the
             // load returns nothing.
-            gridControl3.DataSource = null;
+            grid_scale_sync.DataSource = null;
             b1_edit.Enabled = b1_delete.Enabled = false;
 
             if (load_repository)
@@ -63,11 +63,11 @@ namespace GarviDex
             }
 
             ScaleSyncSettArr scale_settings = GetScaleSettData();
-            gridView3.ShowLoadingPanel();
-            this.gridControl3.BeginUpdate();
-            gridControl3.DataSource = scale_settings?.data;
-            this.gridControl3.EndUpdate();
-            gridView3.HideLoadingPanel();
+            view_scale_sync.ShowLoadingPanel();
+            this.grid_scale_sync.BeginUpdate();
+            grid_scale_sync.DataSource = scale_settings?.data;
+            this.grid_scale_sync.EndUpdate();
+            view_scale_sync.HideLoadingPanel();
 
             if (scale_settings != null && scale_settings.data != null)
             {
@@ -75,7 +75,7 @@ namespace GarviDex
                 btn_unload_items.Enabled = true;
                 // Refocuses the edited row by id after reload; a missing id leaves LocateByValue
                 // returning an invalid handle.
-                if (_focused_id > 0) gridView3.FocusedRowHandle =gridView3.LocateByValue("id", _focused_id);
+                if (_focused_id > 0) view_scale_sync.FocusedRowHandle =view_scale_sync.LocateByValue("id", _focused_id);
             }
             else btn_unload_items.Enabled = false;
         }
@@ -90,8 +90,8 @@ namespace GarviDex
         {
             // The id cell holds a boxed long; a null check comes before the unboxing cast, which
             // would throw on null.
-            if (gridView3.GetFocusedRowCellValue(clmn3_id) == null) return;
-            long _id = (long)gridView3.GetFocusedRowCellValue(clmn3_id);
+            if (view_scale_sync.GetFocusedRowCellValue(clmn3_id) == null) return;
+            long _id = (long)view_scale_sync.GetFocusedRowCellValue(clmn3_id);
             if (_id <= 0) return;
             // The button stays disabled while the dialog is open so a second click cannot open
             // another edit.
@@ -104,7 +104,7 @@ namespace GarviDex
 
         private void b1_delete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            object _id = gridView3.GetFocusedRowCellValue(clmn3_id);
+            object _id = view_scale_sync.GetFocusedRowCellValue(clmn3_id);
             if (_id == null) return;
             long id_settings = (long)_id;
             if (id_settings <= 0) return;
@@ -134,7 +134,7 @@ namespace GarviDex
         void ScaleSync()
         {
             // Nothing to export when the grid is unbound or empty.
-            if (gridControl3.DataSource == null || gridView3.RowCount <= 0) return;
+            if (grid_scale_sync.DataSource == null || view_scale_sync.RowCount <= 0) return;
             // Export is skipped while the desk reports an error; every nonzero status except 4000
             // also opens a notification, while 4000 just returns silently.
             if (desk_status_error != 0)

@@ -75,8 +75,8 @@ namespace GarviDex
         {
             // Setting the source to null first makes the grid rebind to the current contents of
             // the dictionary's values.
-            gridContol1.DataSource = null;
-            gridContol1.DataSource = Global.Settings.Server.ConnectedCashes.Values;
+            grid_connected_cashes.DataSource = null;
+            grid_connected_cashes.DataSource = Global.Settings.Server.ConnectedCashes.Values;
         }
         /// <summary>
         /// Starts one background sync run. It refuses while a run is active or before the first

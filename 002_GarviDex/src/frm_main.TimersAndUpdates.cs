@@ -34,7 +34,7 @@ namespace GarviDex
             {
                 // The grid is unbound while entries are removed and rebound to the live collection
                 // afterwards.
-                gridContol1.DataSource = null;
+                grid_connected_cashes.DataSource = null;
 
                 // ConnectedCashes is removed from while being enumerated. This relies on its
                 // TryRemove and enumeration tolerating that, as a concurrent dictionary does.
@@ -44,7 +44,7 @@ namespace GarviDex
                     Settings.Server.ConnectedCashes.TryRemove(item.Key, out b);
                 }
 
-                gridContol1.DataSource = Settings.Server.ConnectedCashes.Values;
+                grid_connected_cashes.DataSource = Settings.Server.ConnectedCashes.Values;
 
                 return true;
             }
@@ -165,7 +165,7 @@ namespace GarviDex
                 {
                     // refresh settings!
                     
-                    Form1_Load(null, null);
+                    frm_main_Load(null, null);
                 }
             }
             else if(setting_select.id == 3)
@@ -204,13 +204,13 @@ namespace GarviDex
         private void menu_exit_Click(object sender, EventArgs e)
         {
             minimizing = false;
-            Form1_FormClosing(this, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
+            frm_main_FormClosing(this, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
         }
         /// <summary>
         /// While minimizing is true, closing only hides the form to the tray. menu_exit clears the
         /// flag first so the confirmation and real exit run.
         /// </summary>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void frm_main_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (minimizing)
             {
@@ -218,7 +218,7 @@ namespace GarviDex
                 this.WindowState = FormWindowState.Minimized;
                 this.ShowInTaskbar = false;
 
-                notifyIcon1.Visible = true;
+                tray_icon.Visible = true;
                 this.Hide();
             }
             else
@@ -232,9 +232,9 @@ namespace GarviDex
 
                 // The tray icon is hidden and disposed before exit so it does not stay in the
                 // notification area.
-                notifyIcon1.Visible = false;
-                notifyIcon1.Icon = null; 
-                notifyIcon1.Dispose();
+                tray_icon.Visible = false;
+                tray_icon.Icon = null; 
+                tray_icon.Dispose();
                 Application.ExitThread();
             }
         }
@@ -352,7 +352,7 @@ namespace GarviDex
         private void timer_sync_interval_Tick(object sender, EventArgs e)
         {
             Sync();
-            notifyIcon1.ShowBalloonTip(1000, "Синхронизация", String.Format("Данные синхронизированы в {0}", DateTime.Now), ToolTipIcon.Info);
+            tray_icon.ShowBalloonTip(1000, "Синхронизация", String.Format("Данные синхронизированы в {0}", DateTime.Now), ToolTipIcon.Info);
 
             // scale sync
             ScaleSync();
@@ -378,7 +378,7 @@ namespace GarviDex
                     if (isCheckingUpdates)
                     {
                         btn_check_updates.Enabled = true;
-                        gridView2.HideLoadingPanel();
+                        view_updates.HideLoadingPanel();
                     }
                 }
                 isCheckingUpdates = false;
@@ -420,8 +420,8 @@ namespace GarviDex
                 isCheckingUpdates = true;
                 btn_check_updates.Enabled = false;
 
-                gridControl2.DataSource = null;
-                gridView2.ShowLoadingPanel();
+                grid_updates.DataSource = null;
+                view_updates.ShowLoadingPanel();
 
                 // Any earlier check thread is aborted before being replaced, so at most one
                 // checker thread exists.
@@ -443,9 +443,9 @@ namespace GarviDex
             {
                 // Undoes what StartUpdateCheckingThread set while the check ran and shows the list.
                 UpdateListMain = eUpdateList_ ?? new List<UpdateGrid>();
-                gridView2.HideLoadingPanel();
-                gridControl2.DataSource = UpdateListMain;
-                gridControl2.RefreshDataSource();
+                view_updates.HideLoadingPanel();
+                grid_updates.DataSource = UpdateListMain;
+                grid_updates.RefreshDataSource();
                 btn_update_all.Visible = UpdateListMain.Exists(u => u.status != Models.SYS.UpdateStatus.Ok);
                 btn_check_updates.Enabled = true;
                 isCheckingUpdates = false;
@@ -560,7 +560,7 @@ namespace GarviDex
 
             Action action = () => 
             {
-                gridControl2.RefreshDataSource();
+                grid_updates.RefreshDataSource();
                 isUpdating = false;
                 SettingsInitialization();
             };

@@ -60,7 +60,7 @@ namespace GarviDex
         public int desk_status_error { get; private set; }
         public bool first_desk_checked { get; set; }
         /// <summary>
-        /// The form is built before any settings or database work. Loading starts in Form1_Load,
+        /// The form is built before any settings or database work. Loading starts in frm_main_Load,
         /// not here.
         /// </summary>
         public frm_main()
@@ -84,7 +84,7 @@ namespace GarviDex
         /// Startup order: sync settings, then any pending update, then the database, the hub and
         /// the API. The database step is skipped entirely while an update result reports a failure.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void frm_main_Load(object sender, EventArgs e)
         {
             Assembly thisExe = Assembly.GetExecutingAssembly();
 
@@ -167,7 +167,7 @@ namespace GarviDex
         private void InitializeBySyncSett()
         {
             // GetConnection() is dereferenced without a null check here. A missing connection
-            // setting throws, which Form1_Load reports as error 3000.
+            // setting throws, which frm_main_Load reports as error 3000.
             status_label_sync_in_conn_info.Text = Setting.GetConnection().api.base_url + @"/" + Setting.GetConnection().api._login + @"/" + Setting.GetConnection().api.user_name;
             status_label_sync_out_conn_info.Text = Setting.GetConnection().local_db.data_source + @":" + Setting.GetConnection().local_db.database;
 
@@ -209,7 +209,7 @@ namespace GarviDex
             if (File.Exists(UpdateListPath))
             {
                 // The file is expected to hold a JSON array of UpdateGrid. Invalid JSON throws out
-                // of Form1_Load.
+                // of frm_main_Load.
                 UpdateGrid[] upd_list = JsonConvert.DeserializeObject<UpdateGrid[]>(File.ReadAllText(UpdateListPath));
                 if (upd_list.NotNullAndHasLength() == true)
                 {
@@ -219,9 +219,9 @@ namespace GarviDex
                     if (upd_result != null && upd_result.status != Models.SYS.UpdateStatus.Ok)
                         exit = true;
 
-                    gridControl2.BeginUpdate();
-                    gridControl2.DataSource = upd_list;
-                    gridControl2.EndUpdate();
+                    grid_updates.BeginUpdate();
+                    grid_updates.DataSource = upd_list;
+                    grid_updates.EndUpdate();
                     tabControl.SelectedTabPage = tab_updating;
 
                     // The update process continues using the restored list before the database is
@@ -555,8 +555,8 @@ namespace GarviDex
         {
             Action act = delegate
             {
-                gridContol1.DataSource = GridClientObeservableCollectionPersistent.Current();
-                gridContol1.RefreshDataSource();
+                grid_connected_cashes.DataSource = GridClientObeservableCollectionPersistent.Current();
+                grid_connected_cashes.RefreshDataSource();
             };
 
             if (this.InvokeRequired)
@@ -574,7 +574,7 @@ namespace GarviDex
         }
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.NotifyIcon notifyIcon1;
+        private System.Windows.Forms.NotifyIcon tray_icon;
         private DevExpress.XtraEditors.PanelControl panel_top;
         private DevExpress.XtraEditors.SimpleButton btn_sync_setting;
         private System.Windows.Forms.ContextMenuStrip contextMenu;
@@ -590,10 +590,10 @@ namespace GarviDex
         private DevExpress.XtraTab.XtraTabPage tab_updating;
         private DevExpress.XtraEditors.SimpleButton btn_update_all;
         private DevExpress.XtraEditors.LabelControl label_version;
-        private DevExpress.XtraEditors.LabelControl labe_updates;
+        private DevExpress.XtraEditors.LabelControl label_updates;
         private DevExpress.XtraEditors.GroupControl group_connected_cashes;
-        private DevExpress.XtraGrid.GridControl gridContol1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.GridControl grid_connected_cashes;
+        private DevExpress.XtraGrid.Views.Grid.GridView view_connected_cashes;
         private DevExpress.XtraGrid.Columns.GridColumn clmn1_cash_id;
         private DevExpress.XtraGrid.Columns.GridColumn clmn1_cash_status;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repo_picture_connected_cashes;
@@ -608,8 +608,8 @@ namespace GarviDex
         private DevExpress.XtraEditors.LabelControl label_exchange_server_caption;
         private System.Windows.Forms.Timer timer_expired_tcp_conn;
         private DevExpress.XtraEditors.GroupControl groupControl2;
-        private DevExpress.XtraGrid.GridControl gridControl2;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraGrid.GridControl grid_updates;
+        private DevExpress.XtraGrid.Views.Grid.GridView view_updates;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit5;
         private DevExpress.XtraGrid.Columns.GridColumn clmn2_name;
         private DevExpress.XtraGrid.Columns.GridColumn clmn2_old_ver;
@@ -638,8 +638,8 @@ namespace GarviDex
         private DevExpress.XtraEditors.PanelControl panelControl3;
         private System.Windows.Forms.Timer session_life_timer;
         private System.Windows.Forms.Timer timer_cancel_queue_cheques;
-        private DevExpress.XtraGrid.GridControl gridControl3;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
+        private DevExpress.XtraGrid.GridControl grid_scale_sync;
+        private DevExpress.XtraGrid.Views.Grid.GridView view_scale_sync;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
         private DevExpress.XtraBars.StandaloneBarDockControl standaloneBarDockControl1;
         private DevExpress.XtraBars.BarManager barManager1;

@@ -36,7 +36,7 @@ namespace GarviDex.Tests
             {
                 Assert.True(hub.Invoke("SendStatus", new ClientInfo { id = 41, version = 10203, status = ClientStatus.IsWorking, app = App.POS }).Wait(20000));
 
-                var grid = bridge.Control<Control>("gridContol1");
+                var grid = bridge.Control<Control>("grid_connected_cashes");
                 Bridge.WaitFor(() => (Program.MainForm.Invoke((Func<object>)(() => grid.GetType().GetProperty("DataSource").GetValue(grid))) as IEnumerable)?
                     .Cast<TCPOperatingCashConnected>().Any(t => t.operating_cash_id == 41 && t.status == ClientStatus.IsWorking && t.pos_version2 == "1.2.3") == true,
                     "till 41 in the grid");

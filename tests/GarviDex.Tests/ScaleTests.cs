@@ -46,7 +46,7 @@ namespace GarviDex.Tests
 
             // The window lists the new setting once its add handler's dialog has returned (a read sent while the
             // dialog is being hidden can run before that): unload is clicked when the row is there, as a user would.
-            Bridge.WaitFor(() => Bridge.Ui(() => bridge.Control<DevExpress.XtraGrid.Views.Grid.GridView>("gridView3").RowCount) > 0, "the new setting listed");
+            Bridge.WaitFor(() => Bridge.Ui(() => bridge.Control<DevExpress.XtraGrid.Views.Grid.GridView>("view_scale_sync").RowCount) > 0, "the new setting listed");
             bridge.OnUi("btn_unload_items_Click", null, EventArgs.Empty);
 
             // The two piece items of department 1, by code descending; price in hundredths (3500 -> 35.00).

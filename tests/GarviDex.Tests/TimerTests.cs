@@ -94,9 +94,9 @@ namespace GarviDex.Tests
         public void Closing_hides_to_the_tray_show_brings_it_back_and_exit_asks_first()
         {
             var form = Program.MainForm;
-            bridge.OnUi("Form1_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            bridge.OnUi("frm_main_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
             Assert.False(Bridge.Ui(() => form.Visible));
-            Assert.True(Bridge.Ui(() => bridge.Control<NotifyIcon>("notifyIcon1").Visible));
+            Assert.True(Bridge.Ui(() => bridge.Control<NotifyIcon>("tray_icon").Visible));
 
             bridge.OnUi("menu_show_form_Click", null, EventArgs.Empty);
             Assert.True(Bridge.Ui(() => form.Visible && form.WindowState == FormWindowState.Normal));

@@ -49,7 +49,7 @@ namespace GarviDex.Tests
             Assert.Equal("1.0.0 -> 1.0.1", app.old_ver + " -> " + app.new_ver);
             var till = Listed.Single(u => u.project == UpdateProject.Pos && (u.pos_id == 71 || u.pos_id == 72));
             Assert.Equal("71: 1.0.0 -> 1.1.0", till.pos_id + ": " + till.old_ver + " -> " + till.new_ver);
-            Assert.Same(Listed, Bridge.Ui(() => bridge.Control<DevExpress.XtraGrid.GridControl>("gridControl2").DataSource)); // the update tab's grid
+            Assert.Same(Listed, Bridge.Ui(() => bridge.Control<DevExpress.XtraGrid.GridControl>("grid_updates").DataSource)); // the update tab's grid
         }
 
         [Fact]
