@@ -17,9 +17,9 @@ namespace Ixdator
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.bWorker0 = new System.ComponentModel.BackgroundWorker();
-            this.bWorker01 = new System.ComponentModel.BackgroundWorker();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.worker_get_files = new System.ComponentModel.BackgroundWorker();
+            this.worker_merge = new System.ComponentModel.BackgroundWorker();
+            this.timer_elapsed = new System.Windows.Forms.Timer(this.components);
             this.main_progress = new System.Windows.Forms.ProgressBar();
             this.sub_progress = new System.Windows.Forms.ProgressBar();
             this.edit_path = new System.Windows.Forms.TextBox();
@@ -31,25 +31,25 @@ namespace Ixdator
             this.label_sub_process = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // bWorker0
+            // worker_get_files
             // 
-            this.bWorker0.WorkerReportsProgress = true;
-            this.bWorker0.WorkerSupportsCancellation = true;
-            this.bWorker0.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bWorker0_DoWork);
-            this.bWorker0.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bWorker0_RunWorkerCompleted);
+            this.worker_get_files.WorkerReportsProgress = true;
+            this.worker_get_files.WorkerSupportsCancellation = true;
+            this.worker_get_files.DoWork += new System.ComponentModel.DoWorkEventHandler(this.worker_get_files_DoWork);
+            this.worker_get_files.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.worker_get_files_RunWorkerCompleted);
             // 
-            // bWorker01
+            // worker_merge
             // 
-            this.bWorker01.WorkerReportsProgress = true;
-            this.bWorker01.WorkerSupportsCancellation = true;
-            this.bWorker01.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bWorker01_DoWork);
-            this.bWorker01.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bWorker01_RunWorkerCompleted);
+            this.worker_merge.WorkerReportsProgress = true;
+            this.worker_merge.WorkerSupportsCancellation = true;
+            this.worker_merge.DoWork += new System.ComponentModel.DoWorkEventHandler(this.worker_merge_DoWork);
+            this.worker_merge.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.worker_merge_RunWorkerCompleted);
             // 
-            // timer1
+            // timer_elapsed
             // 
-            this.timer1.Enabled = true;
-            this.timer1.Interval = 500;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer_elapsed.Enabled = true;
+            this.timer_elapsed.Interval = 500;
+            this.timer_elapsed.Tick += new System.EventHandler(this.timer_elapsed_Tick);
             // 
             // main_progress
             // 
@@ -161,9 +161,9 @@ namespace Ixdator
             this.PerformLayout();
         }
 
-        private System.ComponentModel.BackgroundWorker bWorker0;
-        private System.ComponentModel.BackgroundWorker bWorker01;
-        private System.Windows.Forms.Timer timer1;
+        private System.ComponentModel.BackgroundWorker worker_get_files;
+        private System.ComponentModel.BackgroundWorker worker_merge;
+        private System.Windows.Forms.Timer timer_elapsed;
         private System.Windows.Forms.ProgressBar main_progress;
         private System.Windows.Forms.ProgressBar sub_progress;
         private System.Windows.Forms.TextBox edit_path;

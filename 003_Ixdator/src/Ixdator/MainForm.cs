@@ -73,7 +73,7 @@ namespace Ixdator
                 }
 
                 label_action.Text = "Getting files";
-                bWorker0.RunWorkerAsync();
+                worker_get_files.RunWorkerAsync();
             }
         }
 
@@ -215,7 +215,7 @@ namespace Ixdator
             edit_path.Visible = false;
 
             main_sw_timer.Stop();
-            timer1.Stop();
+            timer_elapsed.Stop();
         }
         private bool Count()
         {
@@ -246,7 +246,7 @@ namespace Ixdator
             }
         }
 
-        private void bWorker0_DoWork(object sender, DoWorkEventArgs e)
+        private void worker_get_files_DoWork(object sender, DoWorkEventArgs e)
         {
             
             e.Result = UpdateAction.GettingFiles();
@@ -260,13 +260,13 @@ namespace Ixdator
                 return;
             }
         }
-        private void bWorker0_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void worker_get_files_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             bool result = (bool)e.Result;
 
             if (result)
             {
-                this.bWorker01.RunWorkerAsync();
+                this.worker_merge.RunWorkerAsync();
                 label_action.Text = "Preparing updates";
             }
             else
@@ -275,7 +275,7 @@ namespace Ixdator
             }
         }
 
-        private void bWorker01_DoWork(object sender, DoWorkEventArgs e)
+        private void worker_merge_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -297,7 +297,7 @@ namespace Ixdator
                 MessageBox.Show(msg);
             }
         }
-        private void bWorker01_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void worker_merge_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             int result = (int)e.Result;
 
@@ -311,7 +311,7 @@ namespace Ixdator
             else
             {
                 main_sw_timer.Stop();
-                timer1.Stop();
+                timer_elapsed.Stop();
                 label_action.Text = "Your application is up to date";
                 System.Threading.Thread.Sleep(1000);
                 this.Close();
@@ -485,10 +485,10 @@ namespace Ixdator
             label_downloading_progress_desc.Visible = false;
             label_downloading_progress.Visible = false;
             this.main_sw_timer.Stop();
-            this.timer1.Stop();
+            this.timer_elapsed.Stop();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timer_elapsed_Tick(object sender, EventArgs e)
         {
             this.label_timer.Text = main_sw_timer.Elapsed.ToString(@"mm\:ss");
         }
