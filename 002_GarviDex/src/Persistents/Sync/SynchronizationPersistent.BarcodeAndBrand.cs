@@ -95,13 +95,13 @@ namespace GarviDex.Persistents.Sync
                         sync.value.QuotedStr().Trim(),
                         Convert.ToInt32(sync.base_).ToString(),
                         Convert.ToInt32(sync.deleted).ToString(),
-                        Constants.v + UnixTimeStamp.ConvertFromUnixTimestampLocal(sync.last_update) + Constants.v
+                        Constants.quote + UnixTimeStamp.ConvertFromUnixTimestampLocal(sync.last_update) + Constants.quote
                     };
 
-                c.SQL = Constants.your
-                             + string.Join(Constants.J, fields)
-                             + Constants.included
-                             + string.Join(Constants.J, values) + Constants.s;
+                c.SQL = Constants.insert_barcode
+                             + string.Join(Constants.delimiter, fields)
+                             + Constants.values
+                             + string.Join(Constants.delimiter, values) + Constants.matching_id;
 
                 if (!c.Execute())
                 {
@@ -118,7 +118,7 @@ namespace GarviDex.Persistents.Sync
                         return;
                     }
 
-                    c.SQL = Constants.of + string.Format(Constants.set_status_id, (int)UnsyncType.Failed,
+                    c.SQL = Constants.update_sync_process + string.Format(Constants.set_status_id, (int)UnsyncType.Failed,
                                                                                   (int)SyncType.barcode);
 
                     if (!c.Execute())
@@ -187,8 +187,8 @@ namespace GarviDex.Persistents.Sync
                 return;
             }
 
-            c.SQL = Constants.of + string.Format(Constants.update_next_start, (int)UnsyncType.Synced)
-                         + Constants.set_parse + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) + Constants.v
+            c.SQL = Constants.update_sync_process + string.Format(Constants.update_next_start, (int)UnsyncType.Synced)
+                         + Constants.set_parse + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) + Constants.quote
                          + string.Format(Constants.where_sync_id, (int)SyncType.barcode);
 
             if (!c.Execute())
@@ -318,13 +318,13 @@ namespace GarviDex.Persistents.Sync
                         sync.id.ToString(),
                         sync.name.Trim().QuotedStr(),
                         Convert.ToInt32(sync.deleted).ToString(),
-                        Constants.v + UnixTimeStamp.ConvertFromUnixTimestampLocal(sync.last_update) + Constants.v
+                        Constants.quote + UnixTimeStamp.ConvertFromUnixTimestampLocal(sync.last_update) + Constants.quote
                     };
 
                 c.SQL = Constants.insert_brand
-                             + string.Join(Constants.J, fields)
-                             + Constants.included
-                             + string.Join(Constants.J, values) + Constants.insert_brand_end;
+                             + string.Join(Constants.delimiter, fields)
+                             + Constants.values
+                             + string.Join(Constants.delimiter, values) + Constants.matching_id;
 
                 if (!c.Execute())
                 {
@@ -341,7 +341,7 @@ namespace GarviDex.Persistents.Sync
                         return;
                     }
 
-                    c.SQL = Constants.of + string.Format(Constants.set_status_id, (int)UnsyncType.Failed,
+                    c.SQL = Constants.update_sync_process + string.Format(Constants.set_status_id, (int)UnsyncType.Failed,
                                                                                   (int)SyncType.brand);
 
                     if (!c.Execute())
@@ -379,8 +379,8 @@ namespace GarviDex.Persistents.Sync
                 return;
             }
 
-            c.SQL = Constants.of + string.Format(Constants.update_next_start, (int)UnsyncType.Synced)
-                         + Constants.set_parse + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) + Constants.v
+            c.SQL = Constants.update_sync_process + string.Format(Constants.update_next_start, (int)UnsyncType.Synced)
+                         + Constants.set_parse + UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date) + Constants.quote
                          + string.Format(Constants.where_sync_id, (int)SyncType.brand);
 
             if (!c.Execute())

@@ -22,18 +22,16 @@ namespace GarviDex.Persistents.Sync
         /// <summary>Base of the user sync addresses (relative to the API base address).</summary>
         public const string servAddr = "sync";
         public const string delimiter = ",";
-        public const string J = ",";
         /// <summary>Quote around a date literal.</summary>
-        public const string v = "'";
-        public const string your = "UPDATE OR INSERT INTO barcode (";
+        public const string quote = "'";
+        public const string insert_barcode = "UPDATE OR INSERT INTO barcode (";
         public const string insert_brand = "UPDATE OR INSERT INTO brand (";
-        public const string included = ") VALUES (";
-        public const string s = ") MATCHING (id)";
-        public const string insert_brand_end = ") MATCHING (id)";
-        public const string of = "UPDATE sync_process SET ";
+        public const string values = ") VALUES (";
+        public const string matching_id = ") MATCHING (id)";
+        public const string update_sync_process = "UPDATE sync_process SET ";
         /// <summary>{0} status, {1} table.</summary>
         public const string set_status_id = "status = {0} WHERE table_id = {1}";
-        /// <summary>{0} status; followed by set_parse, the date, v and where_sync_id.</summary>
+        /// <summary>{0} status; followed by set_parse, the date, quote and where_sync_id.</summary>
         public const string update_next_start = "status = {0}";
         public const string set_parse = ", datetimecr = '";
         /// <summary>{0} table.</summary>
