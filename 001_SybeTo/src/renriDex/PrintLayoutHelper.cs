@@ -73,6 +73,9 @@ namespace renriDex
                     value = value.Remove(nextControlCharIndex, 1);
                 }
             }
+            // The later blocks have no blank checks, so a marker may sit at the end of the text;
+            // their widths are measured with trailing spaces counted, one format for all of them.
+            StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
             // Each later marker works on text already padded by the blocks above. Its width
             // therefore includes their padding, and the order of these blocks matters.
             nextControlCharIndex = value.IndexOf(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(~974233628 ^ -974165997));
@@ -82,14 +85,12 @@ namespace renriDex
                 // still gets padded.
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1079754424 ^ -1079675208), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
                 SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-190242972 ^ -190248658));
                     objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
-                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -100,14 +101,12 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(2117225506 ^ 2117303262), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
                 SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(1568150702 - 2100543571) ^ -532321197));
                     objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
-                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -118,14 +117,12 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-1750338783 + -188753607) ^ -1939147692), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
                 SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-1159272377 ^ -1159212963));
                     objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
-                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -136,14 +133,12 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(196146255 >> 2 ^ 49087795), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
                 SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(2117225506 ^ 2117240574));
                     objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
-                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
@@ -154,20 +149,19 @@ namespace renriDex
             {
                 value = value.Replace(KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(-124620027 ^ 262131949 ^ -150168636), "");
                 graphicsObj.PageUnit = GraphicsUnit.Pixel;
-                StringFormat trailingFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
                 SizeF objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 while (objSizeF.Width < textWidthPx)
                 {
                     value = value.Insert(nextControlCharIndex, KqvasCjMUC02gyijgBdH.d3LNNHjMNd3pphQJsrQW.IOvjMKAYsD0(unchecked(-1277299663 + -877014821) ^ 2140601652));
                     objSizeF = graphicsObj.MeasureString(value, font, PointF.Empty, trailingFormat);
                 }
-                trailingFormat.Dispose();
                 if (objSizeF.Width > textWidthPx)
                 {
                     value = value.Remove(nextControlCharIndex, 1);
                 }
             }
             // If no marker is found, the text is returned unchanged.
+            trailingFormat.Dispose();
             return value;
         }
     }
