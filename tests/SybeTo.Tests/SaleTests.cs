@@ -139,6 +139,18 @@ namespace SybeTo.Tests
         }
 
         [Fact]
+        public void ItemSearch_WithTheTickedCriteria_KeepsEachOne_AndLeavesTheCodeOutForText()
+        {
+            var r = new PersistentRetail();                                                        // frm_item_search's ticked categories
+            var byBarcodeOrCode = r.SearchItem("0024", SearchCriteria.Custom, new[] { 4, 1 });    // the barcode part, then the code
+            Assert.Equal(0, r.ErrorNo);
+            Assert.Contains(byBarcodeOrCode, i => i.id == 1002);
+            var byNameOrCode = r.SearchItem("apples", SearchCriteria.Custom, new[] { 2, 1 });     // text that is no code
+            Assert.Equal(0, r.ErrorNo);
+            Assert.Contains(byNameOrCode, i => i.id == 1003);
+        }
+
+        [Fact]
         public void CancelSale_MarksTheDocumentCancelled_AndIsRefusedWhileAPaymentIsLive()
         {
             string sale = NewSale();

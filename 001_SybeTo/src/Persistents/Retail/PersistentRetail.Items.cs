@@ -135,7 +135,7 @@ namespace SybeTo.Persistents.Retail
                         // Trying to find numbers only
                         if (uint.TryParse(_search_str, out res))
                         {
-                            fullSearch = string.Format(" i.ID = {0}", res);
+                            fullSearch += string.Format(" i.ID = {0}", res);
                             // Add only if not the last row in search
                             if (i < _custom.Length - 1)
                             {
@@ -153,6 +153,10 @@ namespace SybeTo.Persistents.Retail
                         }
                     }
                 }
+                // A code criterion that the text can't be gives no condition, so the OR left by
+                // the criterion before it is dropped.
+                if (fullSearch.EndsWith(" OR "))
+                    fullSearch = fullSearch.Remove(fullSearch.Length - 4);
             }
             else
             {
