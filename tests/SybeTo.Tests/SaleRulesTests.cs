@@ -27,6 +27,7 @@ namespace SybeTo.Tests
         readonly CashDeskDatabase db;
         readonly string sale;
         readonly List<string> Shown = new List<string>();
+        DialogResult confirm = DialogResult.None; // the answer to a confirmation; None closes it
 
         public SaleRulesTests(CashDeskDatabase db)
         {
@@ -59,7 +60,11 @@ namespace SybeTo.Tests
                             var open = new List<Form>();
                             foreach (Form f in Application.OpenForms) open.Add(f);
                             foreach (Form f in open)
-                                if (f != form && f.Modal) { lock (Shown) Shown.Add(f.GetType().Name); f.Close(); }
+                                if (f != form && f.Modal)
+                                {
+                                    lock (Shown) Shown.Add(f.GetType().Name);
+                                    if (f is frm_message_ok_cancel && confirm != DialogResult.None) f.DialogResult = confirm; else f.Close();
+                                }
                         };
                         watch.Start();
                         foreach (var step in steps) step(form);
@@ -140,6 +145,23 @@ namespace SybeTo.Tests
             Assert.Equal(0m, Sum("1 = 1"));
             Assert.Equal(TaskStatus.RanToCompletion, card.Status);
             Assert.Equal(DialogResult.Cancel, children);
+        }
+
+        [Fact]
+        public void ClosingWithRowsWithoutTheRightToCancel_KeepsTheScreenAndTheSaleOpen()
+        {
+            int cancelSale = (int)PersistentRetail.PermissionEnum.doc_sale_status_cancel_sale;
+            db.Exec("DELETE FROM admin_user_permissions WHERE admin_user_id = @p0 AND permission_id = @p1", CashDeskDatabase.User, cancelSale);
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            confirm = DialogResult.OK;                                                     // the cashier confirms the cancel
+            try
+            {
+                OnScreen(Scan("2101002000039"), form => Call(form, "frm_rmk_FormClosing", form, closing));
+            }
+            finally { db.Exec("INSERT INTO admin_user_permissions (admin_user_id, permission_id) VALUES (@p0, @p1)", CashDeskDatabase.User, cancelSale); }
+            Assert.True(closing.Cancel);
+            Assert.Contains("frm_message", Shown);
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT sale_status FROM doc_sales WHERE uuid = @p0", sale)));
         }
 
         [Fact]

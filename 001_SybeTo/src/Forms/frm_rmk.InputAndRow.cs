@@ -366,6 +366,7 @@ namespace SybeTo.Forms
                     if (!persistentRetail.CheckPermission(PersistentRetail.PermissionEnum.doc_sale_status_cancel_sale))
                     {
                         new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
+                        e.Cancel = true;
                         return;
                     }
                 }
