@@ -64,6 +64,15 @@ namespace GarviDex.Tests
         }
 
         [Fact]
+        public void Stock_quantities_from_the_api_are_committed_when_no_sync_period_is_open()
+        {
+            bridge.Api.Answers["/app/api/sync/balance"] = r => (200, "{\"ok\":true,\"result\":[{\"item_id\":1002,\"stock_id\":7,\"quantity\":12.5,\"last_update\":1765000000}]}");
+            var sync = new GarviDex.Persistents.Sync.SynchronizationPersistent();
+            Assert.True(sync.PullCurrentQuantity().Wait(30000), "quantities pulled");
+            Assert.Equal(12.5m, Convert.ToDecimal(bridge.Scalar("SELECT quantity FROM items_quantities WHERE item_id = 1002 AND warehouse_id = 7")));
+        }
+
+        [Fact]
         public void Auto_sync_switch_and_interval_are_saved_and_the_timer_runs_the_sync()
         {
             var (connection, hub) = Bridge.Till();

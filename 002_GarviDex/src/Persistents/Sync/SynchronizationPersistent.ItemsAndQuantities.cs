@@ -54,7 +54,7 @@ namespace GarviDex.Persistents.Sync
 
                 foreach (ItemSync item in items)
                 {
-                    var fields = new List<string> { "CODE", "BARCODE", "NAME", "ARTIFICAL", "UNIT_ID", "UNIT2_ID", "KDT", "VAT_ID", "SIZE_ID", "COLOR_ID", "BRAND_ID",
+                    var fields = new List<string> { "ID", "CODE", "NAME", "ARTIFICAL", "UNIT_ID", "UNIT2_ID", "KDT", "VAT_ID", "SIZE_ID", "COLOR_ID", "BRAND_ID",
                         "PRODUCER_ID", "COUNTRY_ID", "DEPARTMENT_ID", "GROUP_ID", "DELETE_MARK", "DELETED", "LAST_UPDATE", "ITEM_TYPE", "ICPS",
                         "LABELED", "COMMISSION_INN", "PACK_CODE", "COMPOUND", "PARENT_ID", "HAS_CHILD" };
 
@@ -220,7 +220,11 @@ namespace GarviDex.Persistents.Sync
             }
 
             if (start_date < 1)
+            {
+                if (!db.CommitTransact()) { ErrorNo = db.ErrorNo; ErrorDescription = db.ErrorDescription; db.RollBackTransact(); }
+                db.CloseConnection(184);
                 return;
+            }
 
             db.SQL = $@"UPDATE SYNC_PROCESS SET SRV_LAST_UPDATE='{System.UnixTimeStamp.ConvertFromUnixTimestampLocal(start_date)}', 
                             LAST_UPDATE = 'now' WHERE SYNC_TYPE={38};";
