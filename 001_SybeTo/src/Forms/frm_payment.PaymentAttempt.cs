@@ -205,9 +205,13 @@ namespace SybeTo.Forms
 
             bool payment_success_result = persistentRetail.PerformPayment_PromoBonus(promoBonusPayment, true);
 
+            // The service has already withdrawn the bonus, so a failed local finalise cancels the
+            // withdrawal there and the local row here.
             if (persistentRetail.ErrorNo > 0)
             {
                 new frm_message(new Error(persistentRetail.ErrorNo, persistentRetail.ErrorDescription), this);
+                await promoBonusApi.CancelPayment(insert_uuid.new_uuid);
+                persistentRetail.Cancel_CreatedPayment_PromoBonus(insert_uuid.new_uuid);
 
                 return false;
             }
@@ -215,6 +219,8 @@ namespace SybeTo.Forms
             if (!payment_success_result)
             {
                 new frm_message("Ошибка при оплате бонусом на 3!", this);
+                await promoBonusApi.CancelPayment(insert_uuid.new_uuid);
+                persistentRetail.Cancel_CreatedPayment_PromoBonus(insert_uuid.new_uuid);
 
                 return false;
             }

@@ -364,14 +364,20 @@ namespace SybeTo.Forms
             // The local payment is marked as performed only after the server confirmed it. The
             // argument false is passed as the code shows and is not interpreted here.
             var _result_performpromopayment = _persistent.PerformPayment_PromoBonus(_prom_bon, false);
+            // The server has already performed the payment, so a failed local mark cancels it there
+            // and the local record here.
             if (_persistent.ErrorNo > 0)
             {
                 new frm_message(new Error(_persistent.ErrorNo, _persistent.ErrorDescription), this);
+                await _api.CancelPayment(_insert_result.new_uuid);
+                _persistent.Cancel_CreatedPayment_PromoBonus(_insert_result.new_uuid);
                 return false;
             }
             if (_result_performpromopayment == false)
             {
                 new frm_message("BWgk5Fn+3ypkGhtkOFOaWmhCxRSnTueHN78KNI77NSBcE54xF/DSPf1No3L/LadfIZ3z7nosTVo72ZV9ftSOIg==", this);
+                await _api.CancelPayment(_insert_result.new_uuid);
+                _persistent.Cancel_CreatedPayment_PromoBonus(_insert_result.new_uuid);
                 return false;
             }
 

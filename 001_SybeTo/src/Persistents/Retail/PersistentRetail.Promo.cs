@@ -369,13 +369,13 @@ namespace SybeTo.Persistents.Retail
         }
 
         /// <summary>
-        /// Deletes the row only while it is still in the created state, so a performed operation is
-        /// never removed here.
+        /// Deletes the row of the service operation uuid (kept in api_bonus_opr_uuid) only while it
+        /// is still in the created state, so a performed operation is never removed here.
         /// </summary>
         public bool Cancel_CreatedPayment_PromoBonus(string _uuid)
         {
             return SqlExecute(
-                "DELETE FROM promo_oprs WHERE uuid = '" + SqlText(_uuid) + "' "
+                "DELETE FROM promo_oprs WHERE api_bonus_opr_uuid = '" + SqlText(_uuid) + "' "
                 + " and opr_status = " + (int)PromoOprStatus.promo_opr_is_created);
         }
 
