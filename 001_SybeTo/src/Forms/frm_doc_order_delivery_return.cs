@@ -376,7 +376,7 @@ namespace SybeTo.Forms
                 //смяна на статуса на доставката
                 DocOrderDeliveryApi.DocOrderDeliveryClient doc_client = new DocOrderDeliveryApi.DocOrderDeliveryClient(ref SignalR_client);
                 // The order status is changed before anything is written locally. If a later step
-                // fails, the order stays marked ReturnPaying with no stock operations recorded.
+                // fails, the order gets its status back.
                 var update = await doc_client.SetStatus(doc_order_delivery.id, SybeTo.Models.DocOrderDeliverys.DocOrderDelivery_StatusEnum.ReturnPaying);
                 if (!string.IsNullOrWhiteSpace(doc_client.GetLastError()))
                 {
@@ -406,6 +406,7 @@ namespace SybeTo.Forms
                 if (ps.ErrorNo > 0)
                 {
                     new frm_message(new Error(ps.ErrorNo, ps.ErrorDescription), this);
+                    await doc_client.SetStatus(doc_order_delivery.id, (SybeTo.Models.DocOrderDeliverys.DocOrderDelivery_StatusEnum)doc_order_delivery.status_id);
                     this.Enabled = true;
                     return;
                 }
@@ -413,6 +414,7 @@ namespace SybeTo.Forms
                 if (!pr)
                 {
                     new frm_message("Не съхранихме промените в доставката!", this);
+                    await doc_client.SetStatus(doc_order_delivery.id, (SybeTo.Models.DocOrderDeliverys.DocOrderDelivery_StatusEnum)doc_order_delivery.status_id);
                     this.Enabled = true;
                     return;
                 }
@@ -446,12 +448,14 @@ namespace SybeTo.Forms
                 if (ps.ErrorNo > 0)
                 {
                     new frm_message(new Error(ps.ErrorNo, ps.ErrorDescription), this);
+                    await doc_client.SetStatus(doc_order_delivery.id, (SybeTo.Models.DocOrderDeliverys.DocOrderDelivery_StatusEnum)doc_order_delivery.status_id);
                     this.Enabled = true;
                     return;
                 }
                 if (!stock_saved)
                 {
                     new frm_message("Не успяхме да съхраним складова операция за върнатата позиция", this);
+                    await doc_client.SetStatus(doc_order_delivery.id, (SybeTo.Models.DocOrderDeliverys.DocOrderDelivery_StatusEnum)doc_order_delivery.status_id);
                     this.Enabled = true;
                     return;
                 }
