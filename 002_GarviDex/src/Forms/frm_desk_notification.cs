@@ -143,7 +143,7 @@ namespace GarviDex.Forms
             {
                 System.Net.WebClient webClient = new System.Net.WebClient();
                 string url = $"https://updates.example/api/get_file?filename=" + zenvalin_path+ "&company_GUID={company_guid}";
-                webClient.DownloadFile(Setting.UpdateServerUrl(url), zenvalin_path);
+                webClient.DownloadFile(Setting.UpdateServerUrl(url), Environment.CurrentDirectory + zenvalin_path);
                 return true;
             }
             catch (Exception ex)
