@@ -60,6 +60,8 @@ namespace SybeTo.Tests
         public void CashInOut_JournalShowsTheOperationsAndTotals_AndCashOutAboveTheDrawerIsRefused()
         {
             var retail = new PersistentRetail();
+            Assert.Equal(0m, retail.GetCashBalance());          // no session open: nothing in the drawer
+            Assert.Equal(0, retail.ErrorNo);
             Assert.NotNull(retail.CashSessionOpen().Result);
 
             Assert.True(retail.AddCashOperations(1, 3, 100m));
@@ -69,11 +71,23 @@ namespace SybeTo.Tests
 
             DateTime from = DateTime.Today, to = DateTime.Today.AddDays(1).AddSeconds(-1);
             var journal = new PersistentRetail();
-            CashOperation[] operations = journal.GetCashOperations(from, to);
-            Assert.Equal(0, journal.ErrorNo);
+            CashOperation[] operations;
+            CashAmountDetails totals;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // a day-first culture whose dates the database would read month first
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                operations = journal.GetCashOperations(from, to);
+                Assert.Equal(0, journal.ErrorNo);
+                totals = journal.GetCashAmountDetails(from, to);
+                Assert.Equal(0, journal.ErrorNo);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
             Assert.Equal(new[] { "3:100.00", "4:30.00" }, operations.OrderBy(o => o.id).Select(o => o.type.id + ":" + o.value.ToString("0.00")).ToArray());
-            CashAmountDetails totals = journal.GetCashAmountDetails(from, to);
-            Assert.Equal(0, journal.ErrorNo);
             Assert.Equal(100m, totals.income);
             Assert.Equal(30m, totals.outcome);
             Assert.Equal(70m, totals.current_amount);

@@ -151,6 +151,34 @@ namespace SybeTo.Tests
         }
 
         [Fact]
+        public void FastItems_ArePricedWithTheirVat_AndPinningTogglesTheFavourite()
+        {
+            var r = new PersistentRetail();                                   // frm_fast_items' ungrouped buttons
+            long water = r.AddFastItem(1001, 0), choc = r.AddFastItem(1002, 0);
+            db.Exec("UPDATE items SET vat_group_id = 0 WHERE id = 1002");     // a VAT group with no rate
+            try
+            {
+                Assert.Equal(0, r.ErrorNo);
+                FastItem[] items = r.GetFastItems(0, 0);
+                Assert.Equal(0, r.ErrorNo);
+                Assert.Equal(3920m, items.Single(i => i.id == water).price);   // 3500 and 12 %
+                Assert.Equal(12000m, items.Single(i => i.id == choc).price);   // no rate: the price as it is
+                Assert.False(items.Single(i => i.id == water).favourite);
+
+                Assert.Equal(1, r.FavoritePinUnpinFastItem(water));
+                Assert.True(r.GetFastItems(0, 0).Single(i => i.id == water).favourite);
+                Assert.Equal(1, r.FavoritePinUnpinFastItem(water));
+                Assert.False(r.GetFastItems(0, 0).Single(i => i.id == water).favourite);
+            }
+            finally
+            {
+                db.Exec("UPDATE items SET vat_group_id = 1 WHERE id = 1002");
+                r.DeleteFastItem(water);
+                r.DeleteFastItem(choc);
+            }
+        }
+
+        [Fact]
         public void CancelSale_MarksTheDocumentCancelled_AndIsRefusedWhileAPaymentIsLive()
         {
             string sale = NewSale();

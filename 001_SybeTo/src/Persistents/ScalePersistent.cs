@@ -68,7 +68,7 @@ namespace SybeTo.Persistents
             //Set ComPort Number / Technical Types
             Scale.PortNumber = Setting.device_management.ScaleComPortName.Replace("COM", "").ToInt();
             Scale.BaudRate = Setting.device_management.ScaleBaudRate;
-            Scale.DataBits = 150;
+            Scale.DataBits = 8;
 
             // The password is applied only when configured, and must convert to a number.
             if (!string.IsNullOrWhiteSpace(Setting.device_management.ScalePassword))

@@ -39,9 +39,9 @@ namespace SybeTo.Persistents.Retail
                 p.Disconnect();
                 return 0;
             }
-            // When nothing matched, SUM may return NULL in that single row, and Field<decimal>
-            // cannot hold NULL.
-            return odb.Rows[0].Field<decimal>("balance");
+            // When nothing matched, SUM returns NULL in that single row, which counts as zero.
+            p.Disconnect();
+            return odb.Rows[0].Field<decimal?>("balance") ?? 0;
         }
         /// <summary>
         /// Records one cash movement. The amount must be positive, and type_id decides the
@@ -181,7 +181,7 @@ namespace SybeTo.Persistents.Retail
                 ",FAVOURITE" +
                 ",GROUP_ID" +
                 ",ST_ITEMS.OPERATING_CASH_ID" +
-                ",ST_ITEMS_PRICE.ITEM_PRICE+(ST_ITEMS_PRICE.ITEM_PRICE*COALESCE(ST_ITEMS_PRICE.VAT,-1)/100) as PRICE" +
+                ",ST_ITEMS_PRICE.ITEM_PRICE+(ST_ITEMS_PRICE.ITEM_PRICE*COALESCE(ST_ITEMS_PRICE.VAT,0)/100) as PRICE" +
                 " FROM FAST_ITEM_HEADER FHI" +
                 " INNER JOIN ST_ITEMS ON ST_ITEMS.ID=FHI.ITEM_ID" +
                 " JOIN ST_ITEMS_PRICE ON ST_ITEMS_PRICE.ITEM_ID=ST_ITEMS.ID" +
@@ -207,9 +207,9 @@ namespace SybeTo.Persistents.Retail
                 fi.item_code = row.Field<Int64>("ITEM_CODE");
                 fi.item_name = row.Field<string>("ITEM_NAME");
                 fi.item_articul = row.Field<string>("ITEM_ARTICUL");
-                // Any non-zero FAVOURITE value converts to true.
-                fi.favourite = Convert.ToBoolean(row.Field<object>("FAVOURITE"));
-                fi.group_id = row.Field<Int64>("GROUP_ID");
+                // A positive FAVOURITE is pinned; pinning flips the sign of the stored -1 or 1.
+                fi.favourite = Convert.ToInt32(row.Field<object>("FAVOURITE")) > 0;
+                fi.group_id = row.Field<Int64?>("GROUP_ID") ?? 0;
                 fi.operating_cash_id = row.Field<Int64>("OPERATING_CASH_ID");
                 fi.price = row.Field<decimal>("PRICE");
                 if(include_image == true)
@@ -275,7 +275,7 @@ namespace SybeTo.Persistents.Retail
                 return -1;
             }
             p.AddCommand("INSERT INTO FAST_ITEM_HEADER (ITEM_ID,GROUP_ID,POINT_ID) VALUES(" +
-                string.Format("{0},COALESCE({1},0),{2})", item_id, group_id, Global.Session.CashRegisterId)
+                string.Format("{0},COALESCE({1},0),{2}) RETURNING ID", item_id, group_id, Global.Session.CashRegisterId)
             );
             Int64 new_id = p.GetGeneratorID();
             if (p.ErrorNo > 0)
@@ -295,6 +295,7 @@ namespace SybeTo.Persistents.Retail
                 p.Disconnect();
                 return -1;
             }
+            p.Disconnect();
             return new_id;
         }
 
@@ -468,7 +469,7 @@ namespace SybeTo.Persistents.Retail
                 "NAME" +
                 ",OPERATING_CASH_ID)" +
                 " VALUES (" +
-                string.Format("{0},{1})", _name.QuotedStr(), Global.Session.CashRegisterId)
+                string.Format("{0},{1}) RETURNING ID", _name.QuotedStr(), Global.Session.CashRegisterId)
             );
             Int64 new_id = p.GetGeneratorID();
             if (p.ErrorNo > 0)

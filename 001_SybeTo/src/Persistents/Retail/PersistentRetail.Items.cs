@@ -445,7 +445,7 @@ public decimal GetItemCurrentQuantity(long item_id)
             }
             else
             {
-                start = string.Format(" '{0}' ", start_date);
+                start = string.Format(" '{0:yyyy-MM-dd HH:mm:ss}' ", start_date);
             }
             // get end date
             if (end_date == null)
@@ -454,7 +454,7 @@ public decimal GetItemCurrentQuantity(long item_id)
             }
             else
             {
-                end = string.Format(" '{0}' ", end_date);
+                end = string.Format(" '{0:yyyy-MM-dd HH:mm:ss}' ", end_date);
             }
 
             string query = "SELECT c.ID, c.\"DATE\", t.ID as PAYMENT_TYPE_ID, t.NAME as PAYMENT_TYPE_NAME, c.\"VALUE\" \n" +
@@ -526,7 +526,7 @@ public decimal GetItemCurrentQuantity(long item_id)
             }
             else
             {
-                start = string.Format(" '{0}' ", start_date);
+                start = string.Format(" '{0:yyyy-MM-dd HH:mm:ss}' ", start_date);
             }
             // get end date
             if (end_date == null)
@@ -535,7 +535,7 @@ public decimal GetItemCurrentQuantity(long item_id)
             }
             else
             {
-                end = string.Format(" '{0}' ", end_date);
+                end = string.Format(" '{0:yyyy-MM-dd HH:mm:ss}' ", end_date);
             }
             // prepare data table
             var dt = DBQuery(string.Concat(new string[] {
@@ -556,7 +556,7 @@ public decimal GetItemCurrentQuantity(long item_id)
                 ",COALESCE(SUM(c.\"VALUE\" * IIF(c.CASH_OPERATION_TYPE_ID = 3, 1, -1)),0) AS BALANCE \n" +
                 "FROM CASH_OPERATIONS c \n" +
                 "WHERE ",
-                string.Format("c.\"DATE\" BETWEEN '{0}' AND '{1}'", start_date, end_date),
+                string.Format("c.\"DATE\" BETWEEN '{0:yyyy-MM-dd HH:mm:ss}' AND '{1:yyyy-MM-dd HH:mm:ss}'", start_date, end_date),
                 " AND ",
                 string.Format("c.EMPLOYEE_ID = {0}", FBDBConnection.GetEmployeeId()),
                 " \n"}));

@@ -259,6 +259,7 @@ namespace SybeTo.Persistents.Retail
 						}
 						else
 						{
+							session.close();
 							result = true;
 						}
 					}
@@ -310,6 +311,7 @@ namespace SybeTo.Persistents.Retail
 						}
 						else
 						{
+							session.close();
 							result = true;
 						}
 					}
