@@ -580,7 +580,7 @@ namespace GarviDex
             // 5 попыток обновить кассу даже если произошел сбой в процессе обновления
             for (int i = 0; i < 5; i++)
             {
-                SendingProcess();
+                SendingProcess(i == 4);
                 System.Threading.Thread.Sleep(3000);
             }    
         }
@@ -704,9 +704,9 @@ namespace GarviDex
         /// <summary>
         /// Registers whose old_ver is 0.5.1 or lower get the legacy "command" call; newer ones get
         /// "getCommand" with a ServerStatusModel. The first such register found makes the whole
-        /// broadcast use the legacy form.
+        /// broadcast use the legacy form. The register entries are marked Ok after the last send.
         /// </summary>
-        private void SendingProcess()
+        private void SendingProcess(bool last_send)
         {
             bool need_update = false;
             bool old = false;
@@ -740,13 +740,11 @@ namespace GarviDex
                     SendCommand(new ServerStatusModel() { command = Command.BeginUpdate });
                 }
 
-                // Marking the register entries Ok after one send means the next calls in the retry
-                // loop find need_update false and send nothing.
                 foreach (var item in UpdateListMain)
                 {
                     if (item.project == UpdateProject.Pos || item.project == UpdateProject.SelfPos)
                     {
-                        if (item.status != UpdateStatus.Ok)
+                        if (item.status != UpdateStatus.Ok && last_send)
                         {
                             item.status = UpdateStatus.Ok;
                         }

@@ -52,6 +52,19 @@ namespace GarviDex.Tests
             // The two piece items of department 1, by code descending; price in hundredths (3500 -> 35.00).
             Assert.Equal(new[] { "1002;21001002;120.00;Chocolate bar 100 g", "1001;21001001;35.00;Mineral water 0.5 l" },
                          File.ReadAllLines(Path.Combine(folder, "shop1.csv"), Encoding.UTF8));
+
+            // An item with no price of the setting's price type is written with price 0.
+            bridge.Sql("UPDATE item_prices SET price_type_id = 9 WHERE item_id = 1002 AND price_type_id = CAST(@v AS INTEGER)", "0");
+            try
+            {
+                bridge.OnUi("btn_unload_items_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                bridge.Sql("UPDATE item_prices SET price_type_id = CAST(@v AS INTEGER) WHERE item_id = 1002 AND price_type_id = 9", "0");
+            }
+            Assert.Equal(new[] { "1002;21001002;0.00;Chocolate bar 100 g", "1001;21001001;35.00;Mineral water 0.5 l" },
+                         File.ReadAllLines(Path.Combine(folder, "shop1.csv"), Encoding.UTF8));
         }
     }
 }

@@ -42,6 +42,22 @@ namespace GarviDex.Tests
         }
 
         [Fact]
+        public void An_empty_version_table_shows_the_database_as_out_of_date()
+        {
+            bridge.Sql("DELETE FROM tecdoc_version WHERE version_no = CAST(@v AS INTEGER)", "133");
+            try
+            {
+                bridge.OnUi("InitDbInfo");   // as the start and the saved connection settings load the database info
+                Assert.Contains("Версия БД устаела.", bridge.Log);
+            }
+            finally
+            {
+                bridge.Sql("INSERT INTO tecdoc_version (id_tecdoc_version, version_no) VALUES (1, CAST(@v AS INTEGER))", "133");
+                bridge.OnUi("InitDbInfo");
+            }
+        }
+
+        [Fact]
         public void Connection_settings_test_the_database_and_the_api_and_save_the_file()
         {
             var form = Pick<frm_connection_settings>(bridge, "btn_conn_setting");

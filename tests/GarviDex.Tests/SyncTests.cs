@@ -73,6 +73,33 @@ namespace GarviDex.Tests
         }
 
         [Fact]
+        public void An_item_page_without_a_result_ends_the_item_pull()
+        {
+            bridge.Api.Answers["/app/api/sync/item"] = r => (200, "{\"ok\":true,\"result\":null,\"next_offset\":0,\"total\":0}");
+            var sync = new GarviDex.Persistents.Sync.SynchronizationPersistent();
+            Assert.True(sync.PullItem().Wait(30000), "items pulled");   // a fault would come out of Wait
+        }
+
+        [Fact]
+        public void A_connection_whose_transaction_ended_refuses_further_statements_until_a_new_one()
+        {
+            var conn = new GarviDex.Connection.DBConnection();
+            Assert.True(conn.OpenConnection(0));
+            try
+            {
+                Assert.True(conn.StartTransact());
+                conn.SQL = "UPDATE tecdoc_version SET version_no = version_no WHERE 1 = 0";
+                Assert.True(conn.CommitTransact());
+                Assert.False(conn.Execute());
+                Assert.Equal(1001, conn.ErrorNo);
+                Assert.True(conn.StartTransact());
+                Assert.True(conn.Execute());
+                Assert.True(conn.RollBackTransact());
+            }
+            finally { conn.CloseConnection(); }
+        }
+
+        [Fact]
         public void Auto_sync_switch_and_interval_are_saved_and_the_timer_runs_the_sync()
         {
             var (connection, hub) = Bridge.Till();

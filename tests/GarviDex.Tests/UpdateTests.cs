@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GarviDex.Models.SYS;
 using GarviDex.Models.WelvobexHub;
+using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -68,6 +69,24 @@ namespace GarviDex.Tests
             Assert.True(Idle());
             Assert.True(Bridge.Ui(() => bridge.Control<Control>("btn_sync").Enabled));
             Assert.False(File.Exists(Path.Combine(bridge.Folder, "_updater.exe")));
+        }
+
+        [Fact]
+        public void After_the_database_update_the_tills_hear_the_begin_update_command_at_each_of_the_five_sends()
+        {
+            Bridge.WaitFor(Idle, "no update check running", 120);
+            var list = new List<UpdateGrid> { new UpdateGrid { name = "pos", project = UpdateProject.Pos, pos_id = 73, old_ver = "1.0.0", new_ver = "1.1.0", status = UpdateStatus.Wait } };
+            typeof(frm_main).GetField("UpdateListMain", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Program.MainForm, list);
+            var commands = new System.Collections.Concurrent.ConcurrentQueue<Command>();
+            var (connection, hub) = Bridge.Till();
+            using (connection)
+            {
+                hub.On<ServerStatusModel>("getCommand", s => commands.Enqueue(s.command));
+                // as the database update's OnFinish calls it, on the update thread
+                typeof(frm_main).GetMethod("UpdPersistent_AfterChecking", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.MainForm, null);
+            }
+            Assert.Equal(5, commands.Count(c => c == Command.BeginUpdate));
+            Assert.Equal(UpdateStatus.Ok, list.Single().status);
         }
 
         [Fact]

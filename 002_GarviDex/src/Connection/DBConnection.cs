@@ -174,8 +174,7 @@ namespace GarviDex.Connection
 
             try
             {
-                // The transaction is kept in Transaction_ and is not cleared by commit or
-                // rollback; later Execute calls will reuse the finished transaction.
+                // The transaction is kept in Transaction_ until commit or rollback clears it.
                 Transaction_ = Connection_.BeginTransaction();
                 return true;
             }
@@ -195,6 +194,7 @@ namespace GarviDex.Connection
             try
             {
                 Transaction_.Commit();
+                Transaction_ = null;
                 return true;
             }
             catch (Exception e)
@@ -213,6 +213,7 @@ namespace GarviDex.Connection
             try
             {
                 Transaction_.Rollback();
+                Transaction_ = null;
                 return true;
             }
             catch (Exception e)

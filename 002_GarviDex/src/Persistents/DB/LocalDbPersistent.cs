@@ -228,8 +228,8 @@ namespace GarviDex.Persistents.DB
                 return 0;
             }
             // The table is ordered by id descending, so row 0 holds the newest version. An empty
-            // table makes Rows[0] throw here.
-            int res = data.Rows[0].Field<int>("version_no");
+            // table reads as version 0.
+            int res = data.Rows.Count > 0 ? data.Rows[0].Field<int>("version_no") : 0;
             conn.CloseConnection(20);
             return res;
         }

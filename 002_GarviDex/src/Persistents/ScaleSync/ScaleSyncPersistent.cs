@@ -130,7 +130,7 @@ ORDER BY {order_type} {orderby_de}";
                 {
                     index = ++index,
                     name = row.Field<string>("Name"),
-                    price = row.Field<decimal>("price"),
+                    price = row.Field<decimal?>("price") ?? 0,
                     code = row.Field<Int64>("code"),
                     unit_type = row.Field<int>("unit_type") - 1,
                     unit_name = row.Field<string>("unit_name"),

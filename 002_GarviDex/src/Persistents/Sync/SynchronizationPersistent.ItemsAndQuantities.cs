@@ -52,7 +52,7 @@ namespace GarviDex.Persistents.Sync
 
                 if (!db.StartTransact()) { ErrorNo = db.ErrorNo; ErrorDescription = db.ErrorDescription; db.CloseConnection(); return; }
 
-                foreach (ItemSync item in items)
+                foreach (ItemSync item in items ?? new ItemSync[0])
                 {
                     var fields = new List<string> { "ID", "CODE", "NAME", "ARTIFICAL", "UNIT_ID", "UNIT2_ID", "KDT", "VAT_ID", "SIZE_ID", "COLOR_ID", "BRAND_ID",
                         "PRODUCER_ID", "COUNTRY_ID", "DEPARTMENT_ID", "GROUP_ID", "DELETE_MARK", "DELETED", "LAST_UPDATE", "ITEM_TYPE", "ICPS",

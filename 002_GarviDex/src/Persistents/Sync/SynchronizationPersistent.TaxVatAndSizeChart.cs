@@ -336,8 +336,8 @@ namespace GarviDex.Persistents.Sync
                 List<string> vals = new List<string> //insert_values
                 {
                     x.key.Trim().QuotedStr()??"",
-                    x.value.Trim().QuotedStr()??"",
-                    x.description.Trim().QuotedStr()??"",
+                    (x.value ?? "").Trim().QuotedStr()??"",
+                    (x.description ?? "").Trim().QuotedStr()??"",
                     $"'{UnixTimeStamp.ConvertFromUnixTimestampLocal(x.last_update).ToString()}'"
                 };
                 conn.SQL = $"UPDATE OR INSERT INTO setting_configuration ({string.Join(Constants.delimiter, flds)}) VALUES ({string.Join(Constants.delimiter, vals)}) MATCHING (key)";

@@ -329,6 +329,7 @@ namespace GarviDex.Persistents.Sync
         public async Task LoadUser()
         {
             ClearErrorInfo();
+            DBConnection conn = null;
 
             try
             {
@@ -365,7 +366,7 @@ namespace GarviDex.Persistents.Sync
                     return;
                 }
 
-                var conn = new DBConnection();
+                conn = new DBConnection();
                 if (!conn.OpenConnection(ConstantSystem.Connection.app_connection_synchro))
                 {
                     ErrorNo = conn.ErrorNo;
@@ -471,6 +472,9 @@ namespace GarviDex.Persistents.Sync
             catch (Exception e)
             {
                 Logger.WriteFileError(e);
+                ErrorNo = 3000;
+                ErrorDescription = e.Message;
+                conn?.CloseConnection();
             }
         }
     }
