@@ -253,9 +253,9 @@ namespace Ixdator
 
             if (UpdateAction.HasError)
             {
-                label_action.Text = UpdateAction.ErrorDesc;
+                this.Invoke(new Action(() => label_action.Text = UpdateAction.ErrorDesc));
                 LogWriter.Write(UpdateAction.ErrorDesc);
-                this.ControlBox = true;
+                this.Invoke(new Action(() => this.ControlBox = true));
 
                 return;
             }
@@ -283,15 +283,16 @@ namespace Ixdator
 
                 if (UpdateAction.HasError)
                 {
-                    label_action.Text = UpdateAction.ErrorDesc;
+                    this.Invoke(new Action(() => label_action.Text = UpdateAction.ErrorDesc));
                     LogWriter.Write(UpdateAction.ErrorDesc);
-                    this.ControlBox = true;
+                    this.Invoke(new Action(() => this.ControlBox = true));
 
                     return;
                 }
             }
             catch (Exception ex)
             {
+                e.Result = -1;
                 string msg = $"Error while Merging:" + ex.Message;
                 LogWriter.Write(msg);
                 MessageBox.Show(msg);
@@ -525,8 +526,6 @@ namespace Ixdator
                             string msg2 = $"#1. Error while deleting old file\r\n({source_name})\r\nexception: {ex1.Message}";
                             LogWriter.Write(msg2);
                             MessageBox.Show(msg2);
-
-                            continue;
                         }                  
                     }
 
