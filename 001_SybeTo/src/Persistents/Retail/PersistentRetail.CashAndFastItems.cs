@@ -340,6 +340,7 @@ namespace SybeTo.Persistents.Retail
                 p.Disconnect();
                 return -1;
             }
+            p.Disconnect();
             return rows_affected;
         }
         /// <summary>
@@ -385,6 +386,7 @@ namespace SybeTo.Persistents.Retail
                 p.Disconnect();
                 return -1;
             }
+            p.Disconnect();
             return rows_affected;
         }
 
@@ -489,6 +491,7 @@ namespace SybeTo.Persistents.Retail
                 p.Disconnect();
                 return -1;
             }
+            p.Disconnect();
             return new_id;
         }
         /// <summary>
@@ -532,6 +535,7 @@ namespace SybeTo.Persistents.Retail
                 p.Disconnect();
                 return -1;
             }
+            p.Disconnect();
             return rows_affected;
         }
 
@@ -577,6 +581,7 @@ namespace SybeTo.Persistents.Retail
                 p.Disconnect();
                 return -1;
             }
+            p.Disconnect();
             return rows_affected;
         }
 
